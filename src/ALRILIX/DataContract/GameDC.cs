@@ -1,0 +1,26 @@
+using System.Runtime.Serialization;
+using DataAccessLayer.coreFx.SysModule.DataAccess;
+
+namespace ALRILIX.DataContract
+{
+    [DataContract]
+    public class Game
+    {
+        private string _gameCode;
+
+        public string GameCode
+        {
+            get { return _gameCode; }
+            set { _gameCode = value; }
+        }
+        private string _gameDesc;
+
+        public string GameDesc
+        {
+            get { return _gameDesc; }
+            set { _gameDesc = value; }
+        }
+
+
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using DataAccessLayer.coreFx.SysModule.DataAccess;
+
+
+namespace ALRILIX.DataContract
+{
+    [DataContract]
+    public class Gender
+    {
+        private string _genderCode;
+
+      public  string GenderCode
+        {
+            get { return _genderCode; }
+            set { _genderCode = value; }
+        }
+        private string _genderDesc;
+
+      public  string GenderDesc
+        {
+            get { return _genderDesc; }
+            set { _genderDesc = value; }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using DataAccessLayer.coreFx.SysModule.DataAccess;
+
+namespace ALRILIX.DataContract
+{
+    [DataContract]
+    public class MemberGroup
+    {
+        private string _groupCode;
+
+      public  string GroupCode
+        {
+            get { return _groupCode; }
+            set { _groupCode = value; }
+        }
+        private string _groupDesc;
+
+      public  string GroupDesc
+        {
+            get { return _groupDesc; }
+            set { _groupDesc = value; }
+        }
+
+    }
+}

@@ -1,0 +1,32 @@
+using System.Runtime.Serialization;
+using DataAccessLayer.coreFx.SysModule.DataAccess;
+
+namespace ALRILIX.DataContract
+{
+    [DataContract]
+    public class MemberSubGroup
+    {
+        private string _subGroupCode;
+
+      public  string SubGroupCode
+        {
+            get { return _subGroupCode; }
+            set { _subGroupCode = value; }
+        }
+        private string _subGroupDesc;
+
+      public  string SubGroupDesc
+        {
+            get { return _subGroupDesc; }
+            set { _subGroupDesc = value; }
+        }
+        private string _subGroupType;
+
+      public  string SubGroupType
+        {
+            get { return _subGroupType; }
+            set { _subGroupType = value; }
+        }
+    }
+
+}

@@ -1,0 +1,72 @@
+using System.Runtime.Serialization;
+using System.Web;
+
+namespace ALRILIX.DataContract
+{
+[DataContract]
+public class MatchResults
+{
+    string teamA;
+    [DataMember(Name = "ATeamMatchwon")]
+    public string TeamA
+    {
+        get { return teamA; }
+        set { teamA = value; }
+    }
+    string teamB;
+    [DataMember(Name = "BTeamMatchwon")]
+    public string TeamB
+    {
+        get { return teamB; }
+        set { teamB = value; }
+    }
+    string homeAT;
+    public string HomeAT
+    {
+        get { return homeAT; }
+        set { homeAT = value; }
+    }
+    string homeBT;
+    public string HomeBT
+    {
+        get { return homeBT; }
+        set { homeBT = value; }
+    }
+    string awayAT;
+    public string AwayAT
+    {
+        get { return awayAT; }
+        set { awayAT = value; }
+    }
+    string awayBT;
+    public string AwayBT
+    {
+        get { return awayBT; }
+        set { awayBT = value; }
+    }
+    string playOffAT;
+    public string PlayOffAT
+    {
+        get { return playOffAT; }
+        set { playOffAT = value; }
+    }
+    string playOffBT;
+    public string PlayOffBT
+    {
+        get { return playOffBT; }
+        set { playOffBT = value; }
+    }
+    string matches;
+    public string Matches
+    {
+        get { return matches; }
+        set { matches = value; }
+    }
+    string nr;
+    public string NR
+    {
+        get { return nr; }
+        set { nr = value; }
+    }
+}
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Web;
+
+namespace ALRILIX.DataContract
+{
+[DataContract]
+public class TeamplayercompReplaces
+{
+    List<TeamplayercompReplaceslst> playersToReplace;
+    public List<TeamplayercompReplaceslst> lstplayerstoreplace
+    {
+        get { return playersToReplace; }
+        set { playersToReplace = value; }
+    }
+    List<TeamplayercompReplaceslst> playersToOut;
+    public List<TeamplayercompReplaceslst> lstplayerstoOut
+    {
+        get { return playersToOut; }
+        set { playersToOut = value; }
+    }
+}
+
+
+[DataContract]
+public class TeamplayercompReplaceslst
+{
+    string playercode;
+    public string Playercode
+    {
+        get { return playercode; }
+        set { playercode = value; }
+    }
+    string playerName;
+    public string PlayerName
+    {
+        get { return playerName; }
+        set { playerName = value; }
+    }
+}
+
+}
