@@ -49,5 +49,21 @@ namespace ALRILIX
         [OperationContract]
 		[WebInvoke(Method = "POST", UriTemplate = "MOBILE_DOCUMENTFILEUPLOADSAVE", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json)]
 		Stream MOBILE_DOCUMENTFILEUPLOADSAVE(Stream documentFileUploadSave);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADSESSIONSUMMARYSINGLEDAYALLDETAILS(string MATCHCODE, string MATCHTYPE, string SESSIONNO, string INNINGSNO);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream PAGEVIEWCOUNTINSERT(ScreenPermissions pageViewCount);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_FETCHSUPPORTSTAFF_MAP(CricketPlayers Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_INSERTSUPPORTSTAFF_MAP(CricketPlayers Pram);
     }
 }

@@ -11,8 +11,6 @@ using System.Web.Script.Serialization;
 using System.Dynamic;
 using System.Transactions;
 using System.Data.SqlTypes;
-using Amazon.S3;
-using Amazon.S3.Model;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Web.Configuration;

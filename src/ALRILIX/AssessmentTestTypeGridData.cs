@@ -13,8 +13,6 @@ using System.Diagnostics.Eventing.Reader;
 using System.Security.AccessControl;
 using System.Web;
 using System.Transactions;
-using DDay.iCal;
-using Amazon.S3;
 
 namespace ALRILIX.DataContract
 {

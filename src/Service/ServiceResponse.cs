@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using DDay.iCal;
 
 namespace ALRILIX.DataContract
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Web;
 
-namespace ALRILIX.AndroidDataContract
+namespace ALRILIX.DataContract
 {
     [DataContract]
     public class TestGait_DC

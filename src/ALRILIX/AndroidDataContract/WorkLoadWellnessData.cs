@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel.Web;
-using DDay.iCal;
 
 namespace ALRILIX.AndroidDataContract
 {

@@ -6,8 +6,6 @@ using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Transactions;
-using Authentication;
-using Defaulttemplate;
 
 namespace ALRILIX.DataContract
 {

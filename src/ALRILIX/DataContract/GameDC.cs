@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using DataAccessLayer.coreFx.SysModule.DataAccess;
 
 namespace ALRILIX.DataContract
 {

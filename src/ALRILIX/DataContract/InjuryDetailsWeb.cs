@@ -65,7 +65,7 @@ namespace ALRILIX.DataContract
             get; set;
         }
         [DataMember]
-        public List<GameTeam> Teams
+        public List<GameTeamPlayer> Teams
         {
             get; set;
         }

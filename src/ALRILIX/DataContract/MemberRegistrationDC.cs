@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using ALRILIX.DataContract;
-using DataAccessLayer.coreFx.SysModule.DataAccess;
-using ReportManagemnet.DataContract;
 namespace ALRILIX.DataContract
 {
     public class MemberRegistration_DC

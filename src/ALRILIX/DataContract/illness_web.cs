@@ -30,8 +30,8 @@ namespace ALRILIX.DataContract
         public string GameCode { get; set; }
         public string GameName { get; set; }
         public string ClientCode { get; set; }
-        public List<GameTeam> Players { get; set; }
-        public List<GameTeam> Teams { get; set; }
+        public List<GameTeamPlayer> Players { get; set; }
+        public List<GameTeamPlayer> Teams { get; set; }
         public string Message { get; set; }
         public bool Status { get; set; }
     }
@@ -46,4 +46,41 @@ namespace ALRILIX.DataContract
         public string AffectedSystemName { get; set; }
     }
 
+    public class MainSymptomWeb
+    {
+        public string MainSymptomCode { get; set; }
+        public string MainSymptomName { get; set; }
+    }
+    public class CauseOfIllness
+    {
+        public string CauseOfIllnessCode { get; set; }
+        public string CauseOfIllnessName { get; set; }
+    }
+    public class illnessWebCrud
+    {
+        public string ClientCode { get; set; }
+        public string Userreferencecode { get; set; }
+        public string IllnessCode { get; set; }
+        public string GameCode { get; set; }
+        public string TeamCode { get; set; }
+        public string PlayerCode { get; set; }
+        public string PlayerName { get; set; }
+        public string DateofOnset { get; set; }
+        public string IllnessName { get; set; }
+        public string ChiefCompliant { get; set; }
+        public string AffectedSystem { get; set; }
+        public string MainSymptom { get; set; }
+        public string Causeofillness { get; set; }
+        public string ExpertOpinionTaken { get; set; }
+        public string RecurrentIllness { get; set; }
+        public string IllnessType { get; set; }
+        public string XRaysName { get; set; }
+        public string CTScansName { get; set; }
+        public string MriScansName { get; set; }
+        public string BloodTestName { get; set; }
+        public string ExpectedDateofRecovery { get; set; }
+        public string MultiIllness { get; set; }
+        public string CreatedBy { get; set; }
+        public bool Status { get; set; }
+    }
 }

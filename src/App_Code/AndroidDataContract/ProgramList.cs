@@ -1,4 +1,3 @@
-using ALRILIX.AndroidModals;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using ALRILIX.DataContract;
 
 namespace ALRILIX.AndroidDataContract
 {

@@ -1,5 +1,3 @@
-using DDay.iCal;
-using DDay.iCal.Serialization.iCalendar;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;

@@ -62,4 +62,30 @@ namespace ALRILIX.AndroidDataContract
         public bool Status { get; set; }
         public string Message { get; set; }
     }
+
+    [DataContract]
+    public class WellnesByPlayer
+    {
+        [DataMember]
+        public string ClientCode { get; set; }
+        public string WorkLoadCode { get; set; }
+        public string WorkLoadDate { get; set; }
+        public string PlayerCode { get; set; }
+        public string SleepRating { get; set; }
+        public string SleepRatingDescription { get; set; }
+        public string SleepHours { get; set; }
+        public string BodyWeight { get; set; }
+        public string Fat { get; set; }
+        public string RestingGHR { get; set; }
+        public string RestingBPMAX { get; set; }
+        public string RestingBPMIN { get; set; }
+        public string URINECOLOUR { get; set; }
+        public string FatigueRating { get; set; }
+        public string FatigueRatingDescription { get; set; }
+        public string SoreNessRating { get; set; }
+        public string SoreNessRatingDescription { get; set; }
+        public string StreeRating { get; set; }
+        public string StressRatingDescription { get; set; }
+        public int TotalCount { get; set; }
+    }
 }

@@ -5,11 +5,8 @@ using System.Web;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using LORMERA.BL;
-using LORMERA.DL;
-using LORMERA.DAL;
-using ALRILIX.AlriLix;
 using System;
+using ALRILIX.DataContract;
 
 #endregion
 

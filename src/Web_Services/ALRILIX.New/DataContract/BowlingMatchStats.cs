@@ -7,11 +7,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 
-using LORMERA.BL;
-using LORMERA.DL;
-using LORMERA.DAL;
-
-using ALRILIX.AlriLix;
 
 #endregion
 

@@ -7,11 +7,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 
-using LORMERA.BL;
-using LORMERA.DL;
-using LORMERA.DAL;
 
-using ALRILIX.AlriLix;
 
 #endregion
 
@@ -22,8 +18,8 @@ namespace ALRILIX.DataContract
     {
         #region Global Variable
 
-        List<IllnessDataReport2> _lstSinglePlayerDailyView4;
-        List<IllnessDataReport1> _lstSinglePlayerDailyView3;
+        List<IllnessMultiPlayerMatchDataReport> _lstSinglePlayerDailyView4;
+        List<IllnessMultiPlayerMatchDataReport1> _lstSinglePlayerDailyView3;
         object _clientcode;
         object _playercode1;
         object _illnessCode1;
@@ -39,13 +35,13 @@ namespace ALRILIX.DataContract
          #region Property
 
         [DataMember(Name = "lstSinglePlayerDailyView4")]
-        public List<IllnessDataReport2> lstSinglePlayerDailyView4
+        public List<IllnessMultiPlayerMatchDataReport> lstSinglePlayerDailyView4
         {
             get { return this._lstSinglePlayerDailyView4; }
             set { _lstSinglePlayerDailyView4 = value; }
         }
         [DataMember(Name = "lstSinglePlayerDailyView3")]
-        public List<IllnessDataReport1> lstSinglePlayerDailyView3
+        public List<IllnessMultiPlayerMatchDataReport1> lstSinglePlayerDailyView3
         {
             get { return this._lstSinglePlayerDailyView3; }
             set { _lstSinglePlayerDailyView3 = value; }

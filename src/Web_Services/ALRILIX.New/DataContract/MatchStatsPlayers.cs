@@ -6,11 +6,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 
-using LORMERA.BL;
-using LORMERA.DL;
-using LORMERA.DAL;
 
-using ALRILIX.AlriLix;
 
 #endregion
 
