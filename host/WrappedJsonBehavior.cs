@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -11,9 +12,30 @@ namespace ALRILIX
     /// <summary>
     /// Mono's WCF reads only the first member of a wrapped JSON request; IIS read them all. For an
     /// operation of several parameters this reads each member of {"NAME": value, ...} into its parameter.
+    /// Mono also ends the process when it writes the fault of a request it cannot read; IIS answered
+    /// an error. Each error is answered with status 500 instead.
     /// </summary>
     public class WrappedJsonBehavior : WebHttpBehavior
     {
+        protected override void AddServerErrorHandlers(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+        {
+            endpointDispatcher.ChannelDispatcher.ErrorHandlers.Add(new InternalErrorHandler());
+        }
+
+        class InternalErrorHandler : IErrorHandler
+        {
+            public bool HandleError(Exception error)
+            {
+                return true;
+            }
+
+            public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+            {
+                FaultCode code = new FaultCode("InternalServiceFault", "http://schemas.microsoft.com/ws/2005/05/addressing/none");
+                fault = Message.CreateMessage(version, MessageFault.CreateFault(code, "The server was unable to process the request due to an internal error."), null);
+            }
+        }
+
         protected override IDispatchMessageFormatter GetRequestDispatchFormatter(OperationDescription operationDescription, ServiceEndpoint endpoint)
         {
             IDispatchMessageFormatter formatter = base.GetRequestDispatchFormatter(operationDescription, endpoint);

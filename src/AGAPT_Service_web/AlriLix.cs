@@ -9,9 +9,8 @@ using HttpMultipartParser;
 namespace ALRILIX
 
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
-        public string Connectionstring;
 
         #region AGILITY_Module
 

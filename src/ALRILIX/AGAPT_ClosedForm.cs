@@ -13,13 +13,7 @@ using System.Net.Mail;
 using System.Configuration;
 using Configuration = System.Configuration.Configuration;
 using ALRILIX.DataContract;
-using Amazon.S3;
-using Amazon.S3.Model;
-using Amazon.S3.IO;
 using System.Transactions;
-using DDay.iCal;
-using DDay.iCal.Serialization;
-using DDay.iCal.Serialization.iCalendar;
 using System.Net.Mime;
 using System.IO.Compression;
 
@@ -319,9 +313,9 @@ namespace ALRILIX
         }
         public Stream FETCHWORKLOADSINGLEREPORT2(DataContract.IllnessDataReport_DC Pram)
         {      
-            IllnessSMatchDataReport_DC IllnessdailyDetails = new IllnessSMatchDataReport_DC();
-            IllnessdailyDetails.lstSinglePlayerDailyView3 = new List<IllnessDataReport1>();
-            IllnessdailyDetails.lstSinglePlayerDailyView4 = new List<IllnessDataReport2>();
+            IllnessMultiPlayerMatchDataReport_DC IllnessdailyDetails = new IllnessMultiPlayerMatchDataReport_DC();
+            IllnessdailyDetails.lstSinglePlayerDailyView3 = new List<IllnessMultiPlayerMatchDataReport1>();
+            IllnessdailyDetails.lstSinglePlayerDailyView4 = new List<IllnessMultiPlayerMatchDataReport>();
             try
             {
                 using (SqlConnection Connection = new SqlConnection(Connectionstring))
@@ -343,7 +337,7 @@ namespace ALRILIX
                     {
                         foreach (DataRow d1 in dss.Tables[0].Rows)
                         {
-                            IllnessDataReport1 s = new IllnessDataReport1();
+                            IllnessMultiPlayerMatchDataReport1 s = new IllnessMultiPlayerMatchDataReport1();
                             s.EventName = d1["EVENTNAME"].ToString();
                             s.StartDate = Convert.ToDateTime(d1["STARTDATE"].ToString()).ToShortDateString();
                             s.EndDate = Convert.ToDateTime(d1["ENDDATE"].ToString()).ToShortDateString();

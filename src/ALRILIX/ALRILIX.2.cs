@@ -16,8 +16,6 @@ using System.Net.Mail;
 using System.Data.Sql;
 
 
-using DDay.iCal;
-using DDay.iCal.Serialization.iCalendar;
 
 namespace ALRILIX
 {

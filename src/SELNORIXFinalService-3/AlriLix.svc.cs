@@ -5,20 +5,11 @@ using System.ServiceModel;
 using System.Text;
 using System.Data.SqlClient;
 using ALRILIX.DataContract;
-using ALRILIX.DataAccess;
-using ALRILIX.Extension;
 using System.Web;
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Model;
 using System.Drawing;
 using System.Security.Cryptography;
-using ALRILIX.Common;
-using System.Web.Http;
 using System.Web.Routing;
-using System.Web.Http.Routing;
 using System.Security.Cryptography.X509Certificates;
-using Newtonsoft.Json;
 
 
 

@@ -219,6 +219,8 @@ static class Program
         foreach (JsonNode row in rows)
             foreach (KeyValuePair<string, JsonNode> cell in row.AsObject())
                 if (!columns.Contains(cell.Key)) columns.Add(cell.Key);
+        // a result set without columns still gets one, so that the client keeps it as a table
+        if (columns.Count == 0) columns.Add("COLUMN1");
         char[] kinds = columns.Select(column => Kind(rows.Select(row => row.AsObject()[column]))).ToArray();
 
         MemoryStream meta = new MemoryStream();
@@ -244,7 +246,7 @@ static class Program
             reply.WriteByte(0xD1);
             for (int i = 0; i < columns.Count; i++)
             {
-                JsonNode cell = row.AsObject()[columns[i]];
+                row.AsObject().TryGetPropertyValue(columns[i], out JsonNode cell);
                 if (cell == null)
                 {
                     reply.Write(kinds[i] == 's' ? BitConverter.GetBytes(ulong.MaxValue) : new byte[] { 0 });

@@ -34,6 +34,7 @@ public sealed class ServiceFixture : IDisposable
             RedirectStandardInput = true,
             UseShellExecute = false
         };
+        start.Environment["LANG"] = "C";
         return Process.Start(start);
     }
 

@@ -6,7 +6,6 @@ using System.IO;
 using System.Web.SessionState;
 using System.ServiceModel.Web;
 using System.ServiceModel.Activation;
-using AGAPTENGINE;
 using System.ServiceModel;
 using System.IO.Compression;
 using System.Security.Cryptography;
@@ -22,15 +21,11 @@ using Microsoft.SqlServer.Server;
 using System.Web.Configuration;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Model;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
-        public string Connectionstring;
 
         #region "Multiplayer Chart"
         public Stream MULTIPLAYERCHART(MultiPlayer MultiPlayer)
@@ -64,7 +59,7 @@ namespace ALRILIX
                     cmd.Parameters.Add("@ASSESSMENTTESTTYPEBARCODE", SqlDbType.NVarChar).Value = MultiPlayer.AssessmentTestTypeBarCode;
                     cmd.Parameters.Add("@ASSESSMENTTESTTYPELINECODE", SqlDbType.NVarChar).Value = MultiPlayer.AssessmentTestTypeLineCode;
                     cmd.Parameters.Add("@FROMDATE", SqlDbType.Date).Value = MultiPlayer.FromDate;
-                    cmd.Parameters.Add("@PLAYERCODE", SqlDbType.NVarChar).Value = string.Join(",", MultiPlayer.PlayerCodes);
+                    cmd.Parameters.Add("@PLAYERCODE", SqlDbType.NVarChar).Value = MultiPlayer.PlayerCodes;
 
                     DataSet ds = new DataSet();
 

@@ -11,9 +11,6 @@ using System.ServiceModel.Web;
 using System.Runtime.Serialization.Json;
 using System.Web.UI.WebControls;
 using System.Net.Mail;
-using Amazon.S3;
-using Amazon;
-using Amazon.S3.Model;
 using System.Transactions;
 
 namespace ALRILIX

@@ -78,7 +78,7 @@ namespace ALRILIX
 
         public Stream TestSCFetch(ALRILIX.DataContract.TestSC InputValues)
         {
-            TestSC_DC objTestSFetch_DC = new TestSC_DC();
+            AndroidDataContract.TestSC_DC objTestSFetch_DC = new AndroidDataContract.TestSC_DC();
             objTestSFetch_DC.lstTestSCSide = new List<TestSC>();
             objTestSFetch_DC.lstTestSCScoreEvalution = new List<TestSC>();
             objTestSFetch_DC.lstTestSC = new List<TestSC>();
@@ -155,7 +155,7 @@ namespace ALRILIX
 
         public Stream TestSCIUD(ALRILIX.DataContract.TestSC InputValues)
         {
-            TestSC_DC objTestSC_DC = new TestSC_DC();
+            AndroidDataContract.TestSC_DC objTestSC_DC = new AndroidDataContract.TestSC_DC();
             objTestSC_DC.lstTestSC = new List<TestSC>();
             try
             {
@@ -245,7 +245,7 @@ namespace ALRILIX
 
         public Stream GridClickTestSCIUD(ALRILIX.DataContract.TestSC InputValues)
         {
-            TestSC_DC objTestSC_DC = new TestSC_DC();
+            AndroidDataContract.TestSC_DC objTestSC_DC = new AndroidDataContract.TestSC_DC();
             TestSC ObjTestScALL = new TestSC();
             objTestSC_DC.lstTestSC = new List<TestSC>();
             ObjTestScALL.lstGoal = new List<GoalDetails>();

@@ -12,9 +12,6 @@ using System.Transactions;
 using System.Web.Security;
 using System.Security.Cryptography;
 using System.Reflection;
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Model;
 using System.Xml;
 
 
@@ -365,6 +362,7 @@ namespace ALRILIX
             return dTable;
         }
 
+        string abx;
         public string Filename { get => abx; set => abx = value; }
         public Stream ViewXMLFile(DataContract.RequestxmlUpload request)
         {

@@ -8,15 +8,12 @@ using System.Web;
 using ALRILIX.AndroidDataContract;
 using ALRILIX.DataContract;
 using System.ServiceModel.Web;
-using Amazon;
-using Amazon.S3.Model;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
         #region ClassProperty
-        public string Connectionstring;
 
         public Stream FETCHSINGLEPLAYERCHART(AndroidDataContract.SinglePlayer SinglePlayer)
         {
@@ -26,7 +23,7 @@ namespace ALRILIX
             List<AndroidDataContract.AssessmentTest> lsta = new List<AndroidDataContract.AssessmentTest>();
             objresponse.lstGame = new List<WorkLoad>();
             objresponse.lstTeam = new List<WorkLoad>();
-            objresponse.lstPlayer = new List<PlayerMultiPlayer>();
+            objresponse.lstPlayer = new List<AndroidDataContract.PlayerMultiPlayer>();
             objresponse.lstPlayerCharts = new List<WorkLoad>();
             objresponse.lstAssessmentModules = new List<AndroidDataContract.AssessmentModules>();
 

@@ -8,16 +8,16 @@ namespace ALRILIX.AndroidDataContract
     public class TestSC_DC
     {
         [DataMember(Name = "lstTestSCSide")]
-        public List<TestSC> lstTestSCSide;
+        public List<DataContract.TestSC> lstTestSCSide;
 
         [DataMember(Name = "lstTestSCUnit")]
-        public List<TestSC> lstTestSCUnit;
+        public List<DataContract.TestSC> lstTestSCUnit;
 
         [DataMember(Name = "lstTestSCScoreEvalution")]
-        public List<TestSC> lstTestSCScoreEvalution;
+        public List<DataContract.TestSC> lstTestSCScoreEvalution;
 
         [DataMember(Name = "lstTestSC")]
-        public List<TestSC> lstTestSC;
+        public List<DataContract.TestSC> lstTestSC;
 
         [DataMember(Name = "Status")]
         public bool Status { get; set; }

@@ -95,5 +95,11 @@ namespace ALRILIX.DataContract
         [DataMember(Name = "Values")]
         public string Values { get; set; }
 
+        [DataMember(Name = "Inference")]
+        public string Inference { get; set; }
+
+        [DataMember(Name = "lstTestGaitCmbValues")]
+        public List<TestGait> lstTestGaitCmbValues { get; set; }
+
     }
 }
