@@ -10,12 +10,14 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 
 static class Program
 {
     static string dataFolder;
     static readonly object callsLock = new object();
     static long transactionCounter;
+    static readonly System.Collections.Concurrent.ConcurrentDictionary<string, List<string>> tables = new System.Collections.Concurrent.ConcurrentDictionary<string, List<string>>();
 
     static void Main(string[] args)
     {
@@ -39,6 +41,7 @@ static class Program
             using (client)
             using (NetworkStream stream = client.GetStream())
             {
+                string bulkTable = null;
                 while (true)
                 {
                     (byte type, byte[] message) = ReadMessage(stream);
@@ -47,7 +50,8 @@ static class Program
                     {
                         0x12 => PreLoginReply(),
                         0x10 => LoginReply(message),
-                        0x01 => Batch(message),
+                        0x01 => Batch(message, ref bulkTable),
+                        0x07 => BulkLoad(message, bulkTable),
                         0x03 => Rpc(message),
                         0x0E => TransactionRequest(message),
                         0x06 => Done(0xFD, 0x0020, 0, 0),
@@ -155,12 +159,87 @@ static class Program
         return reply.ToArray();
     }
 
-    static byte[] Batch(byte[] message)
+    // A batch is recorded; "SELECT * FROM [TABLE]" answers the result sets in DATA_FOLDER/TABLE.json.
+    // For a bulk copy it remembers the columns of each CREATE TABLE, answers SqlBulkCopy's question
+    // for a table's columns with them, and takes the table of "insert bulk".
+    static byte[] Batch(byte[] message, ref string bulkTable)
     {
         int offset = BitConverter.ToInt32(message, 0);
         string text = Encoding.Unicode.GetString(message, offset, message.Length - offset);
         Record(new JsonObject { ["batch"] = text });
-        return Done(0xFD, 0, 0, 0);
+        MemoryStream reply = new MemoryStream();
+        Match select = Regex.Match(text, @"^\s*SELECT\s+\*\s+FROM\s+\[?(\w+)\]?\s*$", RegexOptions.IgnoreCase);
+        Match question = Regex.Match(text, @"^select @@trancount; SET FMTONLY ON select \* from \[?(\w+)\]?", RegexOptions.IgnoreCase);
+        Match insert = Regex.Match(text, @"^\s*insert bulk\s+\[?(\w+)\]?", RegexOptions.IgnoreCase);
+        string file = Path.Combine(dataFolder, select.Groups[1].Value + ".json");
+        Remember(text);
+        if (select.Success && File.Exists(file))
+        {
+            foreach (JsonNode resultSet in JsonNode.Parse(File.ReadAllText(file)).AsArray())
+            {
+                int rows = ResultSet(reply, resultSet.AsArray());
+                reply.Write(Done(0xFD, 0x0011, 0xC1, rows));
+            }
+        }
+        else if (question.Success)
+        {
+            List<string> columns = tables.TryGetValue(question.Groups[1].Value, out List<string> known) ? known : new List<string>();
+            ResultSet(reply, new JsonArray(new JsonObject { ["TRANCOUNT"] = 0 }));
+            reply.Write(Done(0xFD, 0x0011, 0xC1, 1));
+            ResultSet(reply, new JsonArray(), columns);
+            reply.Write(Done(0xFD, 0x0011, 0xC1, 0));
+            JsonArray collations = new JsonArray(columns.Select((column, i) => (JsonNode)new JsonObject { ["colid"] = i + 1, ["name"] = column, ["tds_collation"] = null, ["collation_name"] = "SQL_Latin1_General_CP1_CI_AS" }).ToArray());
+            ResultSet(reply, collations);
+            reply.Write(Done(0xFD, 0x0011, 0xC1, columns.Count));
+        }
+        else if (insert.Success)
+        {
+            bulkTable = insert.Groups[1].Value;
+        }
+        reply.Write(Done(0xFD, 0, 0, 0));
+        return reply.ToArray();
+    }
+
+    static void Remember(string text)
+    {
+        Match create = Regex.Match(text ?? "", @"CREATE\s+TABLE\s+\[?(\w+)\]?\s*\((.*)\)", RegexOptions.IgnoreCase);
+        if (create.Success)
+            tables[create.Groups[1].Value] = Regex.Matches(create.Groups[2].Value, @"\[([^\]]+)\]").Select(column => column.Groups[1].Value).ToList();
+    }
+
+    // The rows of a bulk copy: COLMETADATA, ROWs, DONE. Recorded as {"bulk": TABLE, "rows": [...]}.
+    static byte[] BulkLoad(byte[] message, string table)
+    {
+        TdsReader reader = new TdsReader(message);
+        List<(string Name, (byte, int, int) Info)> columns = new List<(string, (byte, int, int))>();
+        JsonArray rows = new JsonArray();
+        while (reader.Position < message.Length)
+        {
+            byte token = reader.Byte();
+            if (token == 0x81)
+            {
+                int count = reader.UInt16();
+                for (int i = 0; i < count; i++)
+                {
+                    reader.Position += 6;
+                    (byte, int, int) info = reader.TypeInfo();
+                    columns.Add((reader.Unicode(reader.Byte()), info));
+                }
+            }
+            else if (token == 0xD1)
+            {
+                JsonObject row = new JsonObject();
+                foreach ((string name, (byte, int, int) info) in columns) row[name] = reader.Value(info);
+                rows.Add(row);
+            }
+            else
+            {
+                break;
+            }
+        }
+        int count2 = rows.Count;
+        Record(new JsonObject { ["bulk"] = table, ["rows"] = rows });
+        return Done(0xFD, 0x0010, 0x00, count2);
     }
 
     static byte[] TransactionRequest(byte[] message)
@@ -186,17 +265,19 @@ static class Program
         TdsReader reader = new TdsReader(message);
         reader.Position = BitConverter.ToInt32(message, 0);
         int nameLength = reader.UInt16();
-        string procedure = nameLength == 0xFFFF ? "sp_" + reader.UInt16() : reader.Unicode(nameLength);
+        string procedure = nameLength == 0xFFFF ? "sp_" + reader.UInt16() : reader.Unicode(nameLength).Trim();
         if (procedure == "sp_10") procedure = "sp_executesql";
         reader.UInt16();
         JsonObject parameters = new JsonObject();
         while (reader.Position < message.Length && message[reader.Position] != 0xFF && message[reader.Position] != 0x80)
         {
             string name = reader.Unicode(reader.Byte());
+            if (name == "") name = procedure == "sp_executesql" ? (parameters.Count == 0 ? "@stmt" : "@params") : "@" + parameters.Count;
             reader.Byte();
             parameters[name] = reader.Value();
         }
-        Record(new JsonObject { ["procedure"] = procedure, ["parameters"] = parameters });
+        Record(new JsonObject { ["procedure"] = procedure, ["parameters"] = parameters.DeepClone() });
+        if (procedure == "sp_executesql") Remember((string)parameters["@stmt"]);
 
         MemoryStream reply = new MemoryStream();
         string file = Path.Combine(dataFolder, procedure + ".json");
@@ -213,9 +294,9 @@ static class Program
         return reply.ToArray();
     }
 
-    static int ResultSet(MemoryStream reply, JsonArray rows)
+    static int ResultSet(MemoryStream reply, JsonArray rows, List<string> fixedColumns = null)
     {
-        List<string> columns = new List<string>();
+        List<string> columns = fixedColumns ?? new List<string>();
         foreach (JsonNode row in rows)
             foreach (KeyValuePair<string, JsonNode> cell in row.AsObject())
                 if (!columns.Contains(cell.Key)) columns.Add(cell.Key);
@@ -234,6 +315,7 @@ static class Program
                 'l' => new byte[] { 0x26, 8 },
                 'f' => new byte[] { 0x6D, 8 },
                 'b' => new byte[] { 0x68, 1 },
+                't' => new byte[] { 0x6F, 8 },
                 _ => new byte[] { 0xE7, 0xFF, 0xFF, 0x09, 0x04, 0xD0, 0x00, 0x34 }
             });
             meta.Write(BVarChar(columns[i]));
@@ -258,6 +340,12 @@ static class Program
                     case 'l': reply.WriteByte(8); reply.Write(BitConverter.GetBytes(cell.GetValue<long>())); break;
                     case 'f': reply.WriteByte(8); reply.Write(BitConverter.GetBytes(cell.GetValue<double>())); break;
                     case 'b': reply.WriteByte(1); reply.WriteByte((byte)(cell.GetValue<bool>() ? 1 : 0)); break;
+                    case 't':
+                        DateTime time = DateTime.Parse(cell.GetValue<string>(), System.Globalization.CultureInfo.InvariantCulture);
+                        reply.WriteByte(8);
+                        reply.Write(BitConverter.GetBytes((time.Date - new DateTime(1900, 1, 1)).Days));
+                        reply.Write(BitConverter.GetBytes((uint)Math.Round(time.TimeOfDay.TotalMilliseconds * 0.3)));
+                        break;
                     default:
                         byte[] text = Encoding.Unicode.GetBytes(cell.GetValueKind() == JsonValueKind.String ? cell.GetValue<string>() : cell.ToJsonString());
                         reply.Write(BitConverter.GetBytes((ulong)text.Length));
@@ -274,11 +362,13 @@ static class Program
         return rows.Count;
     }
 
-    // The column's type from its values: i INT, l BIGINT, f FLOAT, b BIT, s NVARCHAR(MAX).
+    // The column's type from its values: i INT, l BIGINT, f FLOAT, b BIT, t DATETIME (strings of the
+    // form yyyy-MM-ddTHH:mm:ss), s NVARCHAR(MAX).
     static char Kind(IEnumerable<JsonNode> values)
     {
         List<JsonNode> present = values.Where(value => value != null).ToList();
         if (present.Count == 0) return 's';
+        if (present.All(value => value.GetValueKind() == JsonValueKind.String && Regex.IsMatch(value.GetValue<string>(), @"^\d{4}-\d\d-\d\dT\d\d:\d\d:\d\d(\.\d+)?$"))) return 't';
         if (present.All(value => value.GetValueKind() == JsonValueKind.True || value.GetValueKind() == JsonValueKind.False)) return 'b';
         if (!present.All(value => value.GetValueKind() == JsonValueKind.Number)) return 's';
         if (present.All(value => value.AsValue().TryGetValue(out int _))) return 'i';
@@ -351,23 +441,47 @@ class TdsReader
 
     public string Unicode(int characters) => Encoding.Unicode.GetString(Bytes(characters * 2));
 
-    public JsonNode Value()
+    public JsonNode Value() => Value(TypeInfo());
+
+    // TYPE_INFO: the type, its length (or precision) and scale.
+    public (byte Type, int Length, int Scale) TypeInfo()
     {
         byte type = Byte();
         switch (type)
         {
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
+            case 0xE7: case 0xEF: case 0xA7: case 0xAF:
                 {
                     int maxLength = UInt16();
-                    if (type != 0xA5 && type != 0xAD) Bytes(5);
-                    byte[] bytes = maxLength == 0xFFFF ? Plp() : ShortBytes();
+                    Bytes(5);
+                    return (type, maxLength, 0);
+                }
+            case 0xA5: case 0xAD: return (type, UInt16(), 0);
+            case 0x26: case 0x68: case 0x6D: case 0x6F: return (type, Byte(), 0);
+            case 0x6A: case 0x6C:
+                {
+                    int length = Byte();
+                    Byte();
+                    return (type, length, Byte());
+                }
+            case 0x28: return (type, 3, 0);
+            case 0x2A: return (type, 0, Byte());
+            default: throw new InvalidDataException("parameter type 0x" + type.ToString("X2"));
+        }
+    }
+
+    public JsonNode Value((byte Type, int Length, int Scale) info)
+    {
+        switch (info.Type)
+        {
+            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
+                {
+                    byte[] bytes = info.Length == 0xFFFF ? Plp() : ShortBytes();
                     if (bytes == null) return null;
-                    if (type == 0xA5 || type == 0xAD) return Convert.ToBase64String(bytes);
-                    return type == 0xA7 || type == 0xAF ? Encoding.Latin1.GetString(bytes) : Encoding.Unicode.GetString(bytes);
+                    if (info.Type == 0xA5 || info.Type == 0xAD) return Convert.ToBase64String(bytes);
+                    return info.Type == 0xA7 || info.Type == 0xAF ? Encoding.Latin1.GetString(bytes) : Encoding.Unicode.GetString(bytes);
                 }
             case 0x26:
                 {
-                    Byte();
                     int length = Byte();
                     if (length == 0) return null;
                     byte[] bytes = Bytes(length);
@@ -375,13 +489,11 @@ class TdsReader
                 }
             case 0x68:
                 {
-                    Byte();
                     int length = Byte();
                     return length == 0 ? null : JsonValue.Create(Byte() != 0);
                 }
             case 0x6D:
                 {
-                    Byte();
                     int length = Byte();
                     if (length == 0) return null;
                     byte[] bytes = Bytes(length);
@@ -389,15 +501,12 @@ class TdsReader
                 }
             case 0x6A: case 0x6C:
                 {
-                    Byte();
-                    Byte();
-                    int scale = Byte();
                     int length = Byte();
                     if (length == 0) return null;
                     bool positive = Byte() == 1;
                     byte[] magnitude = Bytes(length - 1);
                     decimal value = (decimal)new System.Numerics.BigInteger(magnitude, isUnsigned: true);
-                    for (int i = 0; i < scale; i++) value /= 10;
+                    for (int i = 0; i < info.Scale; i++) value /= 10;
                     return positive ? value : -value;
                 }
             case 0x28:
@@ -409,7 +518,6 @@ class TdsReader
                 }
             case 0x6F:
                 {
-                    Byte();
                     int length = Byte();
                     if (length == 0) return null;
                     byte[] bytes = Bytes(length);
@@ -418,20 +526,17 @@ class TdsReader
                         : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(bytes, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(bytes, 4) * 10 / 3.0));
                     return value.ToString("yyyy-MM-ddTHH:mm:ss.fff");
                 }
-            case 0x2A:
+            default:
                 {
-                    int scale = Byte();
                     int length = Byte();
                     if (length == 0) return null;
                     byte[] bytes = Bytes(length);
                     long time = 0;
                     for (int i = length - 4; i >= 0; i--) time = (time << 8) | bytes[i];
-                    for (int i = scale; i < 7; i++) time *= 10;
+                    for (int i = info.Scale; i < 7; i++) time *= 10;
                     int days = bytes[length - 3] | (bytes[length - 2] << 8) | (bytes[length - 1] << 16);
                     return new DateTime(1, 1, 1).AddDays(days).AddTicks(time).ToString("yyyy-MM-ddTHH:mm:ss.fff");
                 }
-            default:
-                throw new InvalidDataException("parameter type 0x" + type.ToString("X2"));
         }
     }
 

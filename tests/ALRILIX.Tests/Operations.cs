@@ -7,7 +7,7 @@ using static ALRILIX.Tests.Service;
 namespace ALRILIX.Tests;
 
 // One case an operation, in Cases/FILE.json (FILE: the piece of AlriLix that holds it). A case names
-// the rows each procedure answers ("rows"), the request ("body"; "multipart" for an upload), and
+// the rows each procedure answers ("rows"), files in the service's working folder ("given"), the request ("body"; "multipart" for an upload), and
 // what must come back: "expect" (path in the JSON answer: value; "path[#]": count) or "status",
 // "calls" (for each procedure, the parameters of each of its calls, in order) and "files" (uploaded
 // files below the data folder). A key "OPERATION#what" is a further case of OPERATION.
@@ -27,6 +27,8 @@ public class Operations
     {
         JsonObject test = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Cases", piece + ".json")))[operation].AsObject();
         Rows((test["rows"]?.AsObject() ?? new JsonObject()).Select(rows => (rows.Key, rows.Value.ToJsonString())).ToArray());
+        foreach (KeyValuePair<string, JsonNode> file in test["given"]?.AsObject() ?? new JsonObject())
+            File.WriteAllText(Path.Combine(Data, file.Key), (string)file.Value);
         JsonNode body = test["body"];
         HttpResponseMessage response;
         if (body?["multipart"] is JsonObject fields)

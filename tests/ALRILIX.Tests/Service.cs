@@ -35,6 +35,7 @@ public sealed class ServiceFixture : IDisposable
             UseShellExecute = false
         };
         start.Environment["LANG"] = "C";
+        start.Environment["TZ"] = "UTC";
         return Process.Start(start);
     }
 
@@ -101,12 +102,14 @@ public static class Service
         return JsonNode.Parse(text);
     }
 
-    // The parameters of each call of the procedure, in order.
+    // The parameters of each call of the procedure, in order; "batch": each SQL batch as {"text": ...};
+    // "bulk": each bulk copy as {"bulk": TABLE, "rows": [...]}.
     public static List<JsonObject> Calls(string procedure)
     {
         string file = Path.Combine(Data, "calls.jsonl");
         if (!File.Exists(file)) return new List<JsonObject>();
         return File.ReadAllLines(file).Select(line => JsonNode.Parse(line).AsObject())
-            .Where(call => (string)call["procedure"] == procedure).Select(call => call["parameters"].AsObject()).ToList();
+            .Where(call => (string)call["procedure"] == procedure || call[procedure] != null)
+            .Select(call => call["parameters"]?.AsObject() ?? (call["batch"] != null ? new JsonObject { ["text"] = (string)call["batch"] } : call)).ToList();
     }
 }
