@@ -13,14 +13,8 @@ using System.Data;
 using System.Web.UI;
 using System.Net.Mail;
 using System.Net.Http;
-using MyCSharp.HttpUploadProgress;
 using System.Security.Cryptography;
-using DDay.iCal;
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Model;
 using System.Xml.Schema;
-using Amazon.S3.Util;
 
 
 namespace ALRILIX

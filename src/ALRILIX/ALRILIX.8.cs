@@ -8,8 +8,6 @@ namespace ALRILIX
     using ALRILIX.AndroidDataContract;
     using System.Net.Mail;
     using System.IO;
-    using DDay.iCal.Serialization.iCalendar;
-    using DDay.iCal;
 
     public partial class AlriLix : IAlriLix
     {

@@ -8,9 +8,8 @@ using ALRILIX.DataContract;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
-        public string Connectionstring;
     
         #region "MemberRegistration"
 

@@ -265,7 +265,7 @@ static class Program
         TdsReader reader = new TdsReader(message);
         reader.Position = BitConverter.ToInt32(message, 0);
         int nameLength = reader.UInt16();
-        string procedure = nameLength == 0xFFFF ? "sp_" + reader.UInt16() : reader.Unicode(nameLength).Trim();
+        string procedure = nameLength == 0xFFFF ? "sp_" + reader.UInt16() : reader.Unicode(nameLength).Trim().Replace("[", "").Replace("]", "");
         if (procedure == "sp_10") procedure = "sp_executesql";
         reader.UInt16();
         JsonObject parameters = new JsonObject();

@@ -141,6 +141,14 @@ namespace ALRILIX.DataContract
             set { _backgroundColor = value; }
         }
 
+        private string _eventcolor;
+        [DataMember]
+        public string eventcolor
+        {
+            get { return _eventcolor; }
+            set { _eventcolor = value; }
+        }
+
         private string _borderColor;
         [DataMember]
         public string borderColor

@@ -8,9 +8,6 @@ using System.Data;
 using System.Data.Sql;
 using System.IO;
 using System.IO.Compression;
-using Amazon.S3;
-using Amazon.S3.Model;
-using Amazon.S3.Transfer;
 namespace ALRILIX
 {
     public partial class AlriLix : IAlriLix
