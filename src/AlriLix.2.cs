@@ -84,6 +84,18 @@ namespace ALRILIX
 
         private partial class RecentPerformanceBowlingStats
         {
+            public string TOTALWICKETSTAKEN { get; set; }
+            public string MORETHAN6RUNSCONCEDEDOVERS { get; set; }
+            public string LESSTHAN6RUNSCONCEDEDOVERS { get; set; }
+            public string DOTBALLPERCENTAGE { get; set; }
+            public string BOUNDARYPERCENTAGE { get; set; }
+            public string TOPORDERDISMISSALS { get; set; }
+            public string MIDDLEORDERDISMISSALS { get; set; }
+            public string LOWERORDERDISMISSALS { get; set; }
+            public string MOSTRUNSCONCEDEDREGIONRHB { get; set; }
+            public string MOSTRUNSCONCEDEDREGIONLHB { get; set; }
+            public string BOWLERINDUCTEDWICKETPMLINE { get; set; }
+            public string BOWLERINDUCTEDWICKETPMLENGTH { get; set; }
         }
 
         public Stream LOADSESSIONSUMMARYSINGLEDAYALLDETAILS(string MATCHCODE, string MATCHTYPE, string SESSIONNO, string INNINGSNO)

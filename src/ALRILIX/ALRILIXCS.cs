@@ -413,8 +413,8 @@ namespace ALRILIX
         {
             try
             {
-                List<ALRILIX.DataContract.GameTeam> _Players = new List<ALRILIX.DataContract.GameTeam>();
-                List<ALRILIX.DataContract.GameTeam> _Teams = new List<ALRILIX.DataContract.GameTeam>();
+                List<ALRILIX.DataContract.GameTeamPlayer> _Players = new List<ALRILIX.DataContract.GameTeamPlayer>();
+                List<ALRILIX.DataContract.GameTeamPlayer> _Teams = new List<ALRILIX.DataContract.GameTeamPlayer>();
                 using (SqlConnection con = new SqlConnection(Connectionstring))
                 {
                     SqlCommand cmd = new SqlCommand("AGAPT_ILLNESS_FETCHLOAD_WEB", con);
@@ -428,14 +428,14 @@ namespace ALRILIX
 
                     foreach (DataRow dr1 in ds.Tables[0].Rows)
                     {
-                        ALRILIX.DataContract.GameTeam _gameTeams = new ALRILIX.DataContract.GameTeam();
+                        ALRILIX.DataContract.GameTeamPlayer _gameTeams = new ALRILIX.DataContract.GameTeamPlayer();
                         _gameTeams.TeamCode = dr1["TEAMCODE"].ToString();
                         _gameTeams.TeamName = dr1["TEAMNAME"].ToString();
                         _Teams.Add(_gameTeams);
                     }
                     foreach (DataRow dr2 in ds.Tables[1].Rows)
                     {
-                        ALRILIX.DataContract.GameTeam _gameTeams = new ALRILIX.DataContract.GameTeam();
+                        ALRILIX.DataContract.GameTeamPlayer _gameTeams = new ALRILIX.DataContract.GameTeamPlayer();
                         _gameTeams.PlayerCode = dr2["PLAYERCODE"].ToString();
                         _gameTeams.PlayerName = dr2["PLAYERNAME"].ToString();
                         _Players.Add(_gameTeams);

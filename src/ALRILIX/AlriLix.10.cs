@@ -6,8 +6,6 @@ using System.IO;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using ALRILIX.DataContract;
-using Amazon.S3;
-using Amazon.S3.Model;
 using System.Web;
 
 namespace ALRILIX

@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.IO;
 using System.Runtime.Serialization.Json;
-using iCalUtilityNamespace;
-using iCalComponentNamespace;
 using ALRILIX.DataContract;
 
 namespace ALRILIX

@@ -6,19 +6,13 @@ using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using System.Data.SqlClient;
 using System.Data;
-using APTS_BAL;
 using ALRILIX.MobileDataContract;
 using ALRILIX.DataContract;
 using System.IO;
 using System.Configuration;
-using Amazon.S3;
-using Amazon;
-using Amazon.S3.Transfer;
-using Amazon.S3.Model;
 using System.Security.Cryptography;
-using ALRILIX.MobileDataContract.PlayerHome;
+using static ALRILIX.MobileDataContract.PlayerHome;
 using System.ServiceModel.Syndication;
-using DDay.iCal;
 using System.Data.Sql;
 using System.Net.Mail;
 using System.Net.Http;
@@ -27,12 +21,10 @@ using System.Web.Configuration;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
         #region Props
 
-        public string Connectionstring;
-        public string ConMatchCenter;
 
         #endregion
 

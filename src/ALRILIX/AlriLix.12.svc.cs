@@ -8,16 +8,10 @@ using System.Data;
 using System.IO;
 using System.Transactions;
 using System.Data.Common;
-using DDay.iCal;
 using System.Xml.Xsl;
 using System.IO.Compression;
 using System.ServiceModel.Web;
 using System.Security.Cryptography;
-using Amazon.S3;
-using Amazon.S3.Model;
-using Amazon.S3.Transfer;
-using Amazon.Runtime;
-using Amazon;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.ServiceModel.Configuration;
@@ -42,10 +36,9 @@ using System.Net.NetworkInformation;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
 
-        public string Connectionstring;
 
 
         public Stream APTNL_DASHBOARD_TEAMSBYTYPE(APTNLDashboard Pram)

@@ -6,13 +6,7 @@ using ALRILIX.DataContract;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Runtime.Serialization.Json;
-using Amazon.S3;
-using Amazon.S3.IO;
-using Amazon.S3.Transfer;
-using Amazon.S3.Model;
-using Amazon;
 using System.Security.Cryptography;
-using DDay.iCal.Serialization.iCalendar;
 
 
 namespace ALRILIX

@@ -9,13 +9,11 @@ using System.Data;
 using System.IO;
 using ALRILIX.DataContract;
 using System.Net.Mail;
-using DDay.iCal;
 using System.Configuration;
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
-        public string ConMatchCenter;
         //Generate MMT Temaplate
         public string TempletecreateforTestBasisMMT(string screencode, string Maxtrials, string Testcode, string Testname)
         {

@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel.Web;
 using System.ServiceModel;
-using DDay.iCal;
-using DDay.iCal.Serialization.iCalendar;
 using ALRILIX.AndroidDataContract;
 using System.IO;
 namespace ALRILIX
@@ -99,7 +97,7 @@ namespace ALRILIX
 
 
         // TEST GAIT ASSESSMENTTESTTYPES
-        private void INSERTTESTGAITASSESSMENTTESTTYPESANDROID(AssessmentEntry Assessmententry, AssessmentEntry_DC AssessMentForm, string Testcode, string TestTypecode, TestGait InputValues, string Version)
+        private void INSERTTESTGAITASSESSMENTTESTTYPESANDROID(AssessmentEntry Assessmententry, AssessmentEntry_DC AssessMentForm, string Testcode, string TestTypecode, DataContract.TestGait InputValues, string Version)
         {
             try
             {

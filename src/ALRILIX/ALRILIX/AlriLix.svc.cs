@@ -7,14 +7,9 @@ using System.Text;
 using System.Transactions;
 using System.Web.Script.Serialization;
 using ALRILIX.DataContract;
-using Amazon.S3;
 using System.Net;
 using System.Configuration;
-using ALRILIX.Model;
 using System.Data.SqlClient;
-using DDay.iCal;
-using Amazon.S3.Transfer;
-using Amazon;
 
 namespace ALRILIX
 {

@@ -6,6 +6,18 @@ namespace ALRILIX.DataContract
     [DataContract()]
     public class PlayerStatsAuction
     {
+        [DataMember(Name = "PlayerType")]
+        public List<statsPlayerDetails> PlayerType { get; set; }
+
+        [DataMember(Name = "BattingStyle")]
+        public List<statsPlayerDetails> BattingStyle { get; set; }
+
+        [DataMember(Name = "BowlingStyle")]
+        public List<statsPlayerDetails> BowlingStyle { get; set; }
+
+        [DataMember(Name = "Competition")]
+        public List<statsPlayerDetails> Competition { get; set; }
+
         [DataMember(Name = "PlayerDetail")]
         public List<statsPlayerDetails> PlayerDetail { get; set; }
 
