@@ -736,5 +736,200 @@ namespace ALRILIX
         [OperationContract]
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
         Stream FETCH_PITCHMAP(PitchMapInputValues PitchMapRun);
+    
+
+        // src/ALRILIX/AlriLix.2.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHASSESSMENTENTRY(AssessmentEntry Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTASSESSMENTENTRY(AssessmentEntry InputValues);
+
+        // src/ALRILIX/AlriLix.3.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHASSESSMENTTESTBASISENTRY(AssessmentTestBasis_AssessmentEntry Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ASSESSMENTBASEDTEST(AssessmentTestBasis_AssessmentEntry Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ASSESSMENTTESTBASEDTESTTYPE(AssessmentTestBasis_AssessmentEntry Pram);
+
+        // src/ALRILIX/AlriLix.3.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ASSESSMENTENTRYGOALCALU(AssessmentEntryTestCal InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ROLEMASTER(RoleMaster Rolemaster);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHUSERREGISTRATION(Userregistration Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTUSERREGISTRATION(Userregistration Userdetails);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GRIDCLICKUSERREGISTRATION(string Clientcode, string Usercode, string isSuperAdmin);
+
+        // src/ALRILIX/AlriLix.5.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_ILLNESS(string CLIENTCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_TEAM_BY_GAME(string CLIENTCODE, string GAMECODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_PLAYER_BY_TEAM_GAME(string CLIENTCODE, string GAMECODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_ILLNESS_METADATA();
+
+        [OperationContract(Name = "FETCH_ILLNESS_ALLCLIENTS")]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_ILLNESS();
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "INSERT_ILLNESS_DETAILS", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json)]
+        Stream INSERT_ILLNESS_DETAILS(Stream illnessDetails);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "UPDATE_ILLNESS_DETAILS", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json)]
+        Stream UPDATE_ILLNESS_DETAILS(Stream illnessDetails);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETE_ILLNESS_DETAILS(string ILLNESSCODE, string CREATEDBY);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_QUESTIONNAIRY_TOPIC(string CLIENTCODE, string MODULECODE);
+
+        // src/ALRILIX/AlriLix.5.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream WorkloadIUD(WorkLoad InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DashboardWidget(DashboardWidgets InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DashboardWidgetIUD(DashboardWidgets InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AdminDashboard(DashBoard InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AdminEventDateChange(DashBoard InputValues);
+
+        // src/ALRILIX/AlriLix.6.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream videoUploadSave(VideoUpload videoupload);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream VIDEODELETE(VideoUpload videoupload);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHVIDEOUPLOAD(VideoUpload videoupload);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream videoUploadGameChange(VideoUpload videoupload);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream videoUploadTeamChange(VideoUpload videoupload);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream videoshareusertypeChange(VideoUpload videoupload);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream videoSearch(VideoGallary videogallary);
+
+        // src/ALRILIX/AlriLix.6.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHFOODDETAILS(FoodDiary inputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream PageloadMedication(Medication_Playerdetails medih);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream InsertUpdateDeleteMedication(Medication_DC Medication);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream PlayerNameChangeMedication(Medication_MedicationDetails medih);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AddGridFetch(Medication_MedicationDetails medih);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DeleteMedication(Medication_MedicationDetails medih);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream PageloadMedicalsurgery(MedicalSurgery_LstDetails medih);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream InsertUpdateMedical(MedicalSurgery_DC Medical);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream PageloadSandcreport(History_History_DC medih);
+
+        // src/ALRILIX/AlriLix.7.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ASSESSMENTENTRYCHECKINFERENCE(AssessmentTestBasis_Column Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHFIXTURES(Fixtures fixtures);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHRESULT(Fixtures Fixture);
+
+        // src/Development/Services/AGAPT/ALRILIX/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETEASSESSMENTENTRY(AssessmentEntry InputValues);
     }
 }

@@ -1,4 +1,3 @@
-using AGAPT;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,11 +9,7 @@ using System.Transactions;
 using System.Web;
 using System.IO;
 using System.Data.OleDb;
-using Excel;
-using DDay.iCal;
-using ALRILIX.DataContract.ScheduleScreen;
 using System.Security.Cryptography;
-using AWSMAIL.Data;
 using System.Web.Script.Serialization;
 
 namespace ALRILIX

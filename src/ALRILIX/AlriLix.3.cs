@@ -11,7 +11,6 @@ namespace ALRILIX
     using System.Data.SqlTypes;
     using System.ServiceModel.Web;
     using ALRILIX.DataContract;
-    using DDay.iCal;
 
 public partial class AlriLix : IAlriLix
 {

@@ -501,12 +501,14 @@ namespace ALRILIX
             public string teamName { get; set; }    
         }
        
+#if REPEATED_IN_WORKLOADWELLNESSDATA // a repeat: src/ALRILIX/AndroidDataContract/WorkLoadWellnessData.cs holds Players, with these members too
        public class Players
         {
             public string playerCode { get; set; }
             public string playerName { get; set; }
             public string teamCode { get; set; }
         }
+#endif
 
 
        // TEAM BY GAME

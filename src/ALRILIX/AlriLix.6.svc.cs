@@ -1,6 +1,4 @@
 using ALRILIX.DataContract;
-using DDay.iCal;
-using DDay.iCal.Serialization.iCalendar;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,7 +8,6 @@ using System.Linq;
 using System.ServiceModel.Activation;
 using System.Web;
 using System.Web.UI.WebControls;
-using System.Web.WebPages;
 using System.Net.NetworkInformation;
 using System.Net.Mail;
 using System.Data.SqlTypes;

@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using ALRILIX.DataContract;
 using System.ServiceModel.Web;
-using CricAIService;
 
 #endregion
 

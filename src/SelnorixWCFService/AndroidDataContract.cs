@@ -45,6 +45,7 @@ namespace ALRILIX.AndroidDataContract
 
     #endregion
 
+#if REPEATED_IN_ALRILIX_5 // a repeat: src/ALRILIX/AlriLix.5.cs holds QuestionnaireTopic and QuestionnaireTopicDetails
     #region GetQuestionnaireTopics
 
     [DataContract]
@@ -103,6 +104,7 @@ namespace ALRILIX.AndroidDataContract
         
     }
     #endregion
+#endif
 
     #region Getquestionnaire Templete
     [DataContract]

@@ -95,6 +95,9 @@ namespace ALRILIX.DataContract
         [DataMember(Name = "Values")]
         public string Values { get; set; }
 
+        [DataMember(Name = "isIgnored")]
+        public bool isIgnored { get; set; }
+
         [DataMember(Name = "Inference")]
         public string Inference { get; set; }
 

@@ -63,6 +63,9 @@ namespace ALRILIX.AndroidDataContract
         public string PlayerName { get; set; }
 
         public string TeamCode { get; set; }
+        public string playerCode { get; set; }
+        public string playerName { get; set; }
+        public string teamCode { get; set; }
     }
 
     [DataContract]
@@ -81,6 +84,7 @@ namespace ALRILIX.AndroidDataContract
         public string GameName { get; set; }
     }
 
+#if REPEATED_IN_ALRILIX_5 // a repeat: src/ALRILIX/AlriLix.5.cs holds FetchIllness and the fuller Illness (with clientCode)
     [DataContract]
     public class FetchIllness
     {
@@ -115,4 +119,5 @@ namespace ALRILIX.AndroidDataContract
         public string playerName { get; set; }
         public string illnessCode { get; set; }
 	}
+#endif
 }

@@ -71,4 +71,16 @@ namespace ALRILIX.DataContract
         }
         #endregion
     }
+
+    public class RoleMaster_DC
+    {
+        [DataMember(Name = "lstRoleMaster")]
+        public System.Collections.Generic.List<RoleMaster> lstRoleMaster { get; set; }
+
+        [DataMember(Name = "Status")]
+        public bool Status { get; set; }
+
+        [DataMember(Name = "Message")]
+        public string Message { get; set; }
+    }
 }

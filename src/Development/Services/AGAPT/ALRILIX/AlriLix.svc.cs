@@ -22,7 +22,6 @@ using System.Net.Mail;
 using System.Web.Security;
 using System.Web.SessionState;
 using System.Security.Principal;
-using DDay.iCal;
 using ALRILIX.DataContract;
 
 
