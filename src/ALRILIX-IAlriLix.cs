@@ -931,5 +931,222 @@ namespace ALRILIX
         [OperationContract]
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
         Stream DELETEASSESSMENTENTRY(AssessmentEntry InputValues);
+    
+
+        // src/ALRILIX/AlriLix.8.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream RUNS_PITCHMAP(PitchMapRuns PitchMapRun);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETBOWLINGSPIDERWAGONWHEEL(string PLAYERCODE, string COMPETITIONCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETBATTINGSPIDERWAGONWHEEL(string PLAYERCODE, string CompCode);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETBATTINGSTATS(string CompetitionCode, string Filtertag);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETBOWLINGSTATS(string CompetitionCode, string Filtertag);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHCOMPETITIONDETAILS();
+
+        // src/ALRILIX/AlriLix.9.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETAUCTIONPLAYERSTATS(statsPlayerDetailsInput Inputs);
+
+        // src/ALRILIX/AlriLix.9.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SAVESUBMENU(MenuMaster Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream fitbitPlayerChange(fibitReport fibitReport);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream fibitDataSync(fibitReport fibitReport);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream fibitReportSave(fibitReport fibitReport);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream fibitReportView(fibitReport fibitReport);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHMESSAGESPAGELOAD(MessagesDC Messages);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SENDNEWMESSAGES(MessagesDC Messages);
+
+        // src/ALRILIX/AlriLix.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTQUESTIONTOPIC(Questionnaire _Questionnaire);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATEQUESTIONTOPIC(Questionnaire _Questionnaire);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETEQUESTIONTOPIC(Questionnaire _Questionnaire);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHQUESTIONTOPIC(Questionnaire _Questionnaire);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTPARAMETER(AndroidDataContract.ParameterMaster _ParameterMaster);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATEPARAMETER(AndroidDataContract.ParameterMaster _ParameterMaster);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETEPARAMETER(AndroidDataContract.ParameterMaster _ParameterMaster);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHPARAMETER(AndroidDataContract.ParameterMaster _ParameterMaster);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTEXERCISEMASTER(AndroidDataContract.ExerciseMaster _ExerciseMaster);
+
+        // src/ALRILIX/SELNORIX/APTDB.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_BOWLINGOVERBLOCK(string COMPETITIONCODE, string TEAMCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_GROUND(string COMPETITIONCODE, string GROUNDCODE, string TEAMCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_GROUNDLIST(string COMPETITIONCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_GROUNDOVERRESULTS(string COMPETITIONCODE, string GROUNDCODE, string FROMOVER, string TOOVER);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_LOGIN_TEAMS();
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_IPLCOMPETITIONS();
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_IPLTEAMS();
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_IPLTEAMSTEMP();
+
+        // src/ALRILIX/SELNORIXServive.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_BATTINGOVERBLOCKOVERVIEW(OverblockOverviewInputs Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_BATTINGOVERBLOCK(string COMPETITIONCODE, string TEAMCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_TEAMBOWLING(BattingInputs Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_BOWLINGOVERBLOCKOVERVIEW(OverblockOverviewInputs Pram);
+
+        // src/ALRILIX/SELNORIX_Service.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_ASSESSMENTTESTBASIS_MASTERADATA(AndroidDataContract.AssessmentTestBasis_AndriodList Assessmenttest);
+
+        // src/ALRILIX/Service-API.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AssessmentTestTypeBasedRecord(AssessmentForms_DC InputValues);
+
+        // src/ALRILIX/Service.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADSESSIONSUMMARYDETAILS(string MATCHCODE, string MATCHSTATUS, string DAYNO, string SESSIONNO, string INNINGSNO);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADSESSIONSUMMARYSINGLEDAYDETAILS(string MATCHCODE, string MATCHTYPE, string SESSIONNO, string INNINGSNO);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDVIDEOSFILEPATH(string PLAYERCODE, string MATCHCODE, string INNGS, string VALUE, string TYPE);
+
+        // src/ALRILIX/Service/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream OPENPLAYEREXERCISEDETAILS(Excercises_DC Excercise);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SAVEPLAYEREXCERCISEDETAILS(Excercises_DC Excercise);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETPROGEXCERCISEDETAILS(Excercises_DC Excercise);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SAVEPROGEXCERCISEDETAILS(Excercises_DC Excercise);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream CLEARNEWPROGRAM(Excercises_DC Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SAVESINGLEPLAYERCHART(SinglePlayer Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SHOWSAVEDCHART(SinglePlayer Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SAVEMULTIPLAYERCHART(SinglePlayer Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SHOWSAVEDMULTIPLAYERCHART(SinglePlayer Pram);
     }
 }

@@ -1,4 +1,3 @@
-using AlriLixs.ZoomIntegration;
 using ALRILIX.DataContract;
 using System;
 
@@ -13,19 +12,9 @@ using System.ServiceModel.Web;
 using System.ServiceModel;
 using System.IO;
 using System.Runtime.Serialization.Json;
-using log4net;
 
-using ALRILIX.S3.Model;
-using ALRILIX.OutlookCalendar.Oauth;
-using ALRILIX.GoogleCalendar.Oauth;
-using ALRILIX.OutlookCalendar.Oauth.OutlookModel;
-using ALRILIX.GoogleCalendar.Oauth.Model;
-using ALRILIX.S3;
-using ALRILIX.iCalendar;
-using DDay.iCal;
 using static System.Net.WebRequestMethods;
 using System.Net;
-using iTextSharp.text.pdf;
 
 
 namespace ALRILIX

@@ -11,6 +11,9 @@ using System.Transactions;
 using ALRILIX.DataContract;
 using ALRILIX.AndroidDataContract;
 using System.Reflection;
+using ParameterMaster = ALRILIX.AndroidDataContract.ParameterMaster;
+using ExerciseMaster = ALRILIX.AndroidDataContract.ExerciseMaster;
+using ProgramList = ALRILIX.AndroidDataContract.ProgramList;
 namespace ALRILIX
 {
     public partial class AlriLix : IAlriLix

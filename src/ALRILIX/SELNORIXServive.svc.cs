@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Data;
 using System.Runtime.Serialization.Json;
-using ALRILIX.DataLayer;
 using ALRILIX.DataContract;
 using System;
 using System.Web;
@@ -12,8 +11,6 @@ using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Data.OleDb;
 using System.Web.UI.WebControls;
-using ALRILIX.BusinessLayer;
-using DDay.iCal;
 
 namespace ALRILIX
 {

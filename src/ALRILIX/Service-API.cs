@@ -12,7 +12,6 @@ namespace ALRILIX
     using System.Data.SqlClient;
     using System.Net.Mail;
     using ALRILIX.DataContract;
-    using ALRILIX.Helper;
     using System.Web.UI.HtmlControls;
     using System.Web.UI;
     using System.Web;

@@ -7,21 +7,12 @@ using System.Runtime.Serialization.Json;
 using System.Transactions;
 using System.Web.Script.Serialization;
 using ALRILIX.DataContract;
-using ALRILIX.BackEndServices;
-using ALRILIX.Utlity;
-using ALRILIX.DataContract.MatchCenter;
 using System.ServiceModel.Web;
 using System.ServiceModel.Channels;
-using Amazon.S3;
-using Amazon.S3.Model;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using ALRILIX.DataContract.API;
-using ALRILIX.DataContract.IPLT20;
-using ALRILIX.BackOffice;
 using System.Data;
 using System.Data.SqlClient;
-using ALRILIX.DataContract.Match;
 namespace ALRILIX
 {
     public partial class AlriLix : IAlriLix

@@ -1,6 +1,3 @@
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Transfer;
 using System;
 using System.Collections.Generic;
 using System.Data;

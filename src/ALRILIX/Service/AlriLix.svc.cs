@@ -9,7 +9,6 @@ using System.IO.Compression;
 using System.Net.Mail;
 using System.Dynamic;
 using System.Web.Script.Serialization;
-using DDay.iCal;
 
 namespace ALRILIX
 {

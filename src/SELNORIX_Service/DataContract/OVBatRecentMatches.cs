@@ -126,6 +126,31 @@ namespace ALRILIX.DataContract
 		}
 	}
 
+	public class BattingOverBlock
+	{
+		public string MatchCode { get; set; }
+		public string VALUE { get; set; }
+	}
+
+	public class BattingStats
+	{
+		public List<BattingOverBlock> BarOverBlockOne { get; set; }
+		public List<BattingOverBlock> BarOverBlockTwo { get; set; }
+		public List<BattingOverBlock> BarOverBlockThree { get; set; }
+		public List<BattingOverBlock> LineOverBlockOne { get; set; }
+		public List<BattingOverBlock> LineOverBlockTwo { get; set; }
+		public List<BattingOverBlock> LineOverBlockThree { get; set; }
+		public List<statics> lstBattingStats { get; set; }
+	}
+
+	public class statics
+	{
+		public string PlayerCode { get; set; }
+		public string Player { get; set; }
+		public string Runs { get; set; }
+		public string PlayerPhoto { get; set; }
+	}
+
 	public class BattingOverBlockResults
 	{
 		private string mMatches;

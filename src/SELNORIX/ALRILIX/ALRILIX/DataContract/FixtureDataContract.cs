@@ -350,6 +350,18 @@ namespace ALRILIX.DataContract
         }
     }
     [DataContract]
+    public class OverblockOverviewInputs
+    {
+        [DataMember]
+        public string COMPETITIONCODE { get; set; }
+        [DataMember]
+        public string TEAMCODE { get; set; }
+        [DataMember]
+        public string BARTYPE { get; set; }
+        [DataMember]
+        public string LINETYPE { get; set; }
+    }
+    [DataContract]
     public class BattingInputs
     {
         string _CompetitionCode;
