@@ -1148,5 +1148,210 @@ namespace ALRILIX
         [OperationContract]
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
         Stream SHOWSAVEDMULTIPLAYERCHART(SinglePlayer Pram);
+    
+
+        // src/ALRILIX/webroot/AlriLix.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream InsertEventTemplateDetails(RequestEventTemplateEntity request);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DeleteEventTemplateDetails(PlannerInput Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ValidateEventParticipants(RequestEventTemplateEntity request);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream InsertEventDetails(RequestEventTemplateEntity request);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FetchEventTemplateDetailsBasedOnTemplateCode(PlannerInput Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FetchEventDetailsBasedOnEventCode(PlannerInput Input);
+
+        // src/ALRILIXS/ALRILIX/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDCHART(string MATCHCODE, string INNGS);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDVIDEOSFILEPATHAGAINSTPLAYER(string BATSMANCODE, string BOWLERCODE, string MATCHCODE, string INNGS, string VALUE, string TYPE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETEVENTSSCHEDULE(MobileDataContract.PlayerHome.PlayerHomeLists Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_GETMYSTATSBATTING(MobileDataContract.PlayerHome.PlayerHomeLists Pram);
+
+        // src/ALRILIX_Root/AlriLix.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_FETCHFOODDETAILS(FoodDiary Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_BOWLINGLOADCHART(string CLIENTCODE, string PLAYERCODE, string YEARMONTH, string TYPE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_BOWLINGLOADCHART_TEAM(string CLIENTCODE, string TEAMCODE, string YEARMONTH, string TYPE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_TEAMRESULTS(string COMPETITIONCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_TOSSRESULTS(string COMPETITIONCODE, string TEAMCODE, string TYPE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_HTHPAGELOAD(string TEAMCODE);
+
+        // src/APIs/TournamentFilterService.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETTOURNAMENTFILTERS(statsPlayerComp statsComp);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETTOURNAMENTFILTEREDDETAILS(statsPlayerDetailsInput statsComp);
+
+        // src/AlriLix_1/AlriLix/ReferenceFilesForAlriLix/LoginService.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UpdateEventDetails(RequestEventTemplateEntity request);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DeleteEventDetails(PlannerInput Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FetchServerDate(PlannerInput InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UserLoginAuthentication(LoginDetails LoginDetails);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_INIT_FOOD_DIARY(FoodDiary inputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATE_FOOD_DIARY(FoodDiary inputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETE_FOOD_DIARY(FoodDiary inputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERT_FOOD_DIARY(FoodDiary inputValues);
+
+        // src/AndroidService/APtWebService.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHWICKETSTAKEN(IndividualStats PlayerStats);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INDIVIDUALPLAYERSTATS(IndividualPlayerStatsDetails PlayerStats);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHPLAYERLIST(IndividualStats IndividualStats);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOGIN_AUTHENTICATION(string USERID, string PASSWORD);
+
+        // src/App_Code/AGAPT_ILLNESSDETAILS_SC.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTILLNESSWEB(illnessWebCrud _illnessWebCurd);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTMULTIILLNESSWEB(illnessWebCrud _illnessWebCurd);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATEILLNESSWEB(illnessWebCrud _illnessWebCurd);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATEMULTIILLNESSWEB(illnessWebCrud _illnessWebCurd);
+
+        // src/BELTETO_SERVICE/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHWORKLOADMULTIREPORT2(IllnessMultiPlayerDataReport_DC Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ILLNESSMULTIPLAYERMATCHREPORT(IllnessMultiPlayerDataReport_DC Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHSCREENACCESSPERMISSION(ScreenPermission Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTSCREENACCESSPERMISSION(ScreenPermission Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATESCREENACCESSPERMISSION(ScreenPermission Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETESCREENACCESSPERMISSION(ScreenPermission Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ONCHANGEDSCREEPREMISSION(ScreenPermission Pram);
+
+        // src/BackOffice/TORLANIA/SELNORIX_WEB_API/ALRILIX/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETEILLNESSWEB(illnessWebCrud _illnessWebCurd);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHLOADINJURYWEB(illnessWebCrud illnessWebCrud);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTINJURYWEB(InjuryWeb _InjuryWeb);
+
+        // src/CYBEVEL/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ASSESSMENTENTRYTESTTYPEBASEDRECORDANDROID(AndroidDataContract.AssessmentEntry InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERT_ASSESSMENT_DETAILS(AndroidDataContract.AssessmentEntry InputValues);
     }
 }

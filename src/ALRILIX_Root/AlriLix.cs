@@ -7,10 +7,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.IO;
 using ALRILIX.DataContract;
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Model;
-using DDay.iCal;
 using ALRILIX.AndroidDataContract;
 using System.IO.Compression;
 using System.Data.SqlTypes;
@@ -18,10 +14,8 @@ using System.Security.Cryptography;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
-        public string Connectionstring;
-        public string ConMatchCenter;
 
 
         public Stream MOBILE_FETCHFOODDETAILS(FoodDiary Pram)

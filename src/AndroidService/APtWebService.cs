@@ -11,6 +11,7 @@ using System.Web.Configuration;
 using System.Data.OleDb;
 using ALRILIX.DataContract;
 using ALRILIX.AndroidDataContract;
+using Teamdetails = ALRILIX.DataContract.Teamdetails;
  
 namespace ALRILIX
 {

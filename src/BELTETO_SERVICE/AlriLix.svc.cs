@@ -8,18 +8,14 @@ using System.Data.SqlClient;
 using System.IO;
 using ALRILIX.DataContract;
 
-using DDay.iCal;
 using System.Transactions;
 
 
 using System.Web;
 
-using Amazon.S3;
 
 
 
-using Amazon;
-using Amazon.S3.Model;
 
 namespace ALRILIX
 {

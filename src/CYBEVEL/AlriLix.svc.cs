@@ -1,6 +1,3 @@
-using AGAPT;
-using ALRILIXS.Public.Modal;
-using DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,24 +11,14 @@ using System.ServiceModel.Web;
 using System.Transactions;
 using System.Transactions;
 using System.Web;
-using AGAPT.AndroidDataContract;
 using System.Reflection;
-using ICalendarEvent = DDay.iCal.Event;
-using ICalendar = DDay.iCal.iCalendar;
-using ICalDateTime = DDay.iCal.iCalDateTime;
 using System.Globalization;
-using DDay.iCal;
-using OfficeOpenXml;
-using AGAPT.Biometrics;
-using AGAPT.PinPoint;
-using C1.C1Excel;
 
 namespace ALRILIX
 {
     public partial class AlriLix : IAlriLix
     {
         #region"AndroidEntry"
-        public string Connectionstring;
 
         public Stream ASSESSMENTENTRYTESTTYPEBASEDRECORDANDROID(AndroidDataContract.AssessmentEntry InputValues)
         {
@@ -227,12 +214,12 @@ namespace ALRILIX
                                         }
                                         else if (TableName.ToString().Equals("ASTT004"))
                                         {
-                                            androidResult.AssessmentTestTypeGridDetails[z].AssessmentTestTypeGAITDetails = new List<AndroidDataContract.TestGait>();
+                                            androidResult.AssessmentTestTypeGridDetails[z].AssessmentTestTypeGAITDetails = new List<DataContract.TestGait>();
                                             List<AndroidDataContract.FetchSavedSpecialTestResult> lstspecialresult;
-                                            List<AndroidDataContract.TestGait> lstAssessmentTestTypeGAITDetails=new List<AndroidDataContract.TestGait>();
+                                            List<DataContract.TestGait> lstAssessmentTestTypeGAITDetails=new List<DataContract.TestGait>();
                                             foreach (DataRow rows in _DtSetdetail.Tables[0].Rows)
                                             {
-                                                AndroidDataContract.TestGait testgait = new AndroidDataContract.TestGait();
+                                                DataContract.TestGait testgait = new DataContract.TestGait();
                                                 testgait.Clientcode = rows["CLIENTCODE"].ToString();
                                                 testgait.Testcode = rows["TESTCODE"].ToString();
                                                 testgait.Plane = rows["PLANE"].ToString();
@@ -403,8 +390,8 @@ namespace ALRILIX
                 androidResult.Message = ex.Message.ToString();
             }
 
-            Stream result = CommonUtils.WriteJson(androidResult);
-            return result;
+            Stream resultStream = CommonUtils.WriteJson(androidResult);
+            return resultStream;
         }
 
         public Stream INSERT_ASSESSMENT_DETAILS(AndroidDataContract.AssessmentEntry InputValues)
@@ -460,7 +447,7 @@ namespace ALRILIX
                         }
                         else if (TestType.AssessmentTestTypeGAITDetails != null) // for GAIT
                         {
-                            foreach (AndroidDataContract.TestGait TestGAIT in TestType.AssessmentTestTypeGAITDetails)
+                            foreach (DataContract.TestGait TestGAIT in TestType.AssessmentTestTypeGAITDetails)
                             {
                                 INSERTTESTGAITASSESSMENTTESTTYPESANDROID(InputValues, Result, TestType.Test, TestGAIT.Testcode, TestGAIT, TestType.Version);
                             }

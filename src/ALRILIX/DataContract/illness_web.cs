@@ -71,6 +71,8 @@ namespace ALRILIX.DataContract
         public string AffectedSystem { get; set; }
         public string MainSymptom { get; set; }
         public string Causeofillness { get; set; }
+        public List<string> MainSymptom1 { get; set; }
+        public List<string> Causeofillness1 { get; set; }
         public string ExpertOpinionTaken { get; set; }
         public string RecurrentIllness { get; set; }
         public string IllnessType { get; set; }

@@ -1,5 +1,4 @@
 using ALRILIX.DataContract;
-using DDay.iCal;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -1,8 +1,9 @@
 using ALRILIX.DataContract;
-using ALRILIX.MobileDataContract.PlayerHome;
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Model;
+using static ALRILIX.MobileDataContract.PlayerHome;
+using FixturesGridValues = ALRILIX.MobileDataContract.PlayerHome.FixturesGridValues;
+using FixtureTeam = ALRILIX.MobileDataContract.PlayerHome.FixtureTeam;
+using FixtureOppoTeam = ALRILIX.MobileDataContract.PlayerHome.FixtureOppoTeam;
+using CompetitionVal = ALRILIX.MobileDataContract.PlayerHome.CompetitionVal;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -180,6 +180,7 @@ namespace ALRILIX
                 {
                     LoginResult.Roles = new List<Role>();
                     LoginResult.ScreenPermissions = new List<ScreenPermissions>();
+                    LoginResult.CAPTeamList = new List<CAPTeamList>();
                     LoginResult.Message = "Login Invalid";
                     using (SqlConnection cn = new SqlConnection(Connectionstring))
                     {

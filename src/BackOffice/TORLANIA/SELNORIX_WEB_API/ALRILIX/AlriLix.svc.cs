@@ -91,7 +91,7 @@ namespace ALRILIX
 
                 List<InjuryOccurance> lstinjuryOccurance = new List<InjuryOccurance>();
                 List<GameTeamPlayer> lstTeamPlayer = new List<GameTeamPlayer>();
-                List<GameTeam> lstTeam = new List<GameTeam>();
+                List<GameTeamPlayer> lstTeam = new List<GameTeamPlayer>();
             using (SqlConnection conn = new SqlConnection(Connectionstring))
             {
                 SqlCommand cmd = new SqlCommand("SELNORIX_INJURY_FETCH", conn);
@@ -223,7 +223,7 @@ namespace ALRILIX
                 //Team
                 foreach (DataRow drIC in ds.Tables[7].Rows)
                 {
-                    var team = new GameTeam();
+                    var team = new GameTeamPlayer();
                     team.TeamCode = drIC["TEAM"].ToString();
                     team.TeamName = drIC["TEAMNAME"].ToString();
                     lstTeam.Add(team);
