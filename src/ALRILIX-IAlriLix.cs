@@ -1353,5 +1353,220 @@ namespace ALRILIX
         [OperationContract]
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
         Stream INSERT_ASSESSMENT_DETAILS(AndroidDataContract.AssessmentEntry InputValues);
+    
+
+        // src/Code/AGAPT01082016_BACKUP/AlriLix_Old_19_08_2016_BACK_UP/AlriLix/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_WLM_WELLNESS_DETAILS(string CLIENTCODE, string ROLE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERT_WORKLOAD_WELLNESS_RATING(string CLIENTCODE, string USERCODE, string WORKLOADDATE, string PLAYERCODE, string SLEEPRATING, string FATIGUERATING, string SORENESSRATING, string STRESSRATING);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATE_WORKLOAD_WELLNESS_RATING(string USERCODE, string WORKLOADCODE, string WORKLOADDATE, string PLAYERCODE, string SLEEPRATING, string FATIGUERATING, string SORENESSRATING, string STRESSRATING);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETE_WORKLOAD_WELLNESS_RATING(string USERCODE, string WORKLOADCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_WORKLOAD_WELLNESS_BYPLAYERNAME(string PLAYERCODE, string WORKLOADDATE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GET_TRAININGLOAD_DETAILS(string CLIENTCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERT_TRAININGLOAD_DETAILS(string USERCODE, string WORKLOADDATE, string PLAYERCODE, string ACTIVITYTYPECODE, string RATEPERCEIVEDEXERTION, string DURATION, string BALL);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATE_TRAININGLOAD_DETAILS(string USERCODE, string WORKLOADCODE, string WORKLOADDATE, string PLAYERCODE, string ACTIVITYTYPECODE, string RATEPERCEIVEDEXERTION, string DURATION, string BALL);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETE_TRAININGLOAD_DETAILS(string USERCODE, string PLAYERCODE, string WORKLOADCODE, string WORKLOADDATE, string ACTIVITYTYPECODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GET_TRAININGLOAD(string WORKLOADDATE, string PLAYERCODE);
+
+        // src/CodeFiles/AlriLix.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AssessmentAndTestIUD(AssessMent InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AssessMentFormFetch(AssessmentForms_DC InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AssessmentTestTypeBasedGridResults(AssessmentForms_DC InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AssessmentTestTypeTemplete(AssessmentForms_DC InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream AssessMentFormDelete(AssessmentForms_DC InputValues);
+
+        // src/FinalFolder/AlriLix_Final/ALRILIX/ALRILIX.svc.cs
+
+        [OperationContract(Name = "InitTrainingSchedualReport_MEDICALSURGERY")]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream InitTrainingSchedualReport(MedicalSurgery_LstDetails medih);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TraningSchedule(PlannerInput Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream InsertTrainingDetail(RequestEventTemplateEntity request);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream InitTraining(PlannerInput Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FetchTrainingPlayerDetails(PlannerInput Input);
+
+        // src/Implementation/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDBATTINGVIDEOFILEPATH(string PLAYERCODE, string MATCHCODE, string Inngs);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDBATTINGVIDEOFILEPATH_BOWLER(string PLAYERCODE, string MATCHCODE, string Inngs);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDRUNSWISETOTALCOUNT(string PLAYERCODE, string MATCHCODE, string Inngs);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDMATCHRESULT(string MATCHCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDRUNSAGAINSTEACHBOWLER(string PLAYERCODE, string MATCHCODE, string INNGS);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADFIELDSUMMARY(string MATCHCODE, string MATCHSTATUS, string INNGS);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADBATTINGKPI(string MATCHCODE, string MATCHSTATUS);
+
+        // src/Integrated/ALRILIX/GoMembership/ALRILIX/ALRILIX.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTMEMBERREGISTRATION(MemberRegistrationParam Associationmemberregistration);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATEMEMBERREGISTRATION(MemberRegistrationParam Associationmemberregistration);
+
+        // src/Jalbetia_Server_-_working/AlriLix/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHASSOCIATION(AssociationParameter Pram);
+
+        // src/JalnolinBackend/APP_CODE/ALRILIX.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "UPDATE_INJURY_DETAILS", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json)]
+        Stream UPDATE_INJURY_DETAILS(Stream injuryDetails);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETE_INJURY_DETAILS(string INJURYCODE, string UPDATEDBY);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_INJURY(string CLIENTCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_INJURY_METADATA();
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTPROGRAM(AndroidDataContract.Program _Program);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATEPROGRAM(AndroidDataContract.Program _Program);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETEPROGRAM(AndroidDataContract.Program _Program);
+
+        // src/MELVENO_C_/AGAPT/ALRILIX/AlriLix.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UPDATEATHLETEINFO(AthleteParam Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETEATHLETEINFO(AthleteParam Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHATHLETEINFODETAILS(AthleteParam Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHATHLETEINFOGRID(AthleteParam Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHSUPPORTSTAFF(SupportStaffParm Pram);
+
+        // src/PublicData/ALRILIX/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_TNPLTEAMS();
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_TNPLPLAYERDETAILS();
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHAUCTIONTNPLPLAYERSTATS(statsPlayerDetailsInput Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTAUCTIONTNPLPLAYERS(auctionPlayerInsertInput Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DELETEPLAYERAUCTION(auctionPlayerInsertInput Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETTOURNAMENTS(PlayerStatsAuction Input);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETTOURNAMENTDETAILS(statsPlayerComp statsComp);
     }
 }

@@ -35,5 +35,14 @@ namespace ALRILIX
             Directory.CreateDirectory(path);
             File.WriteAllBytes(Path.Combine(path, fileName), Convert.FromBase64String(value));
         }
+
+        /// <summary>
+        /// Stand-in for the push notifications that were sent to the app's users: the push service is a
+        /// host that is not rebuilt here, so a notification is accepted and nothing is sent.
+        /// </summary>
+        public static class NotificationOperation
+        {
+            public static void SendNotification(string clientCode, string createdBy, string message, string type, string module, string path) { }
+        }
     }
 }

@@ -14,10 +14,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.Mail;
 using Microsoft.SqlServer.Server;
 using ALRILIX.DataContract;
-using ALRILIX.CodeFiles;
-using Amazon.S3;
-using Amazon.S3.Model;
-using Amazon.S3.Transfer;
 namespace ALRILIX
 {
     public partial class AlriLix : IAlriLix

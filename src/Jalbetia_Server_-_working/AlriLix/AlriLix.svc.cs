@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
 using System.ServiceModel.Web;
-using AGAPT.Utility;
 using System.IO;
 using System.Data.SqlClient;
 using System.Data;
@@ -13,7 +12,6 @@ using System.Runtime.Serialization.Json;
 
 using ALRILIX.AndroidDataContract;
 
-using DDay.iCal;
 
 
 namespace ALRILIX

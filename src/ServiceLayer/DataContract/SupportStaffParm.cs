@@ -251,4 +251,25 @@ namespace ALRILIX.DataContract
 
         }
     }
+
+    [DataContract]
+    public class SupportStaff_DC
+    {
+        [DataMember(Name = "lstLevels")]
+        public List<SupportStaffParm> lstLevels;
+        [DataMember(Name = "lstStafftype")]
+        public List<SupportStaffParm> lstStafftype;
+        [DataMember(Name = "lstTeams")]
+        public List<SupportStaffParm> lstTeams;
+        [DataMember(Name = "lstGames")]
+        public List<SupportStaffParm> lstGames;
+        [DataMember(Name = "lstSupportStaff")]
+        public List<SupportStaffParm> lstSupportStaff;
+        [DataMember(Name = "lstMember")]
+        public List<SupportStaffParm> lstMember;
+        [DataMember(Name = "Status")]
+        public bool Status { get; set; }
+        [DataMember(Name = "Message")]
+        public string Message { get; set; }
+    }
 }

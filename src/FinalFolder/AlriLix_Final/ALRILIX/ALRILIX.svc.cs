@@ -1,10 +1,4 @@
 using ALRILIX.DataContract;
-using Amazon;
-using Amazon.Runtime;
-using Amazon.S3;
-using Amazon.S3.Model;
-using Amazon.S3.Transfer;
-using DDay.iCal;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,10 +7,7 @@ using System.Web.Script.Serialization;
 
 using System.IO;
 using System.Transactions;
-using DDay.iCal;
 
-using Amazon.S3;
-using Amazon.S3.Model;
 
 
 using System.Data.Common;
