@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using ALRILIX.DataContract;
-using DDay.iCal;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Transactions;
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Model;
 using System.Web;
 using System.Text.RegularExpressions;
 

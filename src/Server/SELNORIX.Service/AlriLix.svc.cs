@@ -13,18 +13,13 @@ using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 
 
-using DDay.iCal;
 using System.Web;
 using System.ServiceModel;
 using System.Runtime.Serialization.Json;
 
 
 
-using ALRILIX.MobileDataContract.PlayerHome;
-using ALRILIX.MobileDataContract.Fitness;
-using ALRILIX.MobileDataContract.Diary;
-using ALRILIX.MobileDataContract.MentalSkills;
-using ALRILIX.MobileDataContract.Columns;
+using static ALRILIX.MobileDataContract.PlayerHome;
 using HttpMultipartParser;
 using System.Text.RegularExpressions;
 using System.Web.UI;

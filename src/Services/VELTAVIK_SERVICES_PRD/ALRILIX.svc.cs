@@ -8,11 +8,7 @@ using System.Net.Mail;
 using System.Transactions;
 using ALRILIX.DataContract;
 using ALRILIX;
-using Amazon;
-using Amazon.S3;
-using Amazon.S3.Model;
 using System.ServiceModel.Activation;
-using Amazon.S3.Transfer;
 
 
 namespace ALRILIX

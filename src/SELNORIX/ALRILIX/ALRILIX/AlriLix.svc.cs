@@ -8,9 +8,8 @@ using System.Web;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
-        public string Connectionstring;
 
         #region GetExcercise Details
 
