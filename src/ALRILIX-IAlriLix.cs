@@ -1783,5 +1783,240 @@ namespace ALRILIX
         [OperationContract]
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
         Stream FETCHQUESTIONSUBTOPIC(Questionnaire _Questionnaire);
+    
+
+        // src/TALNEZA_Source_/AlriLix/OverView_N_ODI_Module.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_HTHRESULTS(HEADTOHEADInputs Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_TEAMCOMPOSITION(string COMPETITIONCODE, string TEAMCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_TEAMBATTING(BattingInputs Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream APT_TEAMOVERVIEW(string COMPETITIONCODE, string TEAMCODE);
+
+        // src/TEST26072022/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TESTROMFLAGSFETCH(TestROM InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestSpecialFetch(TestSpecial InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestSpecialIUD(TestSpecial InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestMMTFetch(TestMMT InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestMMTIUD(TestMMT InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestGaitFetch(TestGait InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestGaitIUD(TestGait InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestPostureFetch(TestPosture InputValues);
+
+        // src/TestProject/ALRILIX.OLD/CM_AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADBATTINGKPIFORPLAYER(string MATCHCODE, string TEAMCODE, string PLAYERCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream BATTINGKPISESSIONWISE(string MATCHCODE, string INNS, string PLAYERCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADBOWLINGKPI(string MATCHCODE, string MATCHSTATUS);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADBOWLINGKPIFORPLAYER(string MATCHCODE, string TEAMCODE, string PLAYERCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream BOWLINGKPISESSIONWISE(string MATCHCODE, string INNS, string PLAYERCODE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream LOADSESSIONSUMMARY(string MATCHCODE, string MATCHSTATUS);
+
+        // src/WCF/ALRILIX/ALRILIX.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTSUPPORTSTAFF(SupportStaffParm Supportstaff);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHGRIDSUPPORTSTAFF(SupportStaffParm Supportstaff);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHCLIENTMASTER(ClientMaster Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream INSERTCLIENTMASTER(ClientMaster Clientmaster);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHMODULECLIENTMASTER(ClientMaster Pram);
+
+        // src/WCFService/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_ASSESSMENTTESTBASIS_ASSESSMENTINSERT(AndroidDataContract.AssessmentTestBasis_AndriodList Assessmenttest);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream UpdateEventParticipantAcceptance(string EventParticipantCode);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream DASHBORDPLAYERUPDATEPHOTO(DashBoard InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ImportEventDetails(RequestEventTemplateEntity request);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SaveNewEventType(PlannerInput InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SaveNewSubGroup(PlannerInput InputValues);
+
+        // src/WCFiOSAndroid/ALRILIXMODULES/AlriLix.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_INSERT_WORKLOAD_WELLNESS_RATING(string CLIENTCODE, string USERCODE, string WORKLOADDATE, string PLAYERCODE, string SLEEPRATING, string FATIGUERATING, string SORENESSRATING, string STRESSRATING, string BODYWEIGHT, string SLEEPHOURS, string FAT, string RESTINGHR, string RESTINGBPMAX, string RESTINGBPMIN, string URINECOLOUR);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_UPDATE_WORKLOAD_WELLNESS_RATING(string CLIENTCODE, string USERCODE, string WORKLOADCODE, string WORKLOADDATE, string PLAYERCODE, string SLEEPRATING, string FATIGUERATING, string SORENESSRATING, string STRESSRATING, string BODYWEIGHT, string SLEEPHOURS, string FAT, string RESTINGHR, string RESTINGBPMAX, string RESTINGBPMIN, string URINECOLOUR);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_FETCH_WORKLOAD_WELLNESS(string PLAYERCODE, string WORKLOADDATE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_FETCH_WORKLOAD_WELLNESSCHART(string PLAYERCODE, string WORKLOADDATE, string TYPE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_FETCH_WORKLOAD_WELLNESSCHART_TEAM(string TEAMCODE, string WORKLOADDATE, string TYPE);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_INSERT_FOOD_DIARY(FoodDiary Pram);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MOBILE_UPDATE_FOOD_DIARY(FoodDiary Pram);
+
+        // src/WEBSERVICE/App_Code/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream OVERALLPLAYERSTATS(string COMPETITIONCODE);
+
+        // src/Web.SELNORIX/App_Code/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCHSCORECARD(Scorecard scorecard);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream GETSCORECARDBATTINGSPIDERWAGONWHEEL(string PLAYERCODE, string MATCHCODE, string Inngs);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_SCORECARD_PITCHMAP(string PLAYERCODE, string MATCHCODE, string Inngs);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream FETCH_SCORECARD_PITCHMAP_BOWLING(string PLAYERCODE, string MATCHCODE, string Inngs);
+
+        // src/ZALBEVIK_SERVER/Code/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream ASSESSMENTTESTBASEDTESTTYPEVIEW(AssessmentTestBasisView_DC InputValues);
+
+        // src/api/AGAPTDAPI/ALRILIX/AlriLix.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream WorkLoadPlayerDateFetch(WorkLoad InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream WorkLoadFetch(WorkLoad InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream WorkLoadGameChange(WorkLoad InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream WorkLoadTeamChange(WorkLoad InputValues);
+
+        // src/torlaDor/ALRILIX.svc.cs
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream MULTIINJURYINSERTINJURYDETAILS(InjuryWeb _InjuryWeb);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SCREENACCESSRIGHTSIUD(ScreenAccessRights ScreenAccessRights);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SCREENACCESSRIGHTSDELETE(ScreenAccessRights ScreenAccessRights);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SCREENACCESSRIGHTS(ScreenAccessRights ScreenAccessRights);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream SCREENACCESSRIGHTSRoleBased(ScreenAccessRights ScreenAccessRights);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestROMFetch(TestROM InputValues);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Wrapped, ResponseFormat = WebMessageFormat.Json)]
+        Stream TestROMIUD(TestROM InputValues);
     }
 }

@@ -13,8 +13,6 @@ using System.Runtime.Serialization.Json;
 using System.Web.UI;
 using System.Web;
 using System.Resources;
-using Amazon.S3;
-using Amazon.S3.Transfer;
 
 namespace ALRILIX
 {

@@ -11,7 +11,6 @@ using System.Runtime.Serialization.Json;
 using ALRILIX.AndroidDataContract;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using DDay.iCal;
 using System.Transactions;
 using System.Web.UI;
 

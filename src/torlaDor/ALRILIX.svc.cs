@@ -12,15 +12,11 @@ using System.Net.Sockets;
 using System.Xml.Serialization;
 using System.Web.Script.Serialization;
 using System.Data.Sql;
-using DDay.iCal;
-using DDay.iCal.Serialization;
-using DDay.iCal.Serialization.iCalendar;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
-        public string Connectionstring;
 
         #region IN JURY WEB
 

@@ -71,6 +71,7 @@ namespace ALRILIX.AndroidDataContract
         public string WorkLoadCode { get; set; }
         public string WorkLoadDate { get; set; }
         public string PlayerCode { get; set; }
+        public string PlayerName { get; set; }
         public string SleepRating { get; set; }
         public string SleepRatingDescription { get; set; }
         public string SleepHours { get; set; }

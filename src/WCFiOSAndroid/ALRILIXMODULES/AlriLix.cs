@@ -7,9 +7,8 @@ using ALRILIX.AndroidDataContract;
 
 namespace ALRILIX
 {
-    public class AlriLix : IAlriLix
+    public partial class AlriLix : IAlriLix
     {
-        public string Connectionstring;
 
         public Stream MOBILE_INSERT_WORKLOAD_WELLNESS_RATING(string CLIENTCODE, string USERCODE, string WORKLOADDATE,
                                                              string PLAYERCODE, string SLEEPRATING,

@@ -13,12 +13,9 @@ using System.Web.Script.Serialization;
 using System.IO;
 using System.Net.Mail;
 using System.Web;
-using DDay.iCal;
 using System.Web.Configuration;
 using System.Security.Cryptography;
 using System.Reflection;
-using Amazon.S3.Model;
-using Amazon.S3;
 
 namespace ALRILIX
 {

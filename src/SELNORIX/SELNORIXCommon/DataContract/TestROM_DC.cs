@@ -653,4 +653,29 @@ namespace ALRILIX.DataContract
             }
         }
     }
+
+    [DataContract]
+    public class TestROM_DC
+    {
+        [DataMember(Name = "lstTestROMSide")]
+        public List<TestROM> lstTestROMSide;
+
+        [DataMember(Name = "lstTestROMUnit")]
+        public List<TestROM> lstTestROMUnit;
+
+        [DataMember(Name = "lstTestROM")]
+        public List<TestROM> lstTestROM;
+
+        [DataMember(Name = "lstGame")]
+        public List<WorkLoad> lstGame;
+
+        [DataMember(Name = "lstTeam")]
+        public List<WorkLoad> lstTeam;
+
+        [DataMember(Name = "Status")]
+        public bool Status { get; set; }
+
+        [DataMember(Name = "Message")]
+        public string Message { get; set; }
+    }
 }

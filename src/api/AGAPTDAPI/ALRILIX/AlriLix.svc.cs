@@ -13,7 +13,6 @@ namespace ALRILIX
 {
     public partial class AlriLix : IAlriLix
     {
-        public string Connectionstring;
         #region "Work Load"
         public Stream WorkLoadPlayerDateFetch(ALRILIX.DataContract.WorkLoad InputValues)
         {
