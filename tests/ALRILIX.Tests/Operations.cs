@@ -1,6 +1,7 @@
 using System.Net;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
+using MimeKit;
 using Xunit;
 using static ALRILIX.Tests.Service;
 
@@ -9,8 +10,9 @@ namespace ALRILIX.Tests;
 // One case an operation, in Cases/FILE.json (FILE: the piece of AlriLix that holds it). A case names
 // the rows each procedure answers ("rows"), files in the service's working folder ("given"), the request ("body"; "multipart" for an upload), and
 // what must come back: "expect" (path in the JSON answer: value; "path[#]": count) or "status",
-// "calls" (for each procedure, the parameters of each of its calls, in order) and "files" (uploaded
-// files below the data folder). A key "OPERATION#what" is a further case of OPERATION.
+// "calls" (for each procedure, the parameters of each of its calls, in order), "files" (uploaded
+// files below the data folder) and "mails" (each mail sent: subject, recipients, texts in its body).
+// A key "OPERATION#what" is a further case of OPERATION.
 [Collection("service")]
 public class Operations
 {
@@ -65,6 +67,18 @@ public class Operations
         }
         foreach (KeyValuePair<string, JsonNode> file in test["files"]?.AsObject() ?? new JsonObject())
             Assert.Equal((string)file.Value, File.ReadAllText(Path.Combine(Data, file.Key)));
+        if (test["mails"] is JsonArray mails)
+        {
+            string[] sent = Directory.GetFiles(Data, "*.eml").OrderBy(file => file).ToArray();
+            Assert.Equal(mails.Count, sent.Length);
+            for (int i = 0; i < sent.Length; i++)
+            {
+                MimeMessage message = MimeMessage.Load(sent[i]);
+                Assert.Equal((string)mails[i]["subject"], message.Subject);
+                Assert.Equal(mails[i]["to"].AsArray().Select(to => (string)to), message.To.Mailboxes.Select(to => to.Address));
+                foreach (JsonNode text in mails[i]["body"].AsArray()) Assert.Contains((string)text, message.HtmlBody);
+            }
+        }
     }
 
     // "a.b[1].c" walks the answer; a last "[#]" counts the array.

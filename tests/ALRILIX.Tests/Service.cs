@@ -8,10 +8,11 @@ using Xunit;
 
 namespace ALRILIX.Tests;
 
-// Starts the SQL Server stand-in on a fresh data folder and the built service under Mono, once per run.
+// Starts the SQL Server and mail server stand-ins on a fresh data folder and the built service under Mono, once per run.
 public sealed class ServiceFixture : IDisposable
 {
     readonly Process database;
+    readonly Process mail;
     readonly Process service;
 
     public ServiceFixture()
@@ -21,8 +22,10 @@ public sealed class ServiceFixture : IDisposable
         Directory.CreateDirectory(Service.Data);
         string configuration = AppContext.BaseDirectory.Contains($"{Path.DirectorySeparatorChar}Release{Path.DirectorySeparatorChar}") ? "Release" : "Debug";
         database = Start("dotnet", $"\"{Path.Combine(root, "stubs/SqlServer/bin", configuration, "net10.0/SqlServer.dll")}\" 14330 \"{Service.Data}\"");
+        mail = Start("dotnet", $"\"{Path.Combine(root, "stubs/MailServer/bin", configuration, "net10.0/MailServer.dll")}\" 2525 \"{Service.Data}\"");
         service = Start("mono", $"\"{Path.Combine(root, "bin", configuration, "net48/ALRILIX.exe")}\"");
         WaitFor(14330);
+        WaitFor(2525);
         WaitFor(8733);
     }
 
@@ -58,7 +61,7 @@ public sealed class ServiceFixture : IDisposable
 
     public void Dispose()
     {
-        foreach (Process process in new[] { service, database })
+        foreach (Process process in new[] { service, database, mail })
         {
             process.StandardInput.Close();
             if (!process.WaitForExit(5000)) process.Kill(true);

@@ -348,12 +348,12 @@ namespace ALRILIX
                                             mm.AlternateViews.Add(htmlView);
 
                                             SmtpClient smtp = new SmtpClient();
-                                            smtp.Host = "mail.mailer.example";
-                                            smtp.EnableSsl = true;
+                                            smtp.Host = ConfigurationManager.AppSettings["MailHost"].ToString();
+                                            smtp.EnableSsl = Convert.ToBoolean(ConfigurationManager.AppSettings["MailEnableSsl"]);
                                             NetworkCredential NetworkCred = new NetworkCredential("notify@mailer.example", "SMTP_PASSWORD");
                                             smtp.UseDefaultCredentials = false;
                                             smtp.Credentials = NetworkCred;
-                                            smtp.Port = 465;
+                                            smtp.Port = Convert.ToInt32(ConfigurationManager.AppSettings["MailPort"]);
                                             smtp.Send(mm);
                                             ErrorLog("Mail Send:" + dr["MESSAGE"].ToString());
                                         }

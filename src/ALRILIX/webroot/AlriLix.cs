@@ -277,10 +277,10 @@ namespace ALRILIX
 
               SmtpClient smtp = new SmtpClient
               {
-                Host = "mail.example",
+                Host = ConfigurationManager.AppSettings["EventMailHost"].ToString(),
                 EnableSsl = false,
                 Credentials = new NetworkCredential(ConfigurationManager.AppSettings["FromEmail"].ToString(), ConfigurationManager.AppSettings["FromEmailPassword"].ToString()),
-                Port = 25
+                Port = Convert.ToInt32(ConfigurationManager.AppSettings["EventMailPort"])
               };
 
               smtp.Send(msg);
