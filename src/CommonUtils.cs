@@ -27,10 +27,12 @@ namespace ALRILIX
         }
 
         /// <summary>
-        /// Stores an uploaded file, sent base64-encoded in a multipart field, under the folder that the setting UploadPath names.
+        /// Stores an uploaded file, sent base64-encoded in a multipart field, under the folder that the setting UploadPath names;
+        /// a field that was not sent stores no file.
         /// </summary>
         public static void storeFile(string value, string fileName, string folder)
         {
+            if (value == null) return;
             string path = Path.Combine(ConfigurationManager.AppSettings["UploadPath"], folder.Trim('\\', '/').Replace('\\', Path.DirectorySeparatorChar));
             Directory.CreateDirectory(path);
             File.WriteAllBytes(Path.Combine(path, fileName), Convert.FromBase64String(value));

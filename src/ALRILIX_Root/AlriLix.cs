@@ -90,10 +90,10 @@ namespace ALRILIX
                         {
                             FoodDiary d = new FoodDiary();
                             List<FoodDetails> FDL = new List<FoodDetails>();
-                            if (mealcode != ds.Tables[0].Rows[i]["MEALCODE"].ToString())
+                            if (mealcode != ds.Tables[1].Rows[i]["MEALCODE"].ToString())
                             {
-                                var value = from dr in ds.Tables[0].AsEnumerable()
-                                            where dr.Field<string>("MEALCODE") == ds.Tables[0].Rows[i]["MEALCODE"].ToString()
+                                var value = from dr in ds.Tables[1].AsEnumerable()
+                                            where dr.Field<string>("MEALCODE") == ds.Tables[1].Rows[i]["MEALCODE"].ToString()
                                             select new
                                             {
                                                 food = dr.Field<string>("FOOD"),
@@ -109,21 +109,21 @@ namespace ALRILIX
                                         FDL.Add(FN);
                                     }
                                 }
-                                d.DATE = ds.Tables[0].Rows[i]["DATE"].ToString();
-                                d.STARTTIME = ds.Tables[0].Rows[i]["STARTTIME"].ToString();
-                                d.ENDTIME = ds.Tables[0].Rows[i]["ENDTIME"].ToString();
-                                d.WEBSTARTTIME = ds.Tables[0].Rows[i]["WEBSTARTTIME"].ToString();
-                                d.WEBENDTIME = ds.Tables[0].Rows[i]["WEBENDTIME"].ToString();
-                                d.MEALCODE = ds.Tables[0].Rows[i]["MEALCODE"].ToString();
-                                d.MEALNAME = ds.Tables[0].Rows[i]["MEALNAME"].ToString();
+                                d.DATE = ds.Tables[1].Rows[i]["DATE"].ToString();
+                                d.STARTTIME = ds.Tables[1].Rows[i]["STARTTIME"].ToString();
+                                d.ENDTIME = ds.Tables[1].Rows[i]["ENDTIME"].ToString();
+                                d.WEBSTARTTIME = ds.Tables[1].Rows[i]["WEBSTARTTIME"].ToString();
+                                d.WEBENDTIME = ds.Tables[1].Rows[i]["WEBENDTIME"].ToString();
+                                d.MEALCODE = ds.Tables[1].Rows[i]["MEALCODE"].ToString();
+                                d.MEALNAME = ds.Tables[1].Rows[i]["MEALNAME"].ToString();
                                 d.FOODLIST = FDL;
-                                d.LOCATION = ds.Tables[0].Rows[i]["LOCATION"].ToString();
-                                d.FOODDIARYCODE = ds.Tables[0].Rows[i]["FOODDIARYCODE"].ToString();
+                                d.LOCATION = ds.Tables[1].Rows[i]["LOCATION"].ToString();
+                                d.FOODDIARYCODE = ds.Tables[1].Rows[i]["FOODDIARYCODE"].ToString();
 
                                 Foodlist.Add(d);
                             }
 
-                            mealcode = ds.Tables[0].Rows[i]["MEALCODE"].ToString();
+                            mealcode = ds.Tables[1].Rows[i]["MEALCODE"].ToString();
                         }
                     }
 

@@ -238,9 +238,9 @@ namespace ALRILIX
                 Status = lines[i + j].Split(delimiters1)[1];
                         }
                     }
-                }
                 if (Summary!="")
                 calsize.Add(new cal { Summary = Summary.Replace("\r", ""), StartDate = START.Replace("\r", ""), EndDate = END.Replace("\r", ""), venue = Location.Replace("\r", ""), Status = Status.Replace("\r", "") });
+                }
             }
             sr.Close();
             foreach (cal Calobj in calsize)

@@ -85,7 +85,7 @@ namespace ALRILIX.DataContract
             get; set;
         }
         [DataMember]
-        public static List<InjuryLocation2> lstInjuryLocation2
+        public List<InjuryLocation2> lstInjuryLocation2
         {
             get; set;
         }

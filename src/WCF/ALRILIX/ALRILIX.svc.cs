@@ -250,8 +250,8 @@ namespace ALRILIX
                         }
                         if (myDS.Tables[2].Rows.Count > 0)
                         {
-                            objclientmaster.NoofUserGivenclient = string.IsNullOrEmpty(myDS.Tables[3].Rows[0]["NUMBEROFUSERS"].ToString()) ? 0 : int.Parse(myDS.Tables[2].Rows[0]["NUMBEROFUSERS"].ToString());
-                            objclientmaster.NoofUser =  string.IsNullOrEmpty(myDS.Tables[3].Rows[0]["USERCOUNT"].ToString()) ? 0 : int.Parse(myDS.Tables[2].Rows[0]["USERCOUNT"].ToString());
+                            objclientmaster.NoofUserGivenclient = string.IsNullOrEmpty(myDS.Tables[3].Rows[0]["NUMBEROFUSERS"].ToString()) ? 0 : int.Parse(myDS.Tables[3].Rows[0]["NUMBEROFUSERS"].ToString());
+                            objclientmaster.NoofUser =  string.IsNullOrEmpty(myDS.Tables[3].Rows[0]["USERCOUNT"].ToString()) ? 0 : int.Parse(myDS.Tables[3].Rows[0]["USERCOUNT"].ToString());
                         } 
                     }
                 }

@@ -306,6 +306,7 @@ namespace ALRILIX
                         FoodDetails.FOODQUANTITY = ds.Tables[1].Rows[j]["FOODQUANTITY"].ToString();
                         foodDiary.LOCATION = ds.Tables[1].Rows[j]["LOCATION"].ToString();
                         foodDiary.FOODDIARYCODE = ds.Tables[1].Rows[j]["FOODDIARYCODE"].ToString();
+                        foodDiary.FOODLIST = new List<DataContract.FoodDetails> { FoodDetails };
                         newList.Add(foodDiary);
                     }
                     foodDetails.FOODDIARYS = newList;

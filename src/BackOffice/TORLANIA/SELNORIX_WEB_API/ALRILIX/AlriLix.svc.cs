@@ -233,7 +233,7 @@ namespace ALRILIX
                     listInj.lstInjuryCase = lstInjuryCase;
                     listInj.lstInjuryType = lstInjuryType;
                     listInj.lstInjuryLocation = lstinjuryLocation;
-                    ListInjuryWeb.lstInjuryLocation2 = lstinjuryLocation2;
+                    listInj.lstInjuryLocation2 = lstinjuryLocation2;
                     listInj.lstInjuryOccurance = lstinjuryOccurance;
                     listInj.lstGameInjury = lstGameinjury;
                     listInj.lstInjurySide = lstinjurySide;
