@@ -266,8 +266,8 @@ namespace ALRILIX
 
               sb.Append("<html><header style= \"background:" + color + " \">" + request.EventName.ToUpper() + "</header><body>");
               sb.Append("<p>" + request.EventName.ToUpper() + " assigned to you by " + CreatedBy + "</p></br>");
-              sb.Append("<p>Start Date : " + Convert.ToDateTime(request.StartDate).ToShortDateString() + "</p></br>");
-              sb.Append("<p>End Date : " + Convert.ToDateTime(request.EndDate).ToShortDateString() + "</p></br>");
+              sb.Append("<p>Start Date : " + DateTime.ParseExact(request.StartDate, "dd/MM/yyyy", CultureInfo.InvariantCulture).ToShortDateString() + "</p></br>");
+              sb.Append("<p>End Date : " + DateTime.ParseExact(request.EndDate, "dd/MM/yyyy", CultureInfo.InvariantCulture).ToShortDateString() + "</p></br>");
               sb.Append("<p>Start Time : " + Convert.ToDateTime(request.StartTime).ToShortTimeString() + "</p></br>");
               sb.Append("<p>End Time : " + Convert.ToDateTime(request.EndTime).ToShortTimeString() + "</p></br>");
               sb.Append("</body></html>");
