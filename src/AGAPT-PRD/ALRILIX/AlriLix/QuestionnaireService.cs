@@ -293,6 +293,7 @@ namespace ALRILIX
              try
              {
                  List<Questionnaire> QuestionnaireGrid = new List<Questionnaire>();
+                 using (TransactionScope Transaction = new TransactionScope())
                  using (SqlConnection objNewSqlConnection = new SqlConnection(Connectionstring))
                  {
                      //delete the old data
@@ -336,6 +337,7 @@ namespace ALRILIX
                              objCmd1.Parameters.Add("@SUBTOPICCODE", SqlDbType.NVarChar).Value = question.QuestionSubTopicCode;
                              objCmd1.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = _Questionnaire.CreatedBy;
                              SqlDataAdapter objDA1 = new SqlDataAdapter(objCmd1);
+                             dsText.Clear();
                              objDA1.Fill(dsText);
                              _results.Status = true;
                              _results.Message = dsText.Tables[0].Rows[0]["ERRORSTATUS"].ToString();
@@ -355,6 +357,7 @@ namespace ALRILIX
                              QuestionnaireGrid.Add(objRS);
                          }
                      }
+                     Transaction.Complete();
                  }
                  _results.QuestionnaireGrid = QuestionnaireGrid;
              }
@@ -406,6 +409,7 @@ namespace ALRILIX
                                  objCmd1.Parameters.Add("@SUBTOPICCODE", SqlDbType.NVarChar).Value = question.QuestionSubTopicCode;
                                  objCmd1.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = _Questionnaire.CreatedBy;
                                  SqlDataAdapter objDA1 = new SqlDataAdapter(objCmd1);
+                                 dsText.Clear();
                                  objDA1.Fill(dsText);
                                  _results.Status = true;
                                  _results.Message = dsText.Tables[0].Rows[0]["ERRORSTATUS"].ToString();
