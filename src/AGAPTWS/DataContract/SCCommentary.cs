@@ -17,81 +17,97 @@ namespace ALRILIX.DataContract
             get { return _BowlerCode; }
             set { _BowlerCode = value; }
         }
+        [DataMember]
         public string BowlerName
         {
             get { return _BowlerName; }
             set { _BowlerName = value; }
         }
+        [DataMember]
         public string BowlerPhoto
         {
             get { return _BowlerPhoto; }
             set { _BowlerPhoto = value; }
         }
+        [DataMember]
         public string Totalmins
         {
             get { return _Totalmins; }
             set { _Totalmins = value; }
         }
+        [DataMember]
         public string Overs
         {
             get { return _Overs; }
             set { _Overs = value; }
         }
+        [DataMember]
         public string Madiens
         {
             get { return _Madiens; }
             set { _Madiens = value; }
         }
+        [DataMember]
         public string Runs
         {
             get { return _Runs; }
             set { _Runs = value; }
         }
+        [DataMember]
         public string Wickets
         {
             get { return _Wickets; }
             set { _Wickets = value; }
         }
+        [DataMember]
         public string Noballs
         {
             get { return _Noballs; }
             set { _Noballs = value; }
         }
+        [DataMember]
         public string Wide
         {
             get { return _Wide; }
             set { _Wide = value; }
         }
+        [DataMember]
         public string DotBalls
         {
             get { return _DotBalls; }
             set { _DotBalls = value; }
         }
+        [DataMember]
         public string Four
         {
             get { return _Four; }
             set { _Four = value; }
         }
+        [DataMember]
         public string sixs
         {
             get { return _sixs; }
             set { _sixs = value; }
         }
+        [DataMember]
         public string Econ
         {
             get { return _Econ; }
             set { _Econ = value; }
         }
+        [DataMember]
         public string CompetitionCode
         {
             get { return _CompetitionCode; }
             set { _CompetitionCode = value; }
         }
+        [DataMember]
         public string MatchCode
         {
             get { return _MatchCode; }
             set { _MatchCode = value; }
         }
+        [DataMember]
         public string Inningsno
         {
             get { return _Inningsno; }
@@ -149,62 +165,74 @@ namespace ALRILIX.DataContract
             get { return _Batsmencode; }
             set { _Batsmencode = value; }
         }
+        [DataMember]
         public string BatsmenName
         {
             get { return _BatsmenName; }
             set { _BatsmenName = value; }
         }
+        [DataMember]
         public string WicketsDesc
         {
             get { return _WicketsDesc; }
             set { _WicketsDesc = value; }
         }
+        [DataMember]
         public string Runs
         {
             get { return _Runs; }
             set { _Runs = value; }
         }
+        [DataMember]
         public string Balls
         {
             get { return _Balls; }
             set { _Balls = value; }
         }
+        [DataMember]
         public string Strikerate
         {
             get { return _Strikerate; }
             set { _Strikerate = value; }
         }
+        [DataMember]
         public string Fours
         {
             get { return _Fours; }
             set { _Fours = value; }
         }
+        [DataMember]
         public string Sixs
         {
             get { return _Sixs; }
             set { _Sixs = value; }
         }
 
+        [DataMember]
         public string CompetitionCode
         {
             get { return _CompetitionCode; }
             set { _CompetitionCode = value; }
         }
+        [DataMember]
         public string MatchCode
         {
             get { return _MatchCode; }
             set { _MatchCode = value; }
         }
+        [DataMember]
         public string Inningsno
         {
             get { return _Inningsno; }
             set { _Inningsno = value; }
         }
+        [DataMember]
         public string BatsmenPhoto
         {
             get { return _BatsmenPhoto; }
             set { _BatsmenPhoto = value; }
         }
+        [DataMember]
         public string DotBalls
         {
             get { return _DotBalls; }
@@ -225,37 +253,44 @@ namespace ALRILIX.DataContract
             get { return _SCTeamCode; }
             set { _SCTeamCode = value; }
         }
+        [DataMember]
         public string SCTeamName
         {
             get { return _SCTeamName; }
             set { _SCTeamName = value; }
         }
+        [DataMember]
         public string CompetitionCode
         {
             get { return _CompetitionCode; }
             set { _CompetitionCode = value; }
         }
+        [DataMember]
         public string MatchCode
         {
             get { return _MatchCode; }
             set { _MatchCode = value; }
         }
+        [DataMember]
         public string Inningsno
         {
             get { return _Inningsno; }
             set { _Inningsno = value; }
         }
+        [DataMember]
         public string Dayno
         {
             get { return _Dayno; }
             set { _Dayno = value; }
         }
+        [DataMember]
         public string Sessionno
         {
             get { return _Sessionno; }
             set { _Sessionno = value; }
         }
 
+        [DataMember]
         public string No
         {
             get { return _No; }
@@ -277,6 +312,7 @@ namespace ALRILIX.DataContract
             set { _Playercode = value; }
         }
 
+        [DataMember]
         public string PlayerName
         {
             get { return _PlayerName; }
@@ -288,12 +324,16 @@ namespace ALRILIX.DataContract
 
     public class SCMatchStatus
     {
+        [DataMember]
         public List<SCMatchStatusValues> lstMatchResult;
 
+        [DataMember]
         public List<FieldingSummaryPositive> lstFieldingPositive;
 
+        [DataMember]
         public List<FieldingSummaryNegative> lstFieldingNegative;
 
+        [DataMember]
         public List<FieldingSummaryCatchDrop> lstFieldingCatchDrop;
 
     }
@@ -544,22 +584,38 @@ namespace ALRILIX.DataContract
     [DataContract]
     public class KPIDetails
     {
+        [DataMember]
         public List<KPIPlayerTeam> lstKPIPlayerTeamA;
+        [DataMember]
          public List<KPIPlayerTeam> lstKPIPlayerTeamB;
+        [DataMember]
         public List<KPIPlayerDetails> lstKPIPlayerDetails;
+        [DataMember]
         public List<KPIPlayerDetails> lstMatchScore;
+        [DataMember]
         public List<KPIMatchScoreSummary> lstKPIMatchScoreSummary;
+        [DataMember]
         public List<KPIScoreAgainstBowler> lstKPIScoreAgainstBowler;
+        [DataMember]
         public List<KPIScoreAgainstBowler> lstKPIScoreAgainstBatsmen;
+        [DataMember]
         public List<PitchMapValues> lstPitchMapValues;
+        [DataMember]
         public List<SpiderWagonWheelValues> lstSpiderWagonWheelValues;
+        [DataMember]
         public List<SpiderWagonWheelValues> BowlingSpiderWagonWheelValues;
+        [DataMember]
         public List<SpiderWagonWheelValues> BattingSpiderWagonWheelValues;
 
+        [DataMember]
         public List<PitchMapValues> PitchMapValuesBatting;
+        [DataMember]
         public List<PitchMapValues> lstPitchMapLeftBatsmen;
+        [DataMember]
         public List<PitchMapValues> lstPitchMapRightBatsmen;
+        [DataMember]
         public List<PitchMapValues> lstScoreCardRunsCountsBatting;
+        [DataMember]
         public List<PitchMapValues> lstScoreCardRunsCountsBowling;
         string _BatStyle;
         [DataMember]
