@@ -293,6 +293,8 @@ namespace ALRILIX
                             ObjTestSC.lstGoal = ObjTestScALL.lstGoal;
                             objTestSC_DC.lstTestSC.Add(ObjTestSC);
                         }
+                        objTestSC_DC.Status = true;
+                        objTestSC_DC.Message = "Success";
                         trans.Complete();
                     }
                 }
