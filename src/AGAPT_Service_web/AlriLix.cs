@@ -276,6 +276,7 @@ namespace ALRILIX
             {
                 AndroidDataContract.TrainingLoad Load = new AndroidDataContract.TrainingLoad();
                 List<WorkloadTrainingDetails> liWorkload = new List<WorkloadTrainingDetails>();
+                bool anyFailed = false;
                 using (SqlConnection con = new SqlConnection(Connectionstring))
                 {
                     foreach (var info in workload.Training)
@@ -298,8 +299,11 @@ namespace ALRILIX
 
                         if (ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString() == "PSUCCESS")
                         {
-                            Load.Status = true;
-                            Load.Message = "Success";
+                            if (!anyFailed)
+                            {
+                                Load.Status = true;
+                                Load.Message = "Success";
+                            }
 
 
                             for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
@@ -325,6 +329,7 @@ namespace ALRILIX
                         else
                         {
                             Load.Status = false;
+                            anyFailed = true;
                         }
                     }
                 }
