@@ -80,14 +80,14 @@ namespace ALRILIX
                                                 conn1.Close();
                                             }
                                         }
+                                        _lstInjuryWeb.Status = true;
+                                        _lstInjuryWeb.Message = "Success";
                                     }
                                     catch (Exception ex)
                                     {
                                         _lstInjuryWeb.Status = false;
                                         _lstInjuryWeb.Message = "Injury Not inserted";
                                     }
-                                    _lstInjuryWeb.Status = true;
-                                    _lstInjuryWeb.Message = "Success";
                                 }
                                 else
                                 {
@@ -124,11 +124,13 @@ namespace ALRILIX
                             _injuryweb.CreatedBy = dr["CREATEDBY"].ToString();
                             _injuryweb.MriScansName = dr["MRISCANS"].ToString();
                             _injuryweb.BloodTestName = dr["BLOODTEST"].ToString();
-                            _injuryweb.ExpectedDateOfRecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
+                            _injuryweb.ExpectedDateOfRecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
                             lstInjuryWeb.Add(_injuryweb);
                         }
-                        _lstInjuryWeb.Message = ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString();
-                        _lstInjuryWeb.Status = true;
+                        if (_lstInjuryWeb.Status == true)
+                        {
+                            _lstInjuryWeb.Message = ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString();
+                        }
                         _lstInjuryWeb.InjuryWebs = lstInjuryWeb;
 
                     }
@@ -194,7 +196,7 @@ namespace ALRILIX
                             _InjuryWebs.CreatedBy = dr["CREATEDBY"].ToString();
                             _InjuryWebs.MriScansName = dr["MRISCANS"].ToString();
                             _InjuryWebs.BloodTestName = dr["BLOODTEST"].ToString();
-                            _InjuryWebs.ExpectedDateOfRecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
+                            _InjuryWebs.ExpectedDateOfRecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
                             lstInjuryWeb.Add(_InjuryWebs);
                         }
                         foreach (DataRow dr in ds.Tables[1].Rows)
@@ -284,14 +286,14 @@ namespace ALRILIX
                                                 conn1.Close();
                                             }
                                         }
+                                        _lstInjuryWeb.Status = true;
+                                        _lstInjuryWeb.Message = "Success";
                                     }
                                     catch (Exception ex)
                                     {
                                         _lstInjuryWeb.Status = false;
                                         _lstInjuryWeb.Message = "Injury Not Updated";
                                     }
-                                    _lstInjuryWeb.Status = true;
-                                    _lstInjuryWeb.Message = "Success";
                                 }
                                 else
                                 {
@@ -300,8 +302,10 @@ namespace ALRILIX
                                 }
                             }
                         }
-                        _lstInjuryWeb.Message = ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString();
-                        _lstInjuryWeb.Status = true;
+                        if (_lstInjuryWeb.Status == true)
+                        {
+                            _lstInjuryWeb.Message = ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString();
+                        }
                         _lstInjuryWeb.InjuryWebs = lstInjuryWeb;
 
                     }
@@ -387,7 +391,7 @@ namespace ALRILIX
                             _injuryweb.CTScansName = dr["CTSCANS"].ToString();
                             _injuryweb.MriScansName = dr["MRISCANS"].ToString();
                             _injuryweb.BloodTestName = dr["BLOODTEST"].ToString();
-                            _injuryweb.ExpectedDateOfRecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
+                            _injuryweb.ExpectedDateOfRecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
                             _injuryweb.CreatedBy = dr["CREATEDBY"].ToString();
                             _injuryweb.MultiInjury = dr["MULTIINJURY"].ToString();
                             lstInjuryWeb.Add(_injuryweb);
