@@ -70,7 +70,7 @@ namespace ALRILIX
                             PlayerProfile PlayerDetails = new PlayerProfile();
 
                             PlayerDetails.PlayerUser = dr["NAME"].ToString();
-                            PlayerDetails.PlayerDOB = dr["DOB"].ToString().Substring(0, 10);
+                            PlayerDetails.PlayerDOB = dr["DOB"].ToString().Length >= 10 ? dr["DOB"].ToString().Substring(0, 10) : dr["DOB"].ToString();
                             PlayerDetails.PlayerCountry = dr["COUNTRY"].ToString();
                             PlayerDetails.PlayerNationality = dr["NATIONALITY"].ToString();
                             PlayerDetails.PlayerBirthPlace = dr["BIRTHPLACE"].ToString();
@@ -164,7 +164,7 @@ namespace ALRILIX
                             PlayerDetails.MatchType = dr["MATCHTYPE"].ToString();
                             InputValues.lstPlayerUpcomingCompetition.Add(PlayerDetails);
                         }
-                        DataTable dtt = ds.Tables[12].AsEnumerable().GroupBy(r => new { PLAYERCODE = r.Field<string>("PLAYERCODE"), DATE = r.Field<DateTime>("DATE") }).Select(g => g.First()).CopyToDataTable();
+                        DataTable dtt = ds.Tables[12].Rows.Count > 0 ? ds.Tables[12].AsEnumerable().GroupBy(r => new { PLAYERCODE = r.Field<string>("PLAYERCODE"), DATE = r.Field<DateTime>("DATE") }).Select(g => g.First()).CopyToDataTable() : ds.Tables[12].Clone();
                         foreach (DataRow dr in dtt.Rows)
                         {
                             PlayerRecentPerformance PlayerDetails = new PlayerRecentPerformance();
@@ -285,7 +285,7 @@ namespace ALRILIX
                             s3.MainSymptoms = d3["MAINSYMPTOMS"].ToString();
                             s3.Causeofillness = d3["CAUSEOFILLNESSC"].ToString();
                             s3.IllnessCode = d3["ILLNESSCODE1"].ToString();
-                            s3.Dateofrecovery = Convert.ToDateTime(d3["DATEOFRECOVERY"].ToString()).ToShortDateString();
+                            s3.Dateofrecovery = string.IsNullOrEmpty(d3["DATEOFRECOVERY"].ToString()) ? string.Empty : Convert.ToDateTime(d3["DATEOFRECOVERY"].ToString()).ToShortDateString();
                             s3.RowIndex = rowindex;
                             s3.RecurrentIllness = d3["RECURRENTILLNESS1"].ToString();
                             s3.Noofmatchesmiseed = d3["NOOFMATCHES"].ToString();
