@@ -64,7 +64,7 @@ namespace ALRILIX
                         documentdownload.CTScansName = dr["CTSCANS"].ToString();
                         documentdownload.MriScansName = dr["MRISCANS"].ToString();
                         documentdownload.BloodTestName = dr["BLOODTEST"].ToString();
-                        documentdownload.ExpectedDateOfRecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
+                        documentdownload.ExpectedDateOfRecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
                         documentdownload.CreatedBy = dr["CREATEDBY"].ToString();
                         documentdownload.MultiInjury = dr["MULTIINJURY"].ToString();
                         _Listdownloaddocuments.Add(documentdownload);
@@ -254,7 +254,7 @@ namespace ALRILIX
                         documentdownload.CreatedBy = dr["CREATEDBY"].ToString();
                         documentdownload.MriScansName = dr["MRISCANS"].ToString();
                         documentdownload.BloodTestName = dr["BLOODTEST"].ToString();
-                        documentdownload.ExpectedDateOfRecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");                        
+                        documentdownload.ExpectedDateOfRecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");                        
                         documentdownload.MultiInjury = dr["MULTIINJURY"].ToString();
                         _Listdownloaddocuments.Add(documentdownload);
                     }
@@ -367,7 +367,7 @@ namespace ALRILIX
                         documentdownload.CreatedBy = dr["CREATEDBY"].ToString();
                         documentdownload.MriScansName = dr["MRISCANS"].ToString();
                         documentdownload.BloodTestName = dr["BLOODTEST"].ToString();
-                        documentdownload.ExpectedDateOfRecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
+                        documentdownload.ExpectedDateOfRecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
                         documentdownload.MultiInjury = dr["MULTIINJURY"].ToString();
                         _Listdownloaddocuments.Add(documentdownload);
                     }
@@ -422,11 +422,14 @@ namespace ALRILIX
                         _InjuryWeb1.InjuryCause = dr["INJURYCAUSE"].ToString();
                         _Listdownloaddocuments1.Add(_InjuryWeb1);
                     }
+                    _ListInjuryWeb.Status = true;
                     _ListInjuryWeb.InjuryWebs1 = _Listdownloaddocuments1;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _ListInjuryWeb.Status = false;
+                _ListInjuryWeb.Message = ex.Message;
             }
             return CommonUtils.WriteJson(_ListInjuryWeb);
         }
