@@ -352,7 +352,9 @@ namespace ALRILIX
                 List<AndroidDataContract.Program> _PROGRAMPLAYERDETAILS = new List<AndroidDataContract.Program>();
                 using (SqlConnection conn = new SqlConnection(Connectionstring))
                 {
-                    SqlCommand cmd = new SqlCommand("AGAPT_PROGRAMPLAYERMAPPINGUPDATE_DELETE", conn);
+                    conn.Open();
+                    SqlTransaction tran = conn.BeginTransaction();
+                    SqlCommand cmd = new SqlCommand("AGAPT_PROGRAMPLAYERMAPPINGUPDATE_DELETE", conn, tran);
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     cmd.CommandTimeout = 0;
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -363,7 +365,7 @@ namespace ALRILIX
                     da.Fill(ds);
                     for (int i = 0; i < _Program.PlayerCodes.Count; i++)
                     {
-                        SqlCommand cmd1 = new SqlCommand("AGAPT_PROGRAMPLAYERMAPPING_INSERT", conn);
+                        SqlCommand cmd1 = new SqlCommand("AGAPT_PROGRAMPLAYERMAPPING_INSERT", conn, tran);
                         SqlDataAdapter da1 = new SqlDataAdapter(cmd1);
                         cmd1.CommandTimeout = 0;
                         cmd1.CommandType = CommandType.StoredProcedure;
@@ -386,6 +388,7 @@ namespace ALRILIX
                         }
                         _LIST.ProgramPlayerDetails = _PROGRAMPLAYERDETAILS;
                     }
+                    tran.Commit();
 
                 }
                 _LIST.Programs = _PROGRAMLIST;
