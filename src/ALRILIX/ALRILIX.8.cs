@@ -268,6 +268,7 @@ namespace ALRILIX
                     DataSet ds = new DataSet();
                     for (int i = 0; i < Pram.Trainingloadlist.Count; i++)
                     {
+                        ds.Clear();
                         SqlCommand Cmd = new SqlCommand("SP_AND_INSERTTRAININGLOAD", Conn);
 
                         SqlDataAdapter Da = new SqlDataAdapter(Cmd);
@@ -285,6 +286,8 @@ namespace ALRILIX
 
                         Da.Fill(ds);
                         Conn.Close();
+                        if (ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString() != "PSUCCESS")
+                            break;
                     }
                     TrainingLoad Getlist = new TrainingLoad();
                     if (ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString() == "PSUCCESS")
