@@ -443,6 +443,7 @@ namespace ALRILIX
             }
             catch (Exception)
             {
+                throw;
             }
             return CommonUtils.WriteJson(Menu);
         }
@@ -501,6 +502,7 @@ namespace ALRILIX
             }
             catch (Exception)
             {
+                throw;
             }
             return CommonUtils.WriteJson(MConfig);
         }
