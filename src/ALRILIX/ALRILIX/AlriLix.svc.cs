@@ -318,17 +318,6 @@ namespace ALRILIX
                                 {
                                     if (dr["ISMAILNOTIFICATIONSHOWN"].ToString() == "0")
                                     {
-                                        string query = "UPDATE DOCUMENT SET ISMAILNOTIFICATIONSHOWN=1 WHERE SNO=@SNO";
-                                        SqlCommand cmd1 = new SqlCommand(query, con);
-                                        cmd1.Parameters.AddWithValue("@SNO", dr["SNO"]);
-                                        con.Open();
-                                        cmd1.CommandType = CommandType.Text;
-                                        cmd1.ExecuteNonQuery();
-                                        con.Close();
-                                    }
-
-                                    if (dr["ISMAILNOTIFICATIONSHOWN"].ToString() == "0")
-                                    {
                                         using (MailMessage mm = new MailMessage("notify@mailer.example", "notify@mailer.example"))
                                         {
                                             mm.Subject = dr["DOCUMENTMESSAGE"].ToString();
@@ -350,12 +339,20 @@ namespace ALRILIX
                                             SmtpClient smtp = new SmtpClient();
                                             smtp.Host = ConfigurationManager.AppSettings["MailHost"].ToString();
                                             smtp.EnableSsl = Convert.ToBoolean(ConfigurationManager.AppSettings["MailEnableSsl"]);
-                                            NetworkCredential NetworkCred = new NetworkCredential("notify@mailer.example", "SMTP_PASSWORD");
+                                            NetworkCredential NetworkCred = new NetworkCredential("notify@mailer.example", ConfigurationManager.AppSettings["MailPassword"]);
                                             smtp.UseDefaultCredentials = false;
                                             smtp.Credentials = NetworkCred;
                                             smtp.Port = Convert.ToInt32(ConfigurationManager.AppSettings["MailPort"]);
                                             smtp.Send(mm);
+                                            string query = "UPDATE DOCUMENT SET ISMAILNOTIFICATIONSHOWN=1 WHERE SNO=@SNO";
+                                            SqlCommand cmd1 = new SqlCommand(query, con);
+                                            cmd1.Parameters.AddWithValue("@SNO", dr["SNO"]);
+                                            con.Open();
+                                            cmd1.CommandType = CommandType.Text;
+                                            cmd1.ExecuteNonQuery();
+                                            con.Close();
                                             ErrorLog("Mail Send:" + dr["MESSAGE"].ToString());
+                                            Count++;
                                         }
                                     }
                                 }
@@ -400,7 +397,8 @@ namespace ALRILIX
             strFormattedMessageText = strFormattedMessageText.Replace("{Message}", Data["Message"]);
             strFormattedMessageText = strFormattedMessageText.Replace("{Tittle}", Data["Tittle"]);
             strFormattedMessageText = strFormattedMessageText.Replace("{DocumentUrl}", Data["DocumentUrl"]);
-            strFormattedMessageText = strFormattedMessageText.Replace("{DocumentDate}", Data["DocumentDate"].ToString().Substring(0,10));
+            DateTime docDate;
+            strFormattedMessageText = strFormattedMessageText.Replace("{DocumentDate}", DateTime.TryParse(Data["DocumentDate"], out docDate) ? docDate.ToShortDateString() : Data["DocumentDate"]);
             return strFormattedMessageText;
         }
             
