@@ -102,7 +102,8 @@ namespace ALRILIX
                         }
                     }
 
-                    scope.Complete();
+                    if (_Programlist.Status)
+                        scope.Complete();
                 }
                     _Programlist.ExerciseMasters = _TournamentMaster;
                 }
@@ -369,8 +370,8 @@ namespace ALRILIX
                         _illnessWebCrud1.PlayerName = ds4["PLAYERNAME"].ToString();
                         _illnessWebCrud1.BloodTestName = ds4["BLOODTEST"].ToString();
                         _illnessWebCrud1.CreatedBy = ds4["CREATEDBY"].ToString();
-                        DateTime dt = Convert.ToDateTime(ds4["EXPECTEDDATEOFRECOVERY"].ToString());
-                        _illnessWebCrud1.ExpectedDateofRecovery = dt.ToShortDateString();
+                        string recovery = ds4["EXPECTEDDATEOFRECOVERY"].ToString();
+                        _illnessWebCrud1.ExpectedDateofRecovery = recovery == "" ? "" : Convert.ToDateTime(recovery).ToShortDateString();
                         _illnessWebCrud1.MultiIllness = ds4["MULTIILLNESS"].ToString();
                         _illnessWebCrud.Add(_illnessWebCrud1);
                     }
