@@ -163,7 +163,7 @@ namespace ALRILIX
                             obj.Ctscans = dr["CTSCANS"].ToString();
                             obj.Mriscans = dr["MRISCANS"].ToString();
                             obj.Bloodtest = dr["BLOODTEST"].ToString();
-                            obj.Expecteddateofrecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToShortDateString();
+                            obj.Expecteddateofrecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToShortDateString();
                             obj.PlayerName = dr["PLAYERNAME"].ToString();
                             obj.TeamName = dr["TEAMNAME"].ToString();
                             obj.Assessor = dr["ASSESSOR"].ToString();
@@ -238,7 +238,7 @@ namespace ALRILIX
                             obj.Ctscans = dr["CTSCANS"].ToString();
                             obj.Mriscans = dr["MRISCANS"].ToString();
                             obj.Bloodtest = dr["BLOODTEST"].ToString();
-                            obj.Expecteddateofrecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToShortDateString();
+                            obj.Expecteddateofrecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToShortDateString();
                             obj.PlayerName = dr["PLAYERNAME"].ToString();
                             obj.TeamName = dr["TEAMNAME"].ToString();
                             obj.Assessor = dr["ASSESSOR"].ToString();
