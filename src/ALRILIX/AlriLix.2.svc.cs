@@ -161,6 +161,7 @@ namespace ALRILIX
                             foreach (var Rom in Testtypeentry.AssessmentTestTypeROMDetails)
                             {
                                 INSERTROMTESTASSESSMENTTESTTYPES(InputValues, ObjAssessMentForm, Testtypeentry.Test, Rom.Testcode, (Rom), Testtypeentry.Version);
+                                if (ObjAssessMentForm.Status == false) throw new Exception(ObjAssessMentForm.Message);
                             }
                         }
                         else if (Testtypeentry.AssessmentTestTypeSPECIALDetails != null && Testtypeentry.AssessmentTestTypeSPECIALDetails.Count > 0)
@@ -168,6 +169,7 @@ namespace ALRILIX
                             foreach (var SpecialTest in Testtypeentry.AssessmentTestTypeSPECIALDetails)
                             {
                                 INSERTTESTSPECIALASSESSMENTTESTTYPES(InputValues, ObjAssessMentForm, Testtypeentry.Test, SpecialTest.Testcode, (SpecialTest), Testtypeentry.Version);
+                                if (ObjAssessMentForm.Status == false) throw new Exception(ObjAssessMentForm.Message);
                             }
                         }
                         else if (Testtypeentry.AssessmentTestTypeMMTDetails != null && Testtypeentry.AssessmentTestTypeMMTDetails.Count > 0)
@@ -175,6 +177,7 @@ namespace ALRILIX
                             foreach (var MMTTest in Testtypeentry.AssessmentTestTypeMMTDetails)
                             {
                                 INSERTTESTMMTASSESSMENTTESTTYPES(InputValues, ObjAssessMentForm, Testtypeentry.Test, MMTTest.Testcode, (MMTTest), Testtypeentry.Version);
+                                if (ObjAssessMentForm.Status == false) throw new Exception(ObjAssessMentForm.Message);
                             }
                         }
                         else if (Testtypeentry.AssessmentTestTypeGAITDetails != null && Testtypeentry.AssessmentTestTypeGAITDetails.Count > 0)
@@ -182,6 +185,7 @@ namespace ALRILIX
                             foreach (var GAITTest in Testtypeentry.AssessmentTestTypeGAITDetails)
                             {
                                 INSERTTESTGAITASSESSMENTTESTTYPES(InputValues, ObjAssessMentForm, Testtypeentry.Test, GAITTest.Testcode, (GAITTest), Testtypeentry.Version);
+                                if (ObjAssessMentForm.Status == false) throw new Exception(ObjAssessMentForm.Message);
                             }
                         }
                         else if (Testtypeentry.AssessmentTestTypePOSTUREDetails != null && Testtypeentry.AssessmentTestTypePOSTUREDetails.Count > 0)
@@ -189,6 +193,7 @@ namespace ALRILIX
                             foreach (var PostureTest in Testtypeentry.AssessmentTestTypePOSTUREDetails)
                             {
                                 INSERTTESTPOSTUREASSESSMENTTESTTYPES(InputValues, ObjAssessMentForm, Testtypeentry.Test, PostureTest.Testcode, (PostureTest), Testtypeentry.Version);
+                                if (ObjAssessMentForm.Status == false) throw new Exception(ObjAssessMentForm.Message);
                             }
                         }
                         else if (Testtypeentry.AssessmentTestTypeSCDetails != null && Testtypeentry.AssessmentTestTypeSCDetails.Count > 0)
@@ -196,6 +201,7 @@ namespace ALRILIX
                             foreach (var SCTest in Testtypeentry.AssessmentTestTypeSCDetails)
                             {
                                 INSERTTESTSCASSESSMENTTESTTYPES(InputValues, ObjAssessMentForm, Testtypeentry.Test, SCTest.Testcode, (SCTest), Testtypeentry.Version);
+                                if (ObjAssessMentForm.Status == false) throw new Exception(ObjAssessMentForm.Message);
                             }
                         }
                         else if (Testtypeentry.AssessmentTestTypeCOACHINGDetails != null && Testtypeentry.AssessmentTestTypeCOACHINGDetails.Count > 0)
@@ -204,12 +210,13 @@ namespace ALRILIX
                             {
                                 if (COACHINGDES.lstTestCoachingDESCRIPTION.Count > 0)
                                     INSERTTESTCOACHINGDESASSESSMENTTESTTYPES(InputValues, ObjAssessMentForm, Testtypeentry.Test, COACHINGDES.lstTestCoachingDESCRIPTION[0].Testcode, (COACHINGDES), Testtypeentry.Version);
+                                if (COACHINGDES.lstTestCoachingDESCRIPTION.Count > 0 && ObjAssessMentForm.Status == false) throw new Exception(ObjAssessMentForm.Message);
                             }
                         }
                     }
 
                     scope.Complete();
-                    ObjAssessMentForm.Status = false;
+                    ObjAssessMentForm.Status = true;
 
                 }
 
