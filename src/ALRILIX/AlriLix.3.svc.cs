@@ -104,8 +104,8 @@ namespace ALRILIX
                                 Tempdetails.Rolecode = item["ROLECODE"].ToString();
                                 Tempdetails.Role = item["ROLE"].ToString();
 
-                                Tempdetails.Createdby = item["MODIFIEDBY"].ToString();
-                                Tempdetails.Modifiedby = item["CREATEDBY"].ToString();
+                                Tempdetails.Createdby = item["CREATEDBY"].ToString();
+                                Tempdetails.Modifiedby = item["MODIFIEDBY"].ToString();
                                 Tempdetails.Clientcode = item["CLIENTCODE"].ToString();
 
                                 ROLEMASTERdetails.lstRoleMaster.Add(Tempdetails);
@@ -120,8 +120,8 @@ namespace ALRILIX
                                 Tempdetails.Rolecode = item["ROLECODE"].ToString();
                                 Tempdetails.Role = item["ROLE"].ToString();
 
-                                Tempdetails.Createdby = item["MODIFIEDBY"].ToString();
-                                Tempdetails.Modifiedby = item["CREATEDBY"].ToString();
+                                Tempdetails.Createdby = item["CREATEDBY"].ToString();
+                                Tempdetails.Modifiedby = item["MODIFIEDBY"].ToString();
                                 Tempdetails.Clientcode = item["CLIENTCODE"].ToString();
 
                                 ROLEMASTERdetails.lstRoleMaster.Add(Tempdetails);
@@ -223,7 +223,7 @@ namespace ALRILIX
                             Tempdetails.Usercode = item["USERCODE"].ToString();
                             Tempdetails.Username = item["USERNAME"].ToString();
                             Tempdetails.Loginid = item["LOGINID"].ToString();
-                            Tempdetails.Password = item["PASSWORD"].ToString();
+                            Tempdetails.Password = string.Empty;
                             Tempdetails.Userreferencecode = item["USERREFERENCECODE"].ToString();
                             Tempdetails.Associationid = item["ASSOCIATIONID"].ToString();
                             Tempdetails.Dob = item["DOB"].ToString();
