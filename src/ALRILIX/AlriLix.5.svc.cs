@@ -307,7 +307,7 @@ namespace ALRILIX
                         {
                             var dash = new AdminProfile();
                             dash.AdminUser = dr["NAME"].ToString();
-                            dash.AdminDOB = dr["DOB"].ToString().Substring(0,10);
+                            dash.AdminDOB = dr["DOB"].ToString().Length >= 10 ? dr["DOB"].ToString().Substring(0,10) : dr["DOB"].ToString();
                             dash.AdminCountry = dr["COUNTRY"].ToString();
                             dash.AdminNationality = dr["NATIONALITY"].ToString();
                             dash.AdminBirthPlace = dr["BIRTHPLACE"].ToString();
