@@ -537,6 +537,7 @@ namespace ALRILIX
         private List<DataContract.VideoGallaryLoadDetails> GETVIDEOGALLARY(string CLIENTCODE, string MODULE, string GAMETYPE, string TEAMCODE, string PLAYERCODE, string FROMDATE, string TODATE, string CATEGORY)
         {
             DataContract.VideoGallaryLoadDetails getVideoGallaryLoadDetails = new DataContract.VideoGallaryLoadDetails();
+            getVideoGallaryLoadDetails.videoGallaryLoadDetails = new List<DataContract.VideoGallaryLoadDetails>();
             try
             {
                 using (SqlConnection con = new SqlConnection(Connectionstring))
@@ -551,7 +552,7 @@ namespace ALRILIX
                     cmd.Parameters.Add("@PLAYERCODE", SqlDbType.NVarChar).Value = PLAYERCODE;
                     cmd.Parameters.Add("@FROMDATE", SqlDbType.Date).Value = FROMDATE;
                     cmd.Parameters.Add("@TODATE", SqlDbType.Date).Value = TODATE;
-                    cmd.Parameters.Add("@CATEGORY", SqlDbType.DateTime).Value = CATEGORY;
+                    cmd.Parameters.Add("@CATEGORY", SqlDbType.NVarChar).Value = CATEGORY;
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     cmd.CommandTimeout = 0;
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -567,7 +568,7 @@ namespace ALRILIX
                         VIDEODETAILS.videoName = dr["VIDEONAME"].ToString();
                         VIDEODETAILS.videoFile = "VIDEOUPLOAD/" + dr["VIDEOFILEPATH"].ToString();
                         VIDEODETAILS.keyWords = dr["KEYWORDS"].ToString();
-                        VIDEODETAILS.videoGallaryLoadDetails.Add(VIDEODETAILS);
+                        getVideoGallaryLoadDetails.videoGallaryLoadDetails.Add(VIDEODETAILS);
                     }
 
 
