@@ -104,6 +104,7 @@ namespace ALRILIX
             using (SqlConnection connection = new SqlConnection(Connectionstring))
             {
                 connection.Open();
+                bool anyFailed = false;
                 foreach (var item in Medication.LstMedicationDetails)
                 {
                     DataSet Ds = new DataSet();
@@ -130,12 +131,13 @@ namespace ALRILIX
                   
                     if (Ds != null && Ds.Tables.Count > 0 && Ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString()== "PSUCCESS")
                     {
-                        if (Ds.Tables[0].Rows.Count > 0) _Result.Status1 = true;
-                        _Result.Message = Ds.Tables[0].Rows[0]["MESSAGE"].ToString();
+                        if (Ds.Tables[0].Rows.Count > 0 && !anyFailed) _Result.Status1 = true;
+                        if (!anyFailed) _Result.Message = Ds.Tables[0].Rows[0]["MESSAGE"].ToString();
                     }
                     else if (Ds != null && Ds.Tables.Count > 0 && Ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString() == "PERROR")
                     {
                         if (Ds.Tables[0].Rows.Count > 0) _Result.Status1 = false;
+                        anyFailed = true;
                         _Result.Message = Ds.Tables[0].Rows[0]["MESSAGE"].ToString();
                     }
                     else
@@ -225,7 +227,7 @@ namespace ALRILIX
                     }
                     else
                     {
-                        _Result.Status1 = true;
+                        _Result.Status1 = false;
                         _Result.Message = ds.Tables[0].Rows[0]["MESSAGE"].ToString();
                     }
                 }
