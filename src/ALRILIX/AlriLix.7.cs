@@ -350,7 +350,7 @@ namespace ALRILIX
                                     else if (InningsSelected == 4)
                                     {
 
-                                        _scProgressText = (isFollowon == 0 ? Innings_1_Score - Innings_2_Score : Innings_2_Score - Innings_1_Score) + "runs to win";
+                                        _scProgressText = ((isFollowon == 0 ? Innings_1_Score - Innings_2_Score : Innings_2_Score - Innings_1_Score) + 1) + " runs to win";
 
                                     }
                                     else if (isFollowon == 0 && InningsSelected % 2 == 0)
@@ -484,6 +484,7 @@ namespace ALRILIX
             }
             catch (Exception)
             {
+                throw;
             }
 
             return CommonUtils.WriteJson(objFixtures);
