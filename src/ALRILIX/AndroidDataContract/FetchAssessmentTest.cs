@@ -18,26 +18,31 @@ namespace ALRILIX.AndroidDataContract
             get { return _clientCode; }
             set { _clientCode = value; }
         }
+        [DataMember]
         public string moduleCode
         {
             get { return _moduleCode; }
             set { _moduleCode = value; }
         }
+        [DataMember]
         public string assessmentCode
         {
             get { return _assessmentCode; }
             set { _assessmentCode = value; }
         }
+        [DataMember]
         public string assessmentName
         {
             get { return _assessmentName; }
             set { _assessmentName = value; }
         }
+        [DataMember]
         public string testCode
         {
             get { return _testCode; }
             set { _testCode = value; }
         }
+        [DataMember]
         public string testName
         {
             get { return _testName; }
