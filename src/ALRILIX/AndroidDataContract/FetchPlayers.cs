@@ -16,16 +16,19 @@ namespace ALRILIX.AndroidDataContract
             get { return _athleteCode; }
             set { _athleteCode = value; }
         }
+        [DataMember]
         public string athleteName
         {
             get { return _athleteName; }
             set { _athleteName = value; }
         }
+        [DataMember]
         public string gameCode
         {
             get { return _gameCode; }
             set { _gameCode = value; }
         }
+        [DataMember]
         public string teamCode
         {
             get { return _teamCode; }
