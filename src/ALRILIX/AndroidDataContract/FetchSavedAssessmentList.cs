@@ -71,6 +71,7 @@ namespace ALRILIX.AndroidDataContract
             get { return _fetchCoachTest; }
             set { _fetchCoachTest = value; }
         }
+        [DataMember]
         public List<FetchSavedCoachingDescTest> fetchCoachDescriptionTest
         {
             get { return _fetchCoachDescriptionTest; }
@@ -98,46 +99,55 @@ namespace ALRILIX.AndroidDataContract
             set { _clientCode = value; }
         }
 
+        [DataMember]
         public string testCode
         {
             get { return _testCode; }
             set { _testCode = value; }
         }
+        [DataMember]
         public string joint
         {
             get { return _joint; }
             set { _joint = value; }
         }
+        [DataMember]
         public string movement
         {
             get { return _movement; }
             set { _movement = value; }
         }
+        [DataMember]
         public string side
         {
             get { return _side; }
             set { _side = value; }
         }
+        [DataMember]
         public string minimumRange
         {
             get { return _minimumRange; }
             set { _minimumRange = value; }
         }
+        [DataMember]
         public string maximumRange
         {
             get { return _maximumRange; }
             set { _maximumRange = value; }
         }
+        [DataMember]
         public string unit
         {
             get { return _unit; }
             set { _unit = value; }
         }
+        [DataMember]
         public string sideName
         {
             get { return _sideName; }
             set { _sideName = value; }
         }
+        [DataMember]
         public string unitName
         {
             get { return _unitName; }
@@ -162,36 +172,43 @@ namespace ALRILIX.AndroidDataContract
             get { return _clientCode; }
             set { _clientCode = value; }
         }
+        [DataMember]
         public string testCode
         {
             get { return _testCode; }
             set { _testCode = value; }
         }
+        [DataMember]
         public string region
         {
             get { return _region; }
             set { _region = value; }
         }
+        [DataMember]
         public string testName
         {
             get { return _testName; }
             set { _testName = value; }
         }
+        [DataMember]
         public string side
         {
             get { return _side; }
             set { _side = value; }
         }
+        [DataMember]
         public string result
         {
             get { return _result; }
             set { _result = value; }
         }
+        [DataMember]
         public string sideName
         {
             get { return _sideName; }
             set { _sideName = value; }
         }
+        [DataMember]
         public string resultName
         {
             get { return _resultName; }
@@ -210,6 +227,7 @@ namespace ALRILIX.AndroidDataContract
             get { return _resultCode; }
             set { _resultCode = value; }
         }
+        [DataMember]
         public string resultName
         {
             get { return _resultName; }
@@ -235,41 +253,49 @@ namespace ALRILIX.AndroidDataContract
             get { return _clientCode; }
             set { _clientCode = value; }
         }
+        [DataMember]
         public string testCode
         {
             get { return _testCode; }
             set { _testCode = value; }
         }
+        [DataMember]
         public string joint
         {
             get { return _joint; }
             set { _joint = value; }
         }
+        [DataMember]
         public string motion
         {
             get { return _motion; }
             set { _motion = value; }
         }
+        [DataMember]
         public string muscle
         {
             get { return _muscle; }
             set { _muscle = value; }
         }
+        [DataMember]
         public string side
         {
             get { return _side; }
             set { _side = value; }
         }
+        [DataMember]
         public string result
         {
             get { return _result; }
             set { _result = value; }
         }
+        [DataMember]
         public string sideName
         {
             get { return _sideName; }
             set { _sideName = value; }
         }
+        [DataMember]
         public string resultName
         {
             get { return _resultName; }
@@ -297,46 +323,55 @@ namespace ALRILIX.AndroidDataContract
             get { return _clientCode; }
             set { _clientCode = value; }
         }
+        [DataMember]
         public string testCode
         {
             get { return _testCode; }
             set { _testCode = value; }
         }
+        [DataMember]
         public string plan
         {
             get { return _plan; }
             set { _plan = value; }
         }
+        [DataMember]
         public string testName
         {
             get { return _testName; }
             set { _testName = value; }
         }
+        [DataMember]
         public string side
         {
             get { return _side; }
             set { _side = value; }
         }
+        [DataMember]
         public string units
         {
             get { return _units; }
             set { _units = value; }
         }
+        [DataMember]
         public string result
         {
             get { return _result; }
             set { _result = value; }
         }
+        [DataMember]
         public string sideName
         {
             get { return _sideName; }
             set { _sideName = value; }
         }
+        [DataMember]
         public string unitsName
         {
             get { return _unitsName; }
             set { _unitsName = value; }
         }
+        [DataMember]
         public string resultName
         {
             get { return _resultName; }
@@ -355,6 +390,7 @@ namespace ALRILIX.AndroidDataContract
             get { return _resultCode; }
             set { _resultCode = value; }
         }
+        [DataMember]
         public string resultName
         {
             get { return _resultName; }
@@ -382,46 +418,55 @@ namespace ALRILIX.AndroidDataContract
             get { return _clientCode; }
             set { _clientCode = value; }
         }
+        [DataMember]
         public string testCode
         {
             get { return _testCode; }
             set { _testCode = value; }
         }
+        [DataMember]
         public string view
         {
             get { return _view; }
             set { _view = value; }
         }
+        [DataMember]
         public string region
         {
             get { return _region; }
             set { _region = value; }
         }
+        [DataMember]
         public string side
         {
             get { return _side; }
             set { _side = value; }
         }
+        [DataMember]
         public string units
         {
             get { return _units; }
             set { _units = value; }
         }
+        [DataMember]
         public string result
         {
             get { return _result; }
             set { _result = value; }
         }
+        [DataMember]
         public string sideName
         {
             get { return _sideName; }
             set { _sideName = value; }
         }
+        [DataMember]
         public string unitsName
         {
             get { return _unitsName; }
             set { _unitsName = value; }
         }
+        [DataMember]
         public string resultName
         {
             get { return _resultName; }
@@ -449,46 +494,55 @@ namespace ALRILIX.AndroidDataContract
             get { return _clientCode; }
             set { _clientCode = value; }
         }
+        [DataMember]
         public string testCode
         {
             get { return _testCode; }
             set { _testCode = value; }
         }
+        [DataMember]
         public string component
         {
             get { return _component; }
             set { _component = value; }
         }
+        [DataMember]
         public string testName
         {
             get { return _testName; }
             set { _testName = value; }
         }
+        [DataMember]
         public string side
         {
             get { return _side; }
             set { _side = value; }
         }
+        [DataMember]
         public string noorTrails
         {
             get { return _noOrTrails; }
             set { _noOrTrails = value; }
         }
+        [DataMember]
         public string units
         {
             get { return _units; }
             set { _units = value; }
         }
+        [DataMember]
         public string scoreEvaluation
         {
             get { return _scoreEvaluation; }
             set { _scoreEvaluation = value; }
         }
+        [DataMember]
         public string sideName
         {
             get { return _sideName; }
             set { _sideName = value; }
         }
+        [DataMember]
         public string scoreEvaluationName
         {
             get { return _scoreEvaluationName; }
@@ -507,6 +561,7 @@ namespace ALRILIX.AndroidDataContract
             get { return _clientCode; }
             set { _clientCode = value; }
         }
+        [DataMember]
         public string kpi
         {
             get { return _kpi; }
@@ -527,11 +582,13 @@ namespace ALRILIX.AndroidDataContract
             get { return _testCode; }
             set { _testCode = value; }
         }
+        [DataMember]
         public string description
         {
             get { return _desc; }
             set { _desc = value; }
         }
+        [DataMember]
         public string kpi
         {
             get { return _kpi; }
