@@ -15,11 +15,13 @@ namespace ALRILIX.AndroidDataContract
             get { return _teamCode; }
             set { _teamCode = value; }
         }
+        [DataMember]
         public string teamName
         {
             get { return _teamName; }
             set { _teamName = value; }
         }
+        [DataMember]
         public string gameCode
         {
             get { return _gameCode; }
