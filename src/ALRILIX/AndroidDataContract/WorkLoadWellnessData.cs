@@ -7,13 +7,21 @@ namespace ALRILIX.AndroidDataContract
     [DataContract]
     public class WorkLoadWellnessDetails
     {
+        [DataMember]
         public List<ClientCode> Code { get; set; }
+        [DataMember]
         public List<Range> RangeWise { get; set; }
+        [DataMember]
         public List<MonthRange> MonthRangeName { get; set; }
+        [DataMember]
         public List<Years> YearlyRange { get; set; }
+        [DataMember]
         public List<Teams> TeamList { get; set; }
+        [DataMember]
         public List<Players> PlayerList { get; set; }
+        [DataMember]
         public List<metaData> metaDataList { get; set; }
+        [DataMember]
         public List<WorkGame> lstGame { get; set; }
     }
     [DataContract]
@@ -35,6 +43,7 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string monthName { get; set; }
+        [DataMember]
         public string monthNo { get; set; }
     }
 
@@ -50,7 +59,9 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string TeamCode { get; set; }
+        [DataMember]
         public string TeamName { get; set; }
+        [DataMember]
         public string GameCode { get; set; }
 
     }
@@ -60,11 +71,16 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string PlayerCode { get; set; }
+        [DataMember]
         public string PlayerName { get; set; }
 
+        [DataMember]
         public string TeamCode { get; set; }
+        [DataMember]
         public string playerCode { get; set; }
+        [DataMember]
         public string playerName { get; set; }
+        [DataMember]
         public string teamCode { get; set; }
     }
 
@@ -73,6 +89,7 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string metaSubCode { get; set; }
+        [DataMember]
         public string metaSubCodeDescription { get; set; }
     }
 
@@ -81,6 +98,7 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string GameCode { get; set; }
+        [DataMember]
         public string GameName { get; set; }
     }
 
