@@ -7,6 +7,7 @@ namespace ALRILIX.DataContract
     {
         private string _associationCode;
 
+        [DataMember]
         public string AssociationCode
         {
             get { return _associationCode; }
@@ -14,6 +15,7 @@ namespace ALRILIX.DataContract
         }
         private string _associationName;
 
+        [DataMember]
         public string AssociationName
         {
             get { return _associationName; }
