@@ -9,10 +9,14 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public List<AssociationParameter> lstAssociationParameter { get; set; }
+        [DataMember]
         public List<AssociationGame> lstAssociationGame { get; set; }
+        [DataMember]
         public List<Parentmapping> lstParentmapping { get; set; }
 
+        [DataMember]
         public Boolean Status { get; set; }
+        [DataMember]
         public string Message { get; set; }
 
     }
@@ -20,7 +24,9 @@ namespace ALRILIX.DataContract
     [DataContract]
     public class AssociationGame
     {
+        [DataMember]
         public string AssociationGameCode { get; set; }
+        [DataMember]
         public string AssociationGameDesc { get; set; }
         [DataMember(Name = "ischecked")]
         public Boolean ischecked { get; set; }
@@ -30,7 +36,9 @@ namespace ALRILIX.DataContract
     [DataContract]
     public class Parentmapping
     {
+        [DataMember]
         public string ParentmappingCode { get; set; }
+        [DataMember]
         public string ParentmappingName { get; set; }
 
     }
