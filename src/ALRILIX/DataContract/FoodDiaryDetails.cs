@@ -15,15 +15,25 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public bool STATUS { get; set; }
+        [DataMember]
         public string MESSAGE { get; set; }
+        [DataMember]
         public List<FoodTeam> TEAMS { get; set; }
+        [DataMember]
         public List<FoodGame> GAMES { get; set; }
+        [DataMember]
         public List<FoodPlayer> PLAYERS { get; set; }
+        [DataMember]
         public List<Meal> MEALS { get; set; }
+        [DataMember]
         public List<FoodDiary> FOODDIARYS { get; set; }
+        [DataMember]
         public List<FoodDiary> FOODDIARYFORDAY { get; set; }
+        [DataMember]
         public bool Status { get; set; }
+        [DataMember]
         public string Message { get; set; }
+        [DataMember]
         public List<MealDetails> FOODDETAILS { get; set; }
 
 
@@ -34,6 +44,7 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string MEALCODE { get; set; }
+        [DataMember]
         public string MEALNAME { get; set; }
     }
 
@@ -104,6 +115,7 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string GAMECODE { get; set; }
+        [DataMember]
         public string GAMENAME { get; set; }
     }
 }
