@@ -7,6 +7,7 @@ namespace ALRILIX.DataContract
     {
         private string _gameCode;
 
+        [DataMember]
         public string GameCode
         {
             get { return _gameCode; }
@@ -14,6 +15,7 @@ namespace ALRILIX.DataContract
         }
         private string _gameDesc;
 
+        [DataMember]
         public string GameDesc
         {
             get { return _gameDesc; }
