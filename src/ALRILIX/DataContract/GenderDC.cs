@@ -8,6 +8,7 @@ namespace ALRILIX.DataContract
     {
         private string _genderCode;
 
+        [DataMember]
       public  string GenderCode
         {
             get { return _genderCode; }
@@ -15,6 +16,7 @@ namespace ALRILIX.DataContract
         }
         private string _genderDesc;
 
+        [DataMember]
       public  string GenderDesc
         {
             get { return _genderDesc; }
