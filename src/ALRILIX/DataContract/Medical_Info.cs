@@ -176,6 +176,7 @@ namespace ALRILIX.DataContract
             set { _Medicalsurgeryname = value; }
         }
     }
+    [System.Runtime.Serialization.DataContract]
     public class MedicalSurgery_LstDetails
     {
         [DataMember]
