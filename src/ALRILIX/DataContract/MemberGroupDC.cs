@@ -7,6 +7,7 @@ namespace ALRILIX.DataContract
     {
         private string _groupCode;
 
+        [DataMember]
       public  string GroupCode
         {
             get { return _groupCode; }
@@ -14,6 +15,7 @@ namespace ALRILIX.DataContract
         }
         private string _groupDesc;
 
+        [DataMember]
       public  string GroupDesc
         {
             get { return _groupDesc; }
