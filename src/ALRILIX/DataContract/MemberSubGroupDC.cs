@@ -7,6 +7,7 @@ namespace ALRILIX.DataContract
     {
         private string _subGroupCode;
 
+      [DataMember]
       public  string SubGroupCode
         {
             get { return _subGroupCode; }
@@ -14,6 +15,7 @@ namespace ALRILIX.DataContract
         }
         private string _subGroupDesc;
 
+      [DataMember]
       public  string SubGroupDesc
         {
             get { return _subGroupDesc; }
@@ -21,6 +23,7 @@ namespace ALRILIX.DataContract
         }
         private string _subGroupType;
 
+      [DataMember]
       public  string SubGroupType
         {
             get { return _subGroupType; }
