@@ -37,6 +37,7 @@ namespace ALRILIX.DataContract
 
     }
 
+    [System.Runtime.Serialization.DataContract]
     public class MenuMaster
     {
         string _ClientCode;
