@@ -35,6 +35,7 @@ namespace ALRILIX.DataContract
         [DataMember]
         public string WicketName { get; set; }
 
+        [DataMember]
         public List<WicketDetails> lstWicketDetails { get; set; }
     }
 
@@ -54,8 +55,11 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string PlayerName { get; set; }
+        [DataMember]
         public string TotalRuns { get; set; }
+        [DataMember]
         public string Runs { get; set; }
+        [DataMember]
         public string AgainstTeam { get; set; }
     } 
 
@@ -64,11 +68,15 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string Player1 { get; set; }
+        [DataMember]
         public string Player2 { get; set; }
         
         
+        [DataMember]
         public string Ball { get; set; }
+        [DataMember]
         public string Runs { get; set; }
+        [DataMember]
         public string AgainstTeam { get; set; }
     }
 
@@ -78,10 +86,15 @@ namespace ALRILIX.DataContract
         [DataMember]
         public string BowlerName { get; set; }
 
+        [DataMember]
         public string AgainstTeam { get; set; }
+        [DataMember]
         public string Wicket { get; set; }
+        [DataMember]
         public string Runs { get; set; }
+        [DataMember]
         public string Over { get; set; }
+        [DataMember]
         public string Economy { get; set; }
     }
 
