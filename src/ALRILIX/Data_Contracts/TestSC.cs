@@ -808,6 +808,7 @@ namespace ALRILIX.DataContract
                 bwSpiderWagonwheelValues = value;
             }
         }
+        [DataMember(Name = "BattingSpiderWagonWheelValues")]
         public List<SpiderWagonWheelValues> BattingSpiderWagonWheelValues
         {
             get
