@@ -237,6 +237,7 @@ namespace ALRILIX.DataContract
         }
         
         
+        [DataMember]
         public string PlayerPhoto
         {
             get { return _PlayerPhoto; }
@@ -244,6 +245,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Origin
         {
             get { return _Origin; }
@@ -251,11 +253,13 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string CappedOrNot
         {
             get { return _CappedOrNot; }
             set { _CappedOrNot = value; }
         }
+        [DataMember]
         public string PlayerType
         {
             get { return _PlayerType; }
@@ -263,6 +267,7 @@ namespace ALRILIX.DataContract
         }
         
         
+        [DataMember]
         public string BatStyle
         {
             get { return _BatStyle; }
@@ -270,6 +275,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string BatOrder
         {
             get { return _BatOrder; }
@@ -277,6 +283,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Matches
         {
             get { return _Matches; }
@@ -284,6 +291,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Inns
         {
             get { return _Inns; }
@@ -291,6 +299,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string NOs
         {
             get { return _NOs; }
@@ -298,6 +307,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Runs
         {
             get { return _Runs; }
@@ -305,6 +315,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Balls
         {
             get { return _Balls; }
@@ -312,6 +323,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string HS
         {
             get { return _HS; }
@@ -319,6 +331,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string BatAve
         {
             get { return _BatAve; }
@@ -326,76 +339,91 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string BatSR
         {
             get { return _BatSR; }
             set { _BatSR = value; }
         }
+        [DataMember]
         public string dots
         {
             get { return _dots; }
             set { _dots = value; }
         }
+        [DataMember]
         public string dotspercent
         {
             get { return _dotspercent; }
             set { _dotspercent = value; }
         }
+        [DataMember]
         public string dotsfreq
         {
             get { return _dotsfreq; }
             set { _dotsfreq = value; }
         }
+        [DataMember]
         public string ones
         {
             get { return _ones; }
             set { _ones = value; }
         }
+        [DataMember]
         public string boundaries
         {
             get { return _boundaries; }
             set { _boundaries = value; }
         }
+        [DataMember]
         public string boundariespercent
         {
             get { return _boundariespercent; }
             set { _boundariespercent = value; }
         }
+        [DataMember]
         public string boundaryfrequency
         {
             get { return _boundaryfrequency; }
             set { _boundaryfrequency = value; }
         }
+        [DataMember]
         public string Fours
         {
             get { return _Fours; }
             set { _Fours = value; }
         }
+        [DataMember]
         public string Sixs
         {
             get { return _Sixs; }
             set { _Sixs = value; }
         }
+        [DataMember]
         public string thirties
         {
             get { return _thirties; }
             set { _thirties = value; }
         }
+        [DataMember]
         public string fifties
         {
             get { return _fifties; }
             set { _fifties = value; }
         }
+        [DataMember]
         public string thirtiespart
         {
             get { return _thirtiespart; }
             set { _thirtiespart = value; }
         }
+        [DataMember]
         public string fiftiespart
         {
             get { return _fiftiespart; }
             set { _fiftiespart = value; }
         }
+        [DataMember]
         public string hunderds
         {
             get { return _hunderds; }
@@ -403,6 +431,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string BowlRuns
         {
             get { return _BowlRuns; }
@@ -410,6 +439,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string BowlBalls
         {
             get { return _BowlBalls; }
@@ -417,6 +447,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string wickets
         {
             get { return _wickets; }
@@ -424,6 +455,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string BowlSR
         {
             get { return _BowlSR; }
@@ -431,6 +463,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string BowlAve
         {
             get { return _BowlAve; }
@@ -438,6 +471,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Threes
         {
             get { return _Threes; }
@@ -445,6 +479,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Fives
         {
             get { return _Fives; }
@@ -452,6 +487,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Wides
         {
             get { return _Wides; }
@@ -459,6 +495,7 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Noballs
         {
             get { return _Noballs; }
@@ -466,21 +503,25 @@ namespace ALRILIX.DataContract
         }
 
         
+        [DataMember]
         public string Econ
         {
             get { return _Econ; }
             set { _Econ = value; }
         }
+        [DataMember]
         public string threes
         {
             get { return _threes; }
             set { _threes = value; }
         }
+        [DataMember]
         public string catches
         {
             get { return _catches; }
             set { _catches = value; }
         }
+        [DataMember]
         public string stumpings
         {
             get { return _stumpings; }
@@ -489,36 +530,43 @@ namespace ALRILIX.DataContract
 
 
 
+        [DataMember]
         public string playerTypecode
         {
             get { return _playerTypecode; }
             set { _playerTypecode = value; }
         }
+        [DataMember]
         public string batstylecode
         {
             get { return _batstylecode; }
             set { _batstylecode = value; }
         }
+        [DataMember]
         public string bowlstylecode
         {
             get { return _bowlstylecode; }
             set { _bowlstylecode = value; }
         }
+        [DataMember]
         public string competitionCode
         {
             get { return _competitionCode; }
             set { _competitionCode = value; }
         }
+        [DataMember]
         public string competitionName
         {
             get { return _competitionName; }
             set { _competitionName = value; }
         }
+        [DataMember]
         public string className
         {
             get { return _className; }
             set { _className = value; }
         }
+        [DataMember]
         public string Overs
         {
             get { return _Overs; }
@@ -526,6 +574,7 @@ namespace ALRILIX.DataContract
         }
         
         
+        [DataMember]
         public string BBI
         {
             get { return _BBI; }
