@@ -295,7 +295,7 @@ namespace ALRILIX
                                                 noofTrails.Add(SCRecords.Nooftrials);
                                             }
 
-                                            version = _Result.AssessmentTestTypeGridDetails[i].AssessmentTestTypeSCDetails.Max(x => x.Nooftrials);
+                                            version = _Result.AssessmentTestTypeGridDetails[i].AssessmentTestTypeSCDetails.Select(x => x.Nooftrials).OrderBy(s => s.Length).ThenBy(s => s).LastOrDefault();
                                         }
                                         #endregion
 
