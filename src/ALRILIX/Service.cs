@@ -95,7 +95,7 @@ namespace ALRILIX
                             objLastDayBatCard.Balls = dr["BALLS"].ToString();
                             objLastDayBatCard.Fours = dr["FOURS"].ToString();
                             objLastDayBatCard.Sixs = dr["SIXS"].ToString();
-                            objLastDayBatCard.SR = (Convert.ToDecimal(dr["RUNS"].ToString()) / Convert.ToDecimal(dr["BALLS"].ToString()) * 100).ToString("0.00");
+                            objLastDayBatCard.SR = Convert.ToDecimal(dr["BALLS"].ToString()) == 0 ? "0.00" : (Convert.ToDecimal(dr["RUNS"].ToString()) / Convert.ToDecimal(dr["BALLS"].ToString()) * 100).ToString("0.00");
                             lstSessionBatCard.Add(objLastDayBatCard);
                         }
                     }
@@ -388,7 +388,7 @@ namespace ALRILIX
                             objLastDayBatCard.Balls = dr["BALLS"].ToString();
                             objLastDayBatCard.Fours = dr["FOURS"].ToString();
                             objLastDayBatCard.Sixs = dr["SIXS"].ToString();
-                            objLastDayBatCard.SR = (Convert.ToDecimal(dr["RUNS"].ToString()) / Convert.ToDecimal(dr["BALLS"].ToString()) * 100).ToString("0.00");
+                            objLastDayBatCard.SR = Convert.ToDecimal(dr["BALLS"].ToString()) == 0 ? "0.00" : (Convert.ToDecimal(dr["RUNS"].ToString()) / Convert.ToDecimal(dr["BALLS"].ToString()) * 100).ToString("0.00");
                             lstSessionBatCard.Add(objLastDayBatCard);
                         }
                     }
