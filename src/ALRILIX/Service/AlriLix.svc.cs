@@ -114,7 +114,7 @@ namespace ALRILIX
                             mypos = mypos + 1;
                         }
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex) { throw; }
                 }
                 return CommonUtils.WriteJson(objExcercise_DC);
             }
@@ -239,7 +239,7 @@ namespace ALRILIX
                                 mypos = mypos + 1;
                             }
                         }
-                        catch (Exception ex) { }
+                        catch (Exception ex) { throw; }
                     }
 
 
@@ -271,7 +271,7 @@ namespace ALRILIX
                             }
                             mypos1 = mypos1 + 1;
                         }
-                        catch (Exception ex) { }
+                        catch (Exception ex) { throw; }
                     }
                 }
                 return CommonUtils.WriteJson(objExcercise_DC);
