@@ -200,6 +200,7 @@ namespace ALRILIX
       List<string> LstParticipants;
       try
       {
+        using (TransactionScope trans = new TransactionScope())
         using (SqlConnection sqlConn = new SqlConnection(Connectionstring))
         {
           sqlConn.Open();
@@ -252,6 +253,8 @@ namespace ALRILIX
 
               i = i + 1;
             }
+            if (Response.result)
+              trans.Complete();
 
             try
             {
@@ -264,8 +267,8 @@ namespace ALRILIX
 
               // Invitation mail
 
-              sb.Append("<html><header style= \"background:" + color + " \">" + request.EventName.ToUpper() + "</header><body>");
-              sb.Append("<p>" + request.EventName.ToUpper() + " assigned to you by " + CreatedBy + "</p></br>");
+              sb.Append("<html><header style= \"background:" + color + " \">" + WebUtility.HtmlEncode(request.EventName.ToUpper()) + "</header><body>");
+              sb.Append("<p>" + WebUtility.HtmlEncode(request.EventName.ToUpper()) + " assigned to you by " + CreatedBy + "</p></br>");
               sb.Append("<p>Start Date : " + DateTime.ParseExact(request.StartDate, "dd/MM/yyyy", CultureInfo.InvariantCulture).ToShortDateString() + "</p></br>");
               sb.Append("<p>End Date : " + DateTime.ParseExact(request.EndDate, "dd/MM/yyyy", CultureInfo.InvariantCulture).ToShortDateString() + "</p></br>");
               sb.Append("<p>Start Time : " + Convert.ToDateTime(request.StartTime).ToShortTimeString() + "</p></br>");
