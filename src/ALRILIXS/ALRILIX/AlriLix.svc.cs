@@ -246,7 +246,7 @@ namespace ALRILIX
                                 }
                                 else if (InningsNo == 4)//4th Innings
                                 {
-                                    Remainingruns = (OppoFollowOn == 0 ? FirstTeamRuns - SecondTeamRuns : SecondTeamRuns - FirstTeamRuns) + "runs to win";
+                                    Remainingruns = ((OppoFollowOn == 0 ? FirstTeamRuns - SecondTeamRuns : SecondTeamRuns - FirstTeamRuns) + 1) + " runs to win";
 
                                 }
                                 else if (OppoFollowOn == 0 && InningsNo % 2 == 0)
