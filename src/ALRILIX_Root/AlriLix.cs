@@ -84,6 +84,7 @@ namespace ALRILIX
                         }
                     }
 
+                    mealcode = "";
                     if (ds.Tables[1].Rows.Count != 0)
                     {
                         for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
