@@ -10,17 +10,29 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public List<Competition> CompetitionDetails { get; set; }
+        [DataMember]
         public List<CompTeamdetails> TeamPlayerdetails { get; set; }
+        [DataMember]
         public List<Season> SeasonDetails { get; set; }
+        [DataMember]
         public List<Games> GamesList { get; set; }
+        [DataMember]
         public List<TeamsList> TeamsList { get; set; }
+        [DataMember]
         public List<CompMasterDetails> CompetitionMasterDetails { get; set; }
+        [DataMember]
         public List<MatchStats> MatchStatsdetails { get; set; }
+        [DataMember]
         public List<BattingMatchStats> BattingMatchStatsdetails { get; set; }
+        [DataMember]
         public List<BowlingMatchStats> BowlingMatchStatsdetails { get; set; }
+        [DataMember]
         public List<MatchStatsPlayers> StatsPlayers { get; set; }
+        [DataMember]
         public List<BattingStatsList> BattingMatchlistdetails { get; set; }
+        [DataMember]
         public List<BowlingStatsList> BowlingMatchlistdetails { get; set; }
+        [DataMember]
         public List<StatsResultsDetails> BatsCountList { get; set; }
     }
 
@@ -40,7 +52,9 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string PlayerCode;
+        [DataMember]
         public string PlayerName;
+        [DataMember]
         public string Playerimage;
     }
 
