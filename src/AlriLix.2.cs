@@ -585,7 +585,7 @@ namespace ALRILIX
                         con.Close(); 
 
                     }
-                    if (ds != null)
+                    if (ds != null && ds.Tables.Count > 1)
                     {
                         foreach (DataRow dr in ds.Tables[1].Rows )
                         {
