@@ -358,7 +358,6 @@ namespace ALRILIX
                             iwsl.Centuries = Dr["CENTURIes"].ToString();
                             iwsl.StrikeRate = Dr["STRIKERate"].ToString();
                             iwsl.Average = Dr["AVERAGE"].ToString();
-                            iwsl.Innings = Dr["INNINGSNO"].ToString();
                             psir.Add(iwsl);
                         }
                         else if (Dr["INNINGSNO"].ToString() == "2")
@@ -373,7 +372,6 @@ namespace ALRILIX
                             iwsl.Centuries = Dr["CENTURIes"].ToString();
                             iwsl.StrikeRate = Dr["STRIKERate"].ToString();
                             iwsl.Average = Dr["AVERAGE"].ToString();
-                            iwsl.Innings = Dr["INNINGSNO"].ToString();
                             psirfi.Add(iwsl);
                         }
                     }
@@ -404,7 +402,6 @@ namespace ALRILIX
                             irwsl.StrikeRate = Dr["STRIKERate"].ToString();
                             irwsl.Average = Dr["AVERAGE"].ToString();
                             irwsl.MatchResult = Dr["MATCHRESULT"].ToString();
-                            irwsl.Innings = Dr["INNINGSNO"].ToString();
                             psirsr.Add(irwsl);
                         }
                         else if (Dr["INNINGSNO"].ToString() == "2")
@@ -420,7 +417,6 @@ namespace ALRILIX
                             irwsl.StrikeRate = Dr["STRIKERate"].ToString();
                             irwsl.Average = Dr["AVERAGE"].ToString();
                             irwsl.MatchResult = Dr["MATCHRESULT"].ToString();
-                            irwsl.Innings = Dr["INNINGSNO"].ToString();
                             psirres.Add(irwsl);
                         }
                     }
