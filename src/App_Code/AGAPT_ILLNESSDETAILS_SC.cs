@@ -72,9 +72,9 @@ namespace ALRILIX
                             _illnesswebcrudResponse.PlayerName = dr["PLAYERNAME"].ToString();
                             _illnesswebcrudResponse.BloodTestName = dr["BLOODTEST"].ToString();
                             _illnesswebcrudResponse.CreatedBy = dr["CREATEDBY"].ToString();
-                            DateTime _datetime = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString());
+                            string recovery = dr["EXPECTEDDATEOFRECOVERY"].ToString();
                             _illnesswebcrudResponse.MultiIllness = dr["MULTIILLNESS"].ToString();
-                            _illnesswebcrudResponse.ExpectedDateofRecovery = _datetime.ToShortDateString();
+                            _illnesswebcrudResponse.ExpectedDateofRecovery = recovery == "" ? "" : Convert.ToDateTime(recovery).ToShortDateString();
                             illnessWebCruds.Add(_illnesswebcrudResponse);
                         }                  
                     }
@@ -126,11 +126,15 @@ namespace ALRILIX
                     cmd.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = _illnessWebCurd.CreatedBy;
                     cmd.Parameters.Add("@MULTIILLNESS", SqlDbType.NVarChar).Value = _illnessWebCurd.MultiIllness;
                     DataSet ds = new DataSet();
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd.Transaction = tran;
                     dap.Fill(ds);
 
                     foreach (String symptom in _illnessWebCurd.MainSymptom1)
                     {
                         SqlCommand cmd1 = new SqlCommand("AGAPT_MULTIPLEILLNESSMAINSYMPTOMS_INSERT", con);
+                        cmd1.Transaction = tran;
                         cmd1.CommandType = CommandType.StoredProcedure;
                         cmd1.Parameters.Add("@CLIENTCODE", SqlDbType.NVarChar).Value = _illnessWebCurd.ClientCode;
                         cmd1.Parameters.Add("@PLAYERCODE", SqlDbType.NVarChar).Value = _illnessWebCurd.PlayerCode;
@@ -144,6 +148,7 @@ namespace ALRILIX
                     foreach (String causeofillness in _illnessWebCurd.Causeofillness1)
                     {
                         SqlCommand cmd1 = new SqlCommand("AGAPT_MULTIPLEILLNESSCAUSEOFILLNESS_INSERT", con);
+                        cmd1.Transaction = tran;
                         cmd1.CommandType = CommandType.StoredProcedure;
                         cmd1.Parameters.Add("@CLIENTCODE", SqlDbType.NVarChar).Value = _illnessWebCurd.ClientCode;
                         cmd1.Parameters.Add("@PLAYERCODE", SqlDbType.NVarChar).Value = _illnessWebCurd.PlayerCode;
@@ -153,6 +158,7 @@ namespace ALRILIX
                         DataSet ds1 = new DataSet();
                         dap1.Fill(ds1);
                     }
+                    tran.Commit();
                     if (ds.Tables[1].Rows.Count > 0)
                     {
                         foreach (DataRow dr in ds.Tables[1].Rows)
@@ -177,8 +183,8 @@ namespace ALRILIX
                             _illnesswebcrudResponse.PlayerName = dr["PLAYERNAME"].ToString();
                             _illnesswebcrudResponse.BloodTestName = dr["BLOODTEST"].ToString();
                             _illnesswebcrudResponse.CreatedBy = dr["CREATEDBY"].ToString();
-                            DateTime _datetime = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString());
-                            _illnesswebcrudResponse.ExpectedDateofRecovery = _datetime.ToShortDateString();
+                            string recovery = dr["EXPECTEDDATEOFRECOVERY"].ToString();
+                            _illnesswebcrudResponse.ExpectedDateofRecovery = recovery == "" ? "" : Convert.ToDateTime(recovery).ToShortDateString();
                             _illnesswebcrudResponse.MultiIllness = dr["MULTIILLNESS"].ToString();
                             illnessWebCruds.Add(_illnesswebcrudResponse);
                         }
@@ -259,8 +265,8 @@ namespace ALRILIX
                             _illnesswebcrudResponse.PlayerName = dr["PLAYERNAME"].ToString();
                             _illnesswebcrudResponse.BloodTestName = dr["BLOODTEST"].ToString();
                             _illnesswebcrudResponse.CreatedBy = dr["CREATEDBY"].ToString();
-                            DateTime _datetime = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString());
-                            _illnesswebcrudResponse.ExpectedDateofRecovery = _datetime.ToShortDateString();
+                            string recovery = dr["EXPECTEDDATEOFRECOVERY"].ToString();
+                            _illnesswebcrudResponse.ExpectedDateofRecovery = recovery == "" ? "" : Convert.ToDateTime(recovery).ToShortDateString();
                             _illnesswebcrudResponse.MultiIllness = dr["MULTIILLNESS"].ToString();
                             illnessWebCruds.Add(_illnesswebcrudResponse);
                         }
@@ -315,11 +321,15 @@ namespace ALRILIX
                     cmd.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = _illnessWebCurd.CreatedBy;
                     cmd.Parameters.Add("@MULTIILLNESS", SqlDbType.NVarChar).Value = _illnessWebCurd.MultiIllness;
                     DataSet ds = new DataSet();
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd.Transaction = tran;
                     dap.Fill(ds);
 
                     foreach (String symptom in _illnessWebCurd.MainSymptom1)
                     {
                         SqlCommand cmd1 = new SqlCommand("AGAPT_MULTIPLEILLNESSMAINSYMPTOMS_UPDATE", con);
+                        cmd1.Transaction = tran;
                         cmd1.CommandType = CommandType.StoredProcedure;
                         cmd1.Parameters.Add("@CLIENTCODE", SqlDbType.NVarChar).Value = _illnessWebCurd.ClientCode;
                         cmd1.Parameters.Add("@ILLNESSCODE", SqlDbType.NVarChar).Value = _illnessWebCurd.IllnessCode;
@@ -334,6 +344,7 @@ namespace ALRILIX
                     foreach (String causeofillness in _illnessWebCurd.Causeofillness1)
                     {
                         SqlCommand cmd1 = new SqlCommand("AGAPT_MULTIPLEILLNESSCAUSEOFILLNESS_UPDATE", con);
+                        cmd1.Transaction = tran;
                         cmd1.CommandType = CommandType.StoredProcedure;
                         cmd1.Parameters.Add("@CLIENTCODE", SqlDbType.NVarChar).Value = _illnessWebCurd.ClientCode;
                         cmd1.Parameters.Add("@ILLNESSCODE", SqlDbType.NVarChar).Value = _illnessWebCurd.IllnessCode;
@@ -344,6 +355,7 @@ namespace ALRILIX
                         DataSet ds1 = new DataSet();
                         dap1.Fill(ds1);
                     }
+                    tran.Commit();
                     if (ds.Tables[1].Rows.Count > 0)
                     {
                         foreach (DataRow dr in ds.Tables[1].Rows)
@@ -368,8 +380,8 @@ namespace ALRILIX
                             _illnesswebcrudResponse.PlayerName = dr["PLAYERNAME"].ToString();
                             _illnesswebcrudResponse.BloodTestName = dr["BLOODTEST"].ToString();
                             _illnesswebcrudResponse.CreatedBy = dr["CREATEDBY"].ToString();
-                            DateTime _datetime = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString());
-                            _illnesswebcrudResponse.ExpectedDateofRecovery = _datetime.ToShortDateString();
+                            string recovery = dr["EXPECTEDDATEOFRECOVERY"].ToString();
+                            _illnesswebcrudResponse.ExpectedDateofRecovery = recovery == "" ? "" : Convert.ToDateTime(recovery).ToShortDateString();
                             illnessWebCruds.Add(_illnesswebcrudResponse);
                         }
 
