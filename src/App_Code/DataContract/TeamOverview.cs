@@ -3,21 +3,25 @@ using System.Web;
 
 namespace ALRILIX.DataContract
 {
+[DataContract]
 public class TeamOverview
 {
     string groundCode;
+    [DataMember]
     public string GroundCode
     {
         get { return groundCode; }
         set { groundCode = value; }
     }
     string groundCount;
+    [DataMember]
     public string GroundCount
     {
         get { return groundCount; }
         set { groundCount = value; }
     }
     string groundName;
+    [DataMember]
     public string GroundName
     {
         get { return groundName; }
@@ -31,24 +35,28 @@ public class TeamOverview
         set { venue = value; }
     }
     string playerName;
+    [DataMember]
     public string PlayerName
     {
         get { return playerName; }
         set { playerName = value; }
     }
     string teamName;
+    [DataMember]
     public string TeamName
     {
         get { return teamName; }
         set { teamName = value; }
     }
     string teamShortName;
+    [DataMember]
     public string TeamShortName
     {
         get { return teamShortName; }
         set { teamShortName = value; }
     }
     string teamPhotoLink;
+    [DataMember]
     public string TeamPhotoLink
     {
         get { return teamPhotoLink; }
