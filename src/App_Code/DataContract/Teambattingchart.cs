@@ -7,18 +7,21 @@ namespace ALRILIX.DataContract
 public class Teambattingchart
 {
     string playercode;
+    [DataMember]
     public string Playercode
     {
         get { return playercode; }
         set { playercode = value; }
     }
     string playerName;
+    [DataMember]
     public string PlayerName
     {
         get { return playerName; }
         set { playerName = value; }
     }
     string values;
+    [DataMember]
     public string Values
     {
         get { return values; }
