@@ -8,12 +8,14 @@ namespace ALRILIX.DataContract
 public class TeamplayercompReplaces
 {
     List<TeamplayercompReplaceslst> playersToReplace;
+    [DataMember]
     public List<TeamplayercompReplaceslst> lstplayerstoreplace
     {
         get { return playersToReplace; }
         set { playersToReplace = value; }
     }
     List<TeamplayercompReplaceslst> playersToOut;
+    [DataMember]
     public List<TeamplayercompReplaceslst> lstplayerstoOut
     {
         get { return playersToOut; }
@@ -26,12 +28,14 @@ public class TeamplayercompReplaces
 public class TeamplayercompReplaceslst
 {
     string playercode;
+    [DataMember]
     public string Playercode
     {
         get { return playercode; }
         set { playercode = value; }
     }
     string playerName;
+    [DataMember]
     public string PlayerName
     {
         get { return playerName; }
