@@ -68,7 +68,7 @@ namespace ALRILIX
                             _List1.MainSymptoms = row["MAINSYMPTOMS"].ToString();
                             _List1.Causeofillness = row["CAUSEOFILLNESSC"].ToString();
                             _List1.IllnessCode = row["ILLNESSCODE1"].ToString();
-                            _List1.Dateofrecovery = Convert.ToDateTime(row["DATEOFRECOVERY"].ToString()).ToShortDateString();
+                            _List1.Dateofrecovery = row["DATEOFRECOVERY"] == DBNull.Value ? "" : Convert.ToDateTime(row["DATEOFRECOVERY"].ToString()).ToShortDateString();
                             _List1.Noofmatchesmiseed = row["NOOFMATCHES"].ToString();
                             _List1.Noofrtrainigmiseed = row["NOOFTRAINING"].ToString();
                             _List1.Playercode = row["ATHELETECODE"].ToString();
@@ -357,7 +357,10 @@ namespace ALRILIX
                             cmd.Parameters.Add("@MODIFIEDBY", SqlDbType.NVarChar).Value = DeserializedList.Modifiedby;
 
                             SqlDataAdapter adp = new SqlDataAdapter(cmd);
+                            int iRow = oDataSet.Tables.Count > 0 ? oDataSet.Tables[0].Rows.Count : 0;
                             adp.Fill(oDataSet);
+                            if (oDataSet.Tables.Count > 0 && oDataSet.Tables[0].Rows.Count > iRow && oDataSet.Tables[0].Rows[iRow]["ERRORSTATUS"].ToString() != "SUCCESS")
+                                throw new Exception(oDataSet.Tables[0].Rows[iRow]["ERRORSTATUS"].ToString());
 
                             con.Close();
                         }
@@ -434,7 +437,10 @@ namespace ALRILIX
                             cmd.Parameters.Add("@STATUS", SqlDbType.NVarChar).Value = i;
 
                             SqlDataAdapter adp = new SqlDataAdapter(cmd);
+                            int iRow = oDataSet.Tables.Count > 0 ? oDataSet.Tables[0].Rows.Count : 0;
                             adp.Fill(oDataSet);
+                            if (oDataSet.Tables.Count > 0 && oDataSet.Tables[0].Rows.Count > iRow && oDataSet.Tables[0].Rows[iRow]["ERRORSTATUS"].ToString() != "SUCCESS")
+                                throw new Exception(oDataSet.Tables[0].Rows[iRow]["ERRORSTATUS"].ToString());
 
                             con.Close();
                         }
@@ -511,7 +517,10 @@ namespace ALRILIX
                                 cmd.Parameters.Add("@MODIFIEDBY", SqlDbType.NVarChar).Value = DeserializedList.Modifiedby;
 
                                 SqlDataAdapter adp = new SqlDataAdapter(cmd);
+                                int iRow = oDataSet.Tables.Count > 0 ? oDataSet.Tables[0].Rows.Count : 0;
                                 adp.Fill(oDataSet);
+                                if (oDataSet.Tables.Count > 0 && oDataSet.Tables[0].Rows.Count > iRow && oDataSet.Tables[0].Rows[iRow]["ERRORSTATUS"].ToString() != "SUCCESS")
+                                    throw new Exception(oDataSet.Tables[0].Rows[iRow]["ERRORSTATUS"].ToString());
 
                                 con.Close();
                             }
@@ -602,8 +611,10 @@ namespace ALRILIX
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                objApplicationWriteup.Status = false;
+                objApplicationWriteup.Message = ex.Message.ToString();
             }
             return CommonUtils.WriteJson(objApplicationWriteup);
         }
