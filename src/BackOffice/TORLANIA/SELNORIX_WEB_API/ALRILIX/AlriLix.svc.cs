@@ -56,8 +56,8 @@ namespace ALRILIX
                        _illnessWebCrudstatus.PlayerName = drGameStatus["PLAYERNAME"].ToString();
                         _illnessWebCrudstatus.BloodTestName = drGameStatus["BLOODTEST"].ToString();
                         _illnessWebCrudstatus.CreatedBy = drGameStatus["CREATEDBY"].ToString();
-                        DateTime temptdate = Convert.ToDateTime(drGameStatus["EXPECTEDDATEOFRECOVERY"].ToString());
-                        _illnessWebCrudstatus.ExpectedDateofRecovery = temptdate.ToShortDateString();
+                        string recovery = drGameStatus["EXPECTEDDATEOFRECOVERY"].ToString();
+                        _illnessWebCrudstatus.ExpectedDateofRecovery = recovery == "" ? "" : Convert.ToDateTime(recovery).ToShortDateString();
                         lstIllnessWeb.Add(_illnessWebCrudstatus);
                         
                     }
@@ -68,7 +68,7 @@ namespace ALRILIX
             }
             catch (Exception)
             {
-                _illnessWebCurd.Status = true;
+                _illnessWebCurd.Status = false;
              
             }
             return CommonUtils.WriteJson(lstIllnessWeb);
@@ -206,7 +206,7 @@ namespace ALRILIX
                     injwebinfo.MriScansName = drIC["MRISCANS"].ToString();
                     injwebinfo.CreatedBy = drIC["CREATEDBY"].ToString();
                     injwebinfo.BloodTestName = drIC["BLOODTEST"].ToString();
-                    injwebinfo.ExpectedDateOfRecovery = Convert.ToDateTime(drIC["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
+                    injwebinfo.ExpectedDateOfRecovery = string.IsNullOrEmpty(drIC["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(drIC["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
                     injwebinfo.MultiInjury = drIC["MULTIINJURY"].ToString();
                     lstInjuryWeb.Add(injwebinfo);
                 }
@@ -323,7 +323,7 @@ namespace ALRILIX
                         injureWeb.CreatedBy = dr["CREATEDBY"].ToString();
                         injureWeb.MriScansName = dr["MRISCANS"].ToString();
                         injureWeb.BloodTestName = dr["BLOODTEST"].ToString();
-                        injureWeb.ExpectedDateOfRecovery = Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
+                        injureWeb.ExpectedDateOfRecovery = string.IsNullOrEmpty(dr["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(dr["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
                         injureWeb.MultiInjury = dr["MULTIINJURY"].ToString();
                         lstInjuryWeb.Add(injureWeb);
                     }
