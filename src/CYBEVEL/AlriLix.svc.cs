@@ -327,14 +327,14 @@ namespace ALRILIX
                                                 if (!string.IsNullOrEmpty(rows["TRIAL1"].ToString()))
                                                 {
                                                     TestSC.Trails1 = Convert.ToDecimal(rows["TRIAL1"].ToString());
-                                                    TestSC.Trails2 = Convert.ToDecimal(rows["TRIAL2"].ToString());
-                                                    TestSC.Trails3 = Convert.ToDecimal(rows["TRIAL3"].ToString());
-                                                    TestSC.Trails4 =Convert.ToDecimal(rows["TRIAL4"].ToString());
-                                                    TestSC.Trails5 = Convert.ToDecimal(rows["TRIAL5"].ToString());
-                                                    TestSC.Trails6 = Convert.ToDecimal(rows["TRIAL6"].ToString());
-                                                    TestSC.Trails7 = Convert.ToDecimal(rows["TRIAL7"].ToString());
-                                                    TestSC.Trails8 = Convert.ToDecimal(rows["TRIAL8"].ToString());
-                                                    TestSC.Trails9 = Convert.ToDecimal(rows["TRIAL9"].ToString());
+                                                    if (!string.IsNullOrEmpty(rows["TRIAL2"].ToString())) TestSC.Trails2 = Convert.ToDecimal(rows["TRIAL2"].ToString());
+                                                    if (!string.IsNullOrEmpty(rows["TRIAL3"].ToString())) TestSC.Trails3 = Convert.ToDecimal(rows["TRIAL3"].ToString());
+                                                    if (!string.IsNullOrEmpty(rows["TRIAL4"].ToString())) TestSC.Trails4 =Convert.ToDecimal(rows["TRIAL4"].ToString());
+                                                    if (!string.IsNullOrEmpty(rows["TRIAL5"].ToString())) TestSC.Trails5 = Convert.ToDecimal(rows["TRIAL5"].ToString());
+                                                    if (!string.IsNullOrEmpty(rows["TRIAL6"].ToString())) TestSC.Trails6 = Convert.ToDecimal(rows["TRIAL6"].ToString());
+                                                    if (!string.IsNullOrEmpty(rows["TRIAL7"].ToString())) TestSC.Trails7 = Convert.ToDecimal(rows["TRIAL7"].ToString());
+                                                    if (!string.IsNullOrEmpty(rows["TRIAL8"].ToString())) TestSC.Trails8 = Convert.ToDecimal(rows["TRIAL8"].ToString());
+                                                    if (!string.IsNullOrEmpty(rows["TRIAL9"].ToString())) TestSC.Trails9 = Convert.ToDecimal(rows["TRIAL9"].ToString());
                                                 }
                                                 TestSC.isChecked = false;
                                                 androidResult.AssessmentTestTypeGridDetails[z].AssessmentTestTypeSCDetails.Add(TestSC);
@@ -521,6 +521,7 @@ namespace ALRILIX
             {
                 AssessMentForm.Status = false;
                 AssessMentForm.Message = ex.Message.ToString();
+                throw;
             }
         }
         #endregion
