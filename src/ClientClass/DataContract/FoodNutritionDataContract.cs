@@ -9,7 +9,9 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string TEAMCODE { get; set; }
+        [DataMember]
         public string TEAMNAME { get; set; }
+        [DataMember]
         public string GAMECODE { get; set; }
     }
 
@@ -18,8 +20,11 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string ATHLETECODE { get; set; }
+        [DataMember]
         public string ATHLETENAME { get; set; }
+        [DataMember]
         public string GAMECODE { get; set; }
+        [DataMember]
         public string TEAMCODE { get; set; }
     }
 }
