@@ -466,10 +466,11 @@ namespace ALRILIX
                 var maxtrials = "1";
                 if (InputValues.AssessmentTestType == "ASTT006")
                 {
-                    maxtrials = (from x in InputValues.lstTestSC select x.Nooftrials).Max();
+                    maxtrials = (from x in InputValues.lstTestSC select x.Nooftrials).OrderBy(s => s.Length).ThenBy(s => s).LastOrDefault();
                 }
                 objtemplete.Templete = Templetecreate(InputValues.AssessmentTestType, InputValues.lstTestSC, maxtrials);
                 obj.lstTemplete.Add(objtemplete);
+                obj.Status = true;
             }
             catch (Exception ex)
             {
