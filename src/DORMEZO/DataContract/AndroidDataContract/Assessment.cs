@@ -26,30 +26,35 @@ namespace ALRILIX.AndroidDataContract
             set { FetchModule_M = value; }
         }
 
+        [DataMember]
         public List<FetchAssessment> fetchAssessment
         {
             get { return fetchAssessment_m; }
             set { fetchAssessment_m = value; }
         }
 
+        [DataMember]
         public List<FetchGame> fetchGame
         {
             get { return fetchGame_m; }
             set { fetchGame_m = value; }
         }
 
+        [DataMember]
         public List<FetchTeam> fetchTeam
         {
             get { return fetchTeam_m; }
             set { fetchTeam_m = value; }
         }
 
+        [DataMember]
         public List<FetchPlayers> fetchAthlete
         {
             get { return fetchAthlete_m; }
             set { fetchAthlete_m = value; }
         }
 
+        [DataMember]
         public List<FetchAssessmentTest> fetchAssessmentList
         {
             get { return fetchAssessmentList_m; }
