@@ -22,12 +22,14 @@ namespace ALRILIX.AndroidDataContract
             set { moduleCode_m = value; }
         }
 
+        [DataMember]
         public string assessmentCode
         {
             get { return assessmentCode_m; }
             set { assessmentCode_m = value; }
         }
 
+        [DataMember]
         public string assessmentName
         {
             get { return assessmentName_m; }
