@@ -21,6 +21,7 @@ namespace ALRILIX.AndroidDataContract
             set { gameCode_m = value; }
         }
 
+        [DataMember]
         public string gameName
         {
             get { return gameName_m; }
