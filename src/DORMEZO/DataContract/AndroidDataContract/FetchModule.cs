@@ -20,6 +20,7 @@ namespace ALRILIX.AndroidDataContract
             set { moudleCode_m = value; }
         }
 
+        [DataMember]
         public string moduleName
         {
             get { return moduleName_m; }
