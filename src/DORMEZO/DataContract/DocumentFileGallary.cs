@@ -292,6 +292,7 @@ namespace ALRILIX.DataContract
         public List<DocumentSharedDetails> lstDocumentSharedList;
     }
 
+    [DataContract]
     public class DocumentFileGallaryLoadDetails
     {
         string documentCode_m;
