@@ -9,14 +9,23 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public List<OverAllStatsPlayerStats> lstOverAllStatsPlayerStats = new List<OverAllStatsPlayerStats>();
+        [DataMember]
         public List<OverAllStatsCounts> lstOverAllStatsCounts { get; set; }
+        [DataMember]
         public List<OverAllStatsWicket> lstOverAllStatsWicketLost { get; set; }
+        [DataMember]
         public List<OverAllStatsWicket> lstOverAllStatsWicketTaken { get; set; }
+        [DataMember]
         public List<HundredsAndFiftys> lstHundreds { get; set; }
+        [DataMember]
         public List<HundredsAndFiftys> lstFiftys { get; set; }
+        [DataMember]
         public List<PartnerShip100> lstPartnerShip100 { get; set; }
+        [DataMember]
         public List<FourWicketHAUL> lstFourWicketHAUL { get; set; }
+        [DataMember]
         public List<Venue> lstVenue { get; set; }
+        [DataMember]
         public List<Opponent> lstOpponent { get; set; }
 
     }
