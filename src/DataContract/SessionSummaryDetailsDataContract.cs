@@ -77,17 +77,29 @@ namespace ALRILIX.DataContract
     [DataContract]
     public class SessionSummaryDetails
     {
+        [DataMember]
         public List<SCInnsDetails> lstDays;
+        [DataMember]
         public List<SCInnsDetails> lstSessions;
+        [DataMember]
         public List<SCInnsDetails> lstInnings;
+        [DataMember]
         public List<SCInnsDetails> lstPP;
+        [DataMember]
         public List<KPIMatchScoreSummary> lstSessionTeamSummary;
+        [DataMember]
         public List<KPIScorePartnership> lstSessionPartnerships;
+        [DataMember]
         public List<KPIPacevsSpin> lstSessionPace;
+        [DataMember]
         public List<KPIPacevsSpin> lstSessionSpin;
+        [DataMember]
         public List<KPIMatchScoreSummary> lstSessionBatCard;
+        [DataMember]
         public List<KPIMatchScoreSummary> lstSessionBowlCard;
+        [DataMember]
         public string MatchType { get; set; }
+        [DataMember]
         public string MatchTypeDesc { get; set; }
     }
 }
