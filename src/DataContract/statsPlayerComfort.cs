@@ -14,6 +14,7 @@ namespace ALRILIX.DataContract
             set { _bowlType = value; }
         }
         private int _level;
+        [DataMember]
         public int level
         {
             get { return _level; }
@@ -33,24 +34,28 @@ namespace ALRILIX.DataContract
             set { _positionNo = value; }
         }
         private string _matches;
+        [DataMember]
         public string matches
         {
             get { return _matches; }
             set { _matches = value; }
         }
         private string _runs;
+        [DataMember]
         public string runs
         {
             get { return _runs; }
             set { _runs = value; }
         }
         private string _overs;
+        [DataMember]
         public string overs
         {
             get { return _overs; }
             set { _overs = value; }
         }
         private string _wickets;
+        [DataMember]
         public string wickets
         {
             get { return _wickets; }
@@ -96,6 +101,7 @@ namespace ALRILIX.DataContract
             set { _TeamCode = value; }
         }
         private string _TeamName;
+        [DataMember]
         public string TeamName
         {
             get { return _TeamName; }
