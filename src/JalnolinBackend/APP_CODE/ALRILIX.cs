@@ -427,8 +427,9 @@ namespace ALRILIX
                             objCommand.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = _Program.CreatedBy;
                             DataSet ds = new DataSet();
                             adp.Fill(ds);
-                            objProgress.Status = true;
+                            objProgress.Status = ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString() == "SUCCESS";
                             objProgress.Message = ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString();
+                            if (objProgress.Status)
                             {
 
                                 SqlCommand objCommand1 = new SqlCommand("AGAPT_PROGRAM_INSERT", Conn);
@@ -492,7 +493,8 @@ namespace ALRILIX
                         }
 
                     }
-                    _Transact.Complete();
+                    if (objProgress.Status)
+                        _Transact.Complete();
                 }
                 objProgress.Programs = objprogramlist;
             }
