@@ -299,6 +299,7 @@ namespace ALRILIX.DataContract
 
   
 
+    [DataContract]
     public class VideoGallaryLoadDetails
     {
         [DataMember(Name = "lstVideoDetails")]
