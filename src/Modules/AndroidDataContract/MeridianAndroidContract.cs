@@ -18,6 +18,7 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public List<FirstChart> firstChartList { get; set; }
+        [DataMember]
         public List<SecondChart> secordChartList { get; set; }
 
         [DataMember]
@@ -70,8 +71,11 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string workLoadDay { get; set; }
+        [DataMember]
         public string playerCode { get; set; }
+        [DataMember]
         public string playerName { get; set; }      
+        [DataMember]
         public string trainingLoad { get; set; }
     }
 
@@ -80,9 +84,13 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string workLoadDay { get; set; }
+        [DataMember]
         public string playerCode { get; set; }
+        [DataMember]
         public string playerName { get; set; }
+        [DataMember]
         public string trainingLoad { get; set; }
+        [DataMember]
         public string trainingLoadSleep { get; set; }
     }
 
@@ -104,31 +112,57 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string INJURYCODE { get; set; }
+        [DataMember]
         public string CLIENTCODE { get; set; }
+        [DataMember]
         public string GAMECODE { get; set; }
+        [DataMember]
         public string TEAMCODE { get; set; }
+        [DataMember]
         public string PLAYERCODE { get; set; }
+        [DataMember]
         public string FIRSTNAME { get; set; }
+        [DataMember]
         public string LASTNAME { get; set; }
+        [DataMember]
         public string DATEOFASSESSMENT { get; set; }
+        [DataMember]
         public string ONSETDATE { get; set; }
+        [DataMember]
         public string ONSETTYPE { get; set; }
+        [DataMember]
         public string INJURYNAME { get; set; }
+        [DataMember]
         public string CHIEFCOMPLIANT { get; set; }
+        [DataMember]
         public string VAS { get; set; }
+        [DataMember]
         public string INJURYOCCURANCECODE { get; set; }
+        [DataMember]
         public string INJURYOCCURANCESUBCODE { get; set; }
+        [DataMember]
         public string INJURYLOCATIONCODE { get; set; }
+        [DataMember]
         public string INJURYLOCATIONSUBCODE { get; set; }
+        [DataMember]
         public string INJURYSITECODE { get; set; }
+        [DataMember]
         public string INJURYSIDECODE { get; set; }
+        [DataMember]
         public string INJURYTYPECODE { get; set; }
+        [DataMember]
         public string INJURYCAUSECODE { get; set; }
+        [DataMember]
         public string EXPERTOPTIONTAKENCODE { get; set; }
+        [DataMember]
         public string XRAYSFILENAME { get; set; }
+        [DataMember]
         public string CTSCANSFILENAME { get; set; }
+        [DataMember]
         public string MRISCANSFILENAME { get; set; }
+        [DataMember]
         public string BLOODTESTFILENAME { get; set; }
+        [DataMember]
         public string EXPECTEDDATEOFRECOVERY { get; set; }
 
     }
@@ -136,13 +170,21 @@ namespace ALRILIX.AndroidDataContract
     [DataContract]
     public class InjuryDetails
     {
+        [DataMember]
         public List<InjuryMetaData> InjuryCause { get; set; }
+        [DataMember]
         public List<InjuryMetaData> InjuryType { get; set; }
+        [DataMember]
         public List<InjuryMetaData> LowerExtremity { get; set; }
+        [DataMember]
         public List<InjuryMetaData> UpperExtremity { get; set; }
+        [DataMember]
         public List<InjuryMetaData> HeadAndTrunk { get; set; }
+        [DataMember]
         public List<InjuryMetaData> Competition { get; set; }
+        [DataMember]
         public List<InjuryMetaData> Training { get; set; }
+        [DataMember]
         public List<InjuryMetaData> GameType { get; set; }
     }
 
