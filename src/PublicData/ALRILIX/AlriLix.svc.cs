@@ -90,7 +90,7 @@ namespace ALRILIX
                             foreach (DataRow tp in ds.Tables[1].Rows)
                             {
 
-                                if (i == 0 || Team.TeamCode == tp["TEAMCODE"].ToString())
+                                if (Team.TeamCode == tp["TEAMCODE"].ToString())
                                 {
                                     FetchGARSAVIKPlayers Player = new FetchGARSAVIKPlayers();
                                     Player.PlayerCode = tp["TNPLCODE"].ToString();
@@ -293,7 +293,7 @@ namespace ALRILIX
                             foreach (DataRow tp in ds.Tables[1].Rows)
                             {
 
-                                if (i == 0 || Team.TeamCode == tp["TEAMCODE"].ToString())
+                                if (Team.TeamCode == tp["TEAMCODE"].ToString())
                                 {
                                     FetchGARSAVIKPlayers Player = new FetchGARSAVIKPlayers();
                                     Player.PlayerCode = tp["TNPLCODE"].ToString();
@@ -356,7 +356,7 @@ namespace ALRILIX
                             foreach (DataRow tp in ds.Tables[1].Rows)
                             {
 
-                                if (i == 0 || Team.TeamCode == tp["TEAMCODE"].ToString())
+                                if (Team.TeamCode == tp["TEAMCODE"].ToString())
                                 {
                                     FetchGARSAVIKPlayers Player = new FetchGARSAVIKPlayers();
                                     Player.PlayerCode = tp["TNPLCODE"].ToString();
