@@ -127,6 +127,7 @@ namespace ALRILIX
                             }
                             catch (Exception ex)
                             {
+                                throw;
                             }
                         }
 
@@ -155,6 +156,7 @@ namespace ALRILIX
                             }
                             catch (Exception ex)
                             {
+                                throw;
                             }
 
                         }
