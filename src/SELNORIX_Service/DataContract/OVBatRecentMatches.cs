@@ -187,7 +187,9 @@ namespace ALRILIX.DataContract
 		#endregion"Private Members"
 
 		#region"Public Properties"
+		[DataMember]
 		public string GroundCode { get { return mGroundCode; } set { mGroundCode = value; } }
+		[DataMember]
 		public string GroundName { get { return mGroundName; } set { mGroundName = value; } }
 		[DataMember(Name = "City")]
 		public string Venue { get { return mCity; } set { mCity = value; } }
@@ -202,18 +204,18 @@ namespace ALRILIX.DataContract
 	[DataContract]
     public class BattingScore
     {
-        public string BFScore = "";
-        public string BFAvgWonScore = "";
-        public string BFHighScore = "";
-        public string BFLowScore = "";
-        public string BFRuns = "";
-        public string BFOvers = "";
-        public string BSScore = "";
-        public string BSAvgWonScore = "";
-        public string BSHighScore = "";
-        public string BSLowScore = "";
-        public string BSRuns = "";
-        public string BSOvers = "";
+        [DataMember] public string BFScore = "";
+        [DataMember] public string BFAvgWonScore = "";
+        [DataMember] public string BFHighScore = "";
+        [DataMember] public string BFLowScore = "";
+        [DataMember] public string BFRuns = "";
+        [DataMember] public string BFOvers = "";
+        [DataMember] public string BSScore = "";
+        [DataMember] public string BSAvgWonScore = "";
+        [DataMember] public string BSHighScore = "";
+        [DataMember] public string BSLowScore = "";
+        [DataMember] public string BSRuns = "";
+        [DataMember] public string BSOvers = "";
         public BattingScore()
         {
 		}
@@ -228,12 +230,12 @@ namespace ALRILIX.DataContract
 		private string mGBottomLeft;
 		private string mGSTop;
 		private string mGSBottom;
-		public string GTopRight { get { return mGTopRight; } set { mGTopRight = value; } }
-		public string GTopLeft { get { return mGTopLeft; } set { mGTopLeft = value; } }
-		public string GBottomRight { get { return mGBottomRight; } set { mGBottomRight = value; } }
-		public string GBottomLeft { get { return mGBottomLeft; } set { mGBottomLeft = value; } }
-		public string GSTop { get { return mGSTop; } set { mGSTop = value; } }
-		public string GSBottom { get { return mGSBottom; } set { mGSBottom = value; } }
+		[DataMember] public string GTopRight { get { return mGTopRight; } set { mGTopRight = value; } }
+		[DataMember] public string GTopLeft { get { return mGTopLeft; } set { mGTopLeft = value; } }
+		[DataMember] public string GBottomRight { get { return mGBottomRight; } set { mGBottomRight = value; } }
+		[DataMember] public string GBottomLeft { get { return mGBottomLeft; } set { mGBottomLeft = value; } }
+		[DataMember] public string GSTop { get { return mGSTop; } set { mGSTop = value; } }
+		[DataMember] public string GSBottom { get { return mGSBottom; } set { mGSBottom = value; } }
         public GroundDimensions()
         {
 		}
@@ -259,23 +261,23 @@ namespace ALRILIX.DataContract
 		private string mFives;
 		private string mCatches;
 		private string mStumpings;
-		public string Playercode { get { return mPlayercode; } set { mPlayercode = value; } }
-		public string PlayerName { get { return mPlayerName; } set { mPlayerName = value; } }
-		public string BowlingStyle { get { return mBowlingStyle; } set { mBowlingStyle = value; } }
-		public string TotalMatches { get { return mTotalMatches; } set { mTotalMatches = value; } }
-		public string Innings { get { return mInnings; } set { mInnings = value; } }
-		public string Overs { get { return mOvers; } set { mOvers = value; } }
-		public string DotBall { get { return mDotBall; } set { mDotBall = value; } }
-		public string Runs { get { return mRuns; } set { mRuns = value; } }
-		public string Wickets { get { return mWickets; } set { mWickets = value; } }
-		public string BBI { get { return mBBI; } set { mBBI = value; } }
-		public string Average { get { return mAverage; } set { mAverage = value; } }
-		public string Econ { get { return mEcon; } set { mEcon = value; } }
-		public string StrikeRate { get { return mStrikeRate; } set { mStrikeRate = value; } }
-		public string Threes { get { return mThrees; } set { mThrees = value; } }
-		public string Fives { get { return mFives; } set { mFives = value; } }
-		public string Catches { get { return mCatches; } set { mCatches = value; } }
-		public string Stumpings { get { return mStumpings; } set { mStumpings = value; } }
+		[DataMember] public string Playercode { get { return mPlayercode; } set { mPlayercode = value; } }
+		[DataMember] public string PlayerName { get { return mPlayerName; } set { mPlayerName = value; } }
+		[DataMember] public string BowlingStyle { get { return mBowlingStyle; } set { mBowlingStyle = value; } }
+		[DataMember] public string TotalMatches { get { return mTotalMatches; } set { mTotalMatches = value; } }
+		[DataMember] public string Innings { get { return mInnings; } set { mInnings = value; } }
+		[DataMember] public string Overs { get { return mOvers; } set { mOvers = value; } }
+		[DataMember] public string DotBall { get { return mDotBall; } set { mDotBall = value; } }
+		[DataMember] public string Runs { get { return mRuns; } set { mRuns = value; } }
+		[DataMember] public string Wickets { get { return mWickets; } set { mWickets = value; } }
+		[DataMember] public string BBI { get { return mBBI; } set { mBBI = value; } }
+		[DataMember] public string Average { get { return mAverage; } set { mAverage = value; } }
+		[DataMember] public string Econ { get { return mEcon; } set { mEcon = value; } }
+		[DataMember] public string StrikeRate { get { return mStrikeRate; } set { mStrikeRate = value; } }
+		[DataMember] public string Threes { get { return mThrees; } set { mThrees = value; } }
+		[DataMember] public string Fives { get { return mFives; } set { mFives = value; } }
+		[DataMember] public string Catches { get { return mCatches; } set { mCatches = value; } }
+		[DataMember] public string Stumpings { get { return mStumpings; } set { mStumpings = value; } }
         public Teamplayerbowling()
         {
 		}
