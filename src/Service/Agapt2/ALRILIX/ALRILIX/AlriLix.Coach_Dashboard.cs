@@ -75,7 +75,7 @@ namespace ALRILIX
                             InputValues.lstCoachProfile.Add(new CoachProfile
                             {
                                 CoachUser = dr["NAME"].ToString(),
-                                CoachDOB = dr["DOB"].ToString().Substring(0, 10),
+                                CoachDOB = dr["DOB"].ToString().Length >= 10 ? dr["DOB"].ToString().Substring(0, 10) : dr["DOB"].ToString(),
                                 CoachCountry = dr["COUNTRY"].ToString(),
                                 CoachNationality = dr["NATIONALITY"].ToString(),
                                 CoachBirthPlace = dr["BIRTHPLACE"].ToString(),
@@ -108,7 +108,8 @@ namespace ALRILIX
 
                         }
 
-                        DataTable mydt = (from r in ds.Tables[3].AsEnumerable() group r by new { TESTCODE = r.Field<string>("TESTCODE"), PLAYERCODE = r.Field<string>("PLAYERCODE") } into g select g.First()).CopyToDataTable();
+                        List<DataRow> myrows = (from r in ds.Tables[3].AsEnumerable() group r by new { TESTCODE = r.Field<string>("TESTCODE"), PLAYERCODE = r.Field<string>("PLAYERCODE") } into g select g.First()).ToList();
+                        DataTable mydt = myrows.Count > 0 ? myrows.CopyToDataTable() : ds.Tables[3].Clone();
                         foreach (DataRow dr in mydt.Rows)
                         {
                             InputValues.lstCoachPlayerRecentPerformance.Add(new CoachRecentPerformance
@@ -226,7 +227,7 @@ namespace ALRILIX
                             if (DBitems.WidgetName == "wellness")
                             {
                                 DashboardWizardContent.Append("   <div class=\"jdash-column\" style=\"width: 33.33%;\"><div class=\"jdash-widget\">" +
-                                       "<h2 class=\"jdash-header top-radius\"> " + ds.Tables[17].Rows[0]["PLAYERNAME"].ToString() + " - Wellness Rating" +
+                                       "<h2 class=\"jdash-header top-radius\"> " + HttpUtility.HtmlEncode(ds.Tables[17].Rows[0]["PLAYERNAME"].ToString()) + " - Wellness Rating" +
                                             "</h2>" +
                                             "<div class=\"event-dtpkr player-info\">" +
                                                 "<span class=\"input-group-btn txt-right\">" +
@@ -273,7 +274,7 @@ namespace ALRILIX
                             else if (DBitems.WidgetName == "training")
                             {
                                 DashboardWizardContent.Append("<div class=\"jdash-column\" style=\"width: 33.33%;\"><div class=\"jdash-widget\">" +
-                              "<h2 class=\"jdash-header top-radius\">  " + ds.Tables[16].Rows[0]["PLAYERNAME"].ToString() + " - Training Load" +
+                              "<h2 class=\"jdash-header top-radius\">  " + HttpUtility.HtmlEncode(ds.Tables[16].Rows[0]["PLAYERNAME"].ToString()) + " - Training Load" +
                                     "</h2>" +
                                     "<div class=\"event-dtpkr player-info\">" +
                                         "<span class=\"input-group-btn txt-right\">" +
@@ -357,7 +358,7 @@ namespace ALRILIX
                             else if (DBitems.WidgetName == "playerrecentperformance")
                             {
                                 DashboardWizardContent.Append("   <div class=\"jdash-column\" style=\"width: 33.33%;\"><div class=\"jdash-widget\">" +
-                                       "<h2 class=\"jdash-header top-radius\">" + ds.Tables[18].Rows[0]["PLAYERNAME"].ToString() + " - Recent Performance</h2>" +
+                                       "<h2 class=\"jdash-header top-radius\">" + HttpUtility.HtmlEncode(ds.Tables[18].Rows[0]["PLAYERNAME"].ToString()) + " - Recent Performance</h2>" +
                                         "<div class=\"event-dtpkr\">" +
                                             "<select class=\"form-control\" name=\"cmbRecentPerformance\" ng-options=\"RecentPerformance.TestCode as RecentPerformance.Test for RecentPerformance in lstPlayerRecentPerformance|unique:'TestCode' \"" +
                                                 "ng-model=\"DASHBOARDCoach.PlayerTest\" ng-change=\"PlayerRecentPerformanceChange(DASHBOARDCoach.PlayerTest)\">" +
