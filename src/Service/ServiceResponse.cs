@@ -211,9 +211,13 @@ namespace ALRILIX.DataContract
     [DataContractAttribute]
     public class ScreenPermission_DC
     {
+        [DataMemberAttribute(Name = "lstFetchRoleMaster")]
         public List<ScreenPermissionRoleMaster> lstFetchRoleMaster { get; set; }
+        [DataMemberAttribute(Name = "lstFetchUserDetails")]
         public List<UserDetails> lstFetchUserDetails { get; set; }
+        [DataMemberAttribute(Name = "lstFetchScreenPermission")]
         public List<ScreenPermission> lstFetchScreenPermission { get; set; }
+        [DataMemberAttribute(Name = "lstFetchDashbordwizard")]
         public List<ScreenPermission> lstFetchDashbordwizard { get; set; }
 
 
