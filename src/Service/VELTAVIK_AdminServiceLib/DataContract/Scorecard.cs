@@ -34,13 +34,21 @@ namespace ALRILIX.DataContract
         [DataMember]
         public List<string> YValueslst { get; set; }
 
+        [DataMember]
         public List<PlayingX1TeamA> lstPlayingX1TeamA;
+        [DataMember]
         public List<PlayingX1TeamB> lstPlayingX1TeamB;
+        [DataMember]
         public List<Bowler> lstBowler;
+        [DataMember]
         public List<Innswiselist> firstlstFallofWickets;
+        [DataMember]
         public List<Innswiselist> secondlstFallofWickets;
+        [DataMember]
         public List<Innswiselist> thirdlstFallofWickets;
+        [DataMember]
         public List<Innswiselist> fouthlstFallofWickets;
+        [DataMember]
         public List<SCInnsDetails> lstSCInnsDetails;
     }
 
@@ -67,21 +75,37 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string Tournament { get; set; }
+        [DataMember]
         public string Format { get; set; }
+        [DataMember]
         public string Toss { get; set; }
+        [DataMember]
         public string ManOfTheMatch { get; set; }
+        [DataMember]
         public string Venue { get; set; }
+        [DataMember]
         public string Umpires { get; set; }
+        [DataMember]
         public string Referee { get; set; }
+        [DataMember]
         public string Scorer { get; set; }
+        [DataMember]
         public string BattingTeamlogo { get; set; }
+        [DataMember]
         public string BowlingTeamlogo { get; set; }
+        [DataMember]
         public string BattingTeamName { get; set; }
+        [DataMember]
         public string BowlingTeamName { get; set; }
+        [DataMember]
         public string TeamAScore { get; set; }
+        [DataMember]
         public string TeamBScore { get; set; }
+        [DataMember]
         public string TeamBOvers { get; set; }
+        [DataMember]
         public string TeamAOvers { get; set; }
+        [DataMember]
         public string MatchResult { get; set; }
     }
 
