@@ -479,7 +479,7 @@ namespace ALRILIX
                                                 obj.isChecked = false;
                                                 objtms.AssessmentTestTypeGridDetails[rowindex].AssessmentTestTypeSCDetails.Add(obj);
                                             }
-                                            maxnoftrials = objtms.AssessmentTestTypeGridDetails[rowindex].AssessmentTestTypeSCDetails.Max(x => x.Nooftrials);
+                                            maxnoftrials = objtms.AssessmentTestTypeGridDetails[rowindex].AssessmentTestTypeSCDetails.Select(x => x.Nooftrials).OrderBy(s => s.Length).ThenBy(s => s).LastOrDefault();
                                         }
                                         else if (assessmentTestTypeCode.ToString().Equals("ASTT007"))
                                         {
