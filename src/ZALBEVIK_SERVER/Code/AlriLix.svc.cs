@@ -332,7 +332,7 @@ namespace ALRILIX
                                                 Column_DC.Slno = row2["SLNO"].ToString();
                                                 oAssessmentTestDetails_DC.lstAssessmentTestBasisSC_Column.Add(Column_DC);
                                             }
-                                            MaxTrials = oAssessmentTestDetails_DC.lstAssessmentTestBasisSC_Column.Max(x => x.Nooftrials);
+                                            MaxTrials = oAssessmentTestDetails_DC.lstAssessmentTestBasisSC_Column.Select(x => x.Nooftrials).OrderBy(s => s.Length).ThenBy(s => s).LastOrDefault();
                                             foreach (DataRow row3 in Dts.Tables[2].Rows)
                                             {
                                                 ALRILIX.DataContract.AssessmentTestPlayerDetails_Column Player_DC = new ALRILIX.DataContract.AssessmentTestPlayerDetails_Column();
