@@ -409,7 +409,7 @@ namespace ALRILIX
                                                         objtestsc.isChecked = false;
                                                         AsseEntry_DCObj.AssessmentTestTypeGridDetails[intAsseEntry].AssessmentTestTypeSCDetails.Add(objtestsc);
                                                     }
-                                                    Version = AsseEntry_DCObj.AssessmentTestTypeGridDetails[intAsseEntry].AssessmentTestTypeSCDetails.Max(x => x.Nooftrials);
+                                                    Version = AsseEntry_DCObj.AssessmentTestTypeGridDetails[intAsseEntry].AssessmentTestTypeSCDetails.Select(x => x.Nooftrials).OrderBy(s => s.Length).ThenBy(s => s).LastOrDefault();
                                                 }                                                                                                   //Assessment SC ResultEnd
                                                 else if (GetSCTestcode.ToString().Equals("ASTT007"))                                                //Assessment Coaching Result
                                                 {                                                                                                   //Assessment Coaching Result
