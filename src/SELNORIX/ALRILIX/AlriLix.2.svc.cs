@@ -57,7 +57,7 @@ namespace ALRILIX
                         {
                             PlayerProfile = new ALRILIX.DataContract.PlayerProfile();
                             PlayerProfile.PlayerUser = dr["NAME"].ToString();
-                            PlayerProfile.PlayerDOB = dr["DOB"].ToString().Substring(0, 10);
+                            PlayerProfile.PlayerDOB = dr["DOB"].ToString().Length >= 10 ? dr["DOB"].ToString().Substring(0, 10) : dr["DOB"].ToString();
                             PlayerProfile.PlayerCountry = dr["COUNTRY"].ToString();
                             PlayerProfile.PlayerNationality = dr["NATIONALITY"].ToString();
                             PlayerProfile.PlayerBirthPlace = dr["BIRTHPLACE"].ToString();
