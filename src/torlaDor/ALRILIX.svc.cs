@@ -95,7 +95,7 @@ namespace ALRILIX
                         _DataContractInjuryWebtemp.CreatedBy = row["CREATEDBY"].ToString();
                         _DataContractInjuryWebtemp.MriScansName = row["MRISCANS"].ToString();
                         _DataContractInjuryWebtemp.BloodTestName = row["BLOODTEST"].ToString();
-                        _DataContractInjuryWebtemp.ExpectedDateOfRecovery = Convert.ToDateTime(row["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
+                        _DataContractInjuryWebtemp.ExpectedDateOfRecovery = string.IsNullOrEmpty(row["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(row["EXPECTEDDATEOFRECOVERY"].ToString()).ToString("MM/dd/yyyy");
                         _DataContractInjuryWebtemp.MultiInjury = row["MULTIINJURY"].ToString();
 
                         _DataContractInjuryWeb.Add(_DataContractInjuryWebtemp);
