@@ -648,7 +648,7 @@ namespace ALRILIX
                             Rep_DC.Ctscans = DistrictDataRow["CTSCANS"].ToString();
                             Rep_DC.Mriscans = DistrictDataRow["MRISCANS"].ToString();
                             Rep_DC.Bloodtest = DistrictDataRow["BLOODTEST"].ToString();
-                            Rep_DC.Expecteddateofrecovery = string.IsNullOrEmpty(DistrictDataRow["EXPECTEDDATEOFRECOVERY"].ToString()) ? "" : Convert.ToDateTime(DistrictDataRow["EXPECTEDDATEOFRECOVERY"].ToString()).ToShortDateString();
+                            Rep_DC.Expecteddateofrecovery = string.IsNullOrEmpty(DistrictDataRow["EXPECTEDDATEOFRECOVERY"].ToString()) ? string.Empty : Convert.ToDateTime(DistrictDataRow["EXPECTEDDATEOFRECOVERY"].ToString()).ToShortDateString();
 
 
 

@@ -79,7 +79,6 @@ namespace ALRILIX
                     con.Close();
                     if (ds != null)
                     {
-                        int i = 0;
                         string teamcode = "";
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
@@ -99,7 +98,6 @@ namespace ALRILIX
                                     Player.PlayerPhoto = tp["PLAYERPHOTO"].ToString();
                                     Team.Players.Add(Player);
                                 }
-                                i++;
                             }
                             Team.TeamShortName = dr["SHORTTEAMNAME"].ToString();
                             Teams.Add(Team);
@@ -282,7 +280,6 @@ namespace ALRILIX
                     con.Close();
                     if (ds != null)
                     {
-                        int i = 0;
                         string teamcode = "";
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
@@ -302,7 +299,6 @@ namespace ALRILIX
                                     Player.PlayerPhoto = tp["PLAYERPHOTO"].ToString();
                                     Team.Players.Add(Player);
                                 }
-                                i++;
                             }
                             Team.TeamShortName = dr["SHORTTEAMNAME"].ToString();
                             Teams.Add(Team);
@@ -345,7 +341,6 @@ namespace ALRILIX
                     con.Close();
                     if (ds != null)
                     {
-                        int i = 0;
                         string teamcode = "";
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
@@ -365,7 +360,6 @@ namespace ALRILIX
                                     Player.PlayerPhoto = tp["PLAYERPHOTO"].ToString();
                                     Team.Players.Add(Player);
                                 }
-                                i++;
                             }
                             Team.TeamShortName = dr["SHORTTEAMNAME"].ToString();
                             Teams.Add(Team);
