@@ -24,12 +24,18 @@ namespace ALRILIX.AndroidDataContract
         }
         [DataMember]
         public List<Team> Teams { get; set; }
+        [DataMember]
         public List<Player> Players { get; set; }
+        [DataMember]
         public List<ActivityType> ActivityTypes { get; set; }
+        [DataMember]
         public List<RPE> Rpes { get; set; }
 
+        [DataMember]
         public List<WorkloadTrainingDetails> WorkloadTrainingDetails { get; set; }
+        [DataMember]
         public List<WorkloadTrainingDetails> WorkloadTrainingDetails1 { get; set; }
+        [DataMember]
         public List<WorkloadTrainingDetails> WorkloadTrainingDetails2 { get; set; }
     }
 
@@ -46,6 +52,7 @@ namespace ALRILIX.AndroidDataContract
             set { this._TeamName = value; }
         }
 
+        [DataMember]
         public string TeamCode
         {
             get { return _TeamCode; }
@@ -67,12 +74,14 @@ namespace ALRILIX.AndroidDataContract
             set { this._PlayerName = value; }
         }
 
+        [DataMember]
         public string PlayerCode
         {
             get { return _PlayerCode; }
             set { this._PlayerCode = value; }
         }
 
+        [DataMember]
         public string TeamCode
         {
             get { return _TeamCode; }
@@ -94,12 +103,14 @@ namespace ALRILIX.AndroidDataContract
             set { this._MetaSubCode = value; }
         }
 
+        [DataMember]
         public string MetaSubcodeDescription
         {
             get { return _MetaSubcodeDescription; }
             set { this._MetaSubcodeDescription = value; }
         }
 
+        [DataMember]
         public string MetaDataTypeCode
         {
             get { return _MetaDataTypeCode; }
@@ -121,12 +132,14 @@ namespace ALRILIX.AndroidDataContract
             set { this._MetaSubCode = value; }
         }
 
+        [DataMember]
         public string MetaSubcodeDescription
         {
             get { return _MetaSubcodeDescription; }
             set { this._MetaSubcodeDescription = value; }
         }
 
+        [DataMember]
         public string MetaSubCodeValue
         {
             get { return _MetaSubCodeValue; }
@@ -152,6 +165,7 @@ namespace ALRILIX.AndroidDataContract
             get { return _Message; }
             set { this._Message = value; }
         }
+        [DataMember]
         public List<WorkloadTrainingDetails> WorkloadTraingDetails { get; set; }
     }
 }
