@@ -10,12 +10,18 @@ namespace ALRILIX.AndroidDataContract
 
         [DataMember]
         public  List<Team> Teams { get; set; }
+        [DataMember]
         public  List<Player> Players { get; set; }
+        [DataMember]
         public  List<Sleep> Sleeps { get; set; }
+        [DataMember]
         public  List<Fatigue> Fatigues { get; set; }
+        [DataMember]
         public  List<MuscleSoreNess> MuscleSoreNesses { get; set; }
+        [DataMember]
         public  List<Stress> Stresses { get; set; }
 
+        [DataMember]
         public  List<WellnesByPlayer> WellnessChart { get; set; }
     }
 
@@ -24,7 +30,9 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string MetaSubCode { get; set; }
+        [DataMember]
         public string MetaSubcodeDescription { get; set; }
+        [DataMember]
         public string MetaDataTypeCode { get; set; }
     }
 
@@ -33,7 +41,9 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string MetaSubCode { get; set; }
+        [DataMember]
         public string MetaSubcodeDescription { get; set; }
+        [DataMember]
         public string MetaDataTypeCode { get; set; }
     }
 
@@ -42,7 +52,9 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string MetaSubCode { get; set; }
+        [DataMember]
         public string MetaSubcodeDescription { get; set; }
+        [DataMember]
         public string MetaDataTypeCode { get; set; }
     }
 
@@ -51,7 +63,9 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string MetaSubCode { get; set; }
+        [DataMember]
         public string MetaSubcodeDescription { get; set; }
+        [DataMember]
         public string MetaDataTypeCode { get; set; }
     }
 
@@ -60,6 +74,7 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public bool Status { get; set; }
+        [DataMember]
         public string Message { get; set; }
     }
 
@@ -68,25 +83,45 @@ namespace ALRILIX.AndroidDataContract
     {
         [DataMember]
         public string ClientCode { get; set; }
+        [DataMember]
         public string WorkLoadCode { get; set; }
+        [DataMember]
         public string WorkLoadDate { get; set; }
+        [DataMember]
         public string PlayerCode { get; set; }
+        [DataMember]
         public string PlayerName { get; set; }
+        [DataMember]
         public string SleepRating { get; set; }
+        [DataMember]
         public string SleepRatingDescription { get; set; }
+        [DataMember]
         public string SleepHours { get; set; }
+        [DataMember]
         public string BodyWeight { get; set; }
+        [DataMember]
         public string Fat { get; set; }
+        [DataMember]
         public string RestingGHR { get; set; }
+        [DataMember]
         public string RestingBPMAX { get; set; }
+        [DataMember]
         public string RestingBPMIN { get; set; }
+        [DataMember]
         public string URINECOLOUR { get; set; }
+        [DataMember]
         public string FatigueRating { get; set; }
+        [DataMember]
         public string FatigueRatingDescription { get; set; }
+        [DataMember]
         public string SoreNessRating { get; set; }
+        [DataMember]
         public string SoreNessRatingDescription { get; set; }
+        [DataMember]
         public string StreeRating { get; set; }
+        [DataMember]
         public string StressRatingDescription { get; set; }
+        [DataMember]
         public int TotalCount { get; set; }
     }
 }
