@@ -182,7 +182,7 @@ namespace ALRILIX
                             DCLst.UserCode = (dr["USERCODE"].ToString());
                             DCLst.UserName = (dr["USERNAME"].ToString());
                             DCLst.LoginID = (dr["LOGINID"].ToString());
-                            DCLst.OldPassword = (dr["PASSWORD"].ToString());
+                            DCLst.OldPassword = string.Empty;
                             DCLst.LoginCount = (dr["LOGINCOUNT"].ToString());
                             DC.lstResetPasswordDetails.Add(DCLst);
 
@@ -232,7 +232,7 @@ namespace ALRILIX
                                     DCLst.UserCode = (dr["USERCODE"].ToString());
                                     DCLst.UserName = (dr["USERNAME"].ToString());
                                     DCLst.LoginID = (dr["LOGINID"].ToString());
-                                    DCLst.OldPassword = (dr["PASSWORD"].ToString());
+                                    DCLst.OldPassword = string.Empty;
                                     DCLst.LoginCount = (dr["LOGINCOUNT"].ToString());
                                     DC.lstResetPasswordDetails.Add(DCLst);
                                 }
@@ -247,8 +247,10 @@ namespace ALRILIX
                     tran.Complete();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DC.Status = false;
+                DC.Message = ex.Message.ToString();
             }
             return CommonUtils.WriteJson(DC);
         }
