@@ -456,9 +456,9 @@ namespace ALRILIX
                                 Result2.BTOvers = Convert.ToDecimal(dt.Rows[0]["BOVERS"].ToString());
                                 Result2.BTRR = Convert.ToDecimal(dt.Rows[0]["BRR"].ToString());
                                 Result2.BTWcktsTkn = dt.Rows[0]["WICKETSTAKEN"].ToString();
-                                if (Result2.BTOvers > 0) Result2.Against = Result2.ATRR.ToString("0.000");
+                                if (Result2.BTOvers > 0) Result2.Against = Result2.BTRR.ToString("0.000");
                                 if (Result2.BTRR > 0) Result2.NetRR = (Result2.ATRR - Result2.BTRR).ToString("0.000");
-                                if (Result2.ATOvers > 0) Result2.For = Result2.BTRR.ToString("0.000");
+                                if (Result2.ATOvers > 0) Result2.For = Result2.ATRR.ToString("0.000");
                                 obj1.OvATResults = Result2;
                             }
                             #endregion
