@@ -75,6 +75,7 @@ namespace ALRILIX
             }
             catch (Exception)
             {
+                throw;
             }
 
             return CommonUtils.WriteJson(lstTestROM);
