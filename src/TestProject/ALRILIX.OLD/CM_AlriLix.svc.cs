@@ -350,7 +350,7 @@ namespace ALRILIX
                             objKPIMatchScoreSummary.Runs = dr["RUNS"].ToString();
                             objKPIMatchScoreSummary.Overs = dr["OVERS"].ToString();
                             objKPIMatchScoreSummary.Maiden = dr["MAIDENS"].ToString();
-                            objKPIMatchScoreSummary.Wkts = dr["DOTBALLS"].ToString();
+                            objKPIMatchScoreSummary.Dots = dr["DOTBALLS"].ToString();
                             objKPIMatchScoreSummary.Fours = dr["FOURS"].ToString();
                             objKPIMatchScoreSummary.Sixs = dr["SIXES"].ToString();
                             objKPIMatchScoreSummary.SR = dr["SR"].ToString();
