@@ -146,64 +146,114 @@ namespace ALRILIX.DataContract
         public string PlayerCode = "";
         [DataMember]
         public string PlayerName = "";
+        [DataMember]
         public string PlayerPhoto = "";
+        [DataMember]
         public string Origin = "";
+        [DataMember]
         public string CappedOrNot = "";
+        [DataMember]
         public string PlayerType = "";
+        [DataMember]
         public string BatStyle = "";
+        [DataMember]
         public string BatOrder = "";
         //Batting Details
+        [DataMember]
         public string Matches = "";
+        [DataMember]
         public string Inns = "";
+        [DataMember]
         public string NOs = "";
+        [DataMember]
         public string Runs = "";
 
+        [DataMember]
         public string Balls = "";
+        [DataMember]
         public string HS = "";
+        [DataMember]
         public string BatAve = "";
+        [DataMember]
         public string BatSR = "";
+        [DataMember]
         public string dots = "";
+        [DataMember]
         public string dotspercent = "";
+        [DataMember]
         public string dotsfreq = "";
 
+        [DataMember]
         public string ones = "";
+        [DataMember]
         public string boundaries = "";
+        [DataMember]
         public string boundariespercent = "";
+        [DataMember]
         public string boundaryfrequency = "";
+        [DataMember]
         public string Fours = "";
+        [DataMember]
         public string Sixs = "";
+        [DataMember]
         public string thirties = "";
+        [DataMember]
         public string fifties = "";
+        [DataMember]
         public string thirtiespart = "";
+        [DataMember]
         public string fiftiespart = "";
+        [DataMember]
         public string hunderds = "";
 
         //BowlingDetails
+        [DataMember]
         public string BowlRuns = "";
+        [DataMember]
         public string BowlBalls = "";
+        [DataMember]
         public string BowlInns = "";
+        [DataMember]
         public string BowlDB = "";
+        [DataMember]
         public string BowlDBPercent = "";
+        [DataMember]
         public string Bowlboundariespercent = "";
 
+        [DataMember]
         public string wickets = "";
+        [DataMember]
         public string BowlSR = "";
+        [DataMember]
         public string BowlAve = "";
+        [DataMember]
         public string Threes = "";
+        [DataMember]
         public string Wides = "";
+        [DataMember]
         public string Noballs = "";
+        [DataMember]
         public string Econ = "";
+        [DataMember]
         public string threes = "";
 
+        [DataMember]
         public string catches = "";
+        [DataMember]
         public string stumpings = "";
 
+        [DataMember]
         public string playerTypecode = "";
+        [DataMember]
         public string batstylecode = "";
+        [DataMember]
         public string bowlstylecode = "";
+        [DataMember]
         public string competitionCode = "";
+        [DataMember]
         public string competitionName = "";
 
+        [DataMember]
         public string className = "";
 
 
