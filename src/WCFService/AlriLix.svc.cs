@@ -29,8 +29,12 @@ namespace ALRILIX
                     {
                         con.Open();
 
+                        bool firstEntry = true;
                         foreach (AssessmentTestBasis_AssesssmentEnty entity in Assessmenttest.LstAssessmententry)
                         {
+                            if (!firstEntry && !Assessmenttest.Status)
+                                break;
+                            firstEntry = false;
                             SqlCommand cmd = new SqlCommand("AGAPT_ANDRIOD_INSERTASSESSMENTENTRY", con);
                             SqlDataAdapter da = new SqlDataAdapter(cmd);
                             cmd.CommandTimeout = 0;
@@ -112,7 +116,8 @@ namespace ALRILIX
                         }
                         
                     }
-                    transaction.Complete();
+                    if (Assessmenttest.Status)
+                        transaction.Complete();
                 }
             }
             catch (Exception ex)
@@ -272,6 +277,7 @@ namespace ALRILIX
                             DataSet dataSet1 = new DataSet();
                             sqlDataAdapter.Fill(dataSet1);
                             obj.particicipantCodeFCM = new List<string>();
+                            result.result = false;
 
                             if (dataSet1.Tables[0].Rows[0]["ERRORSTATUS"].ToString() == "PSUCCESS")
                             {
