@@ -137,34 +137,34 @@ namespace ALRILIX
                     var ds = new DataSet();
                     sda.Fill(ds);
                     var WellnesByPlayer = new WellnesByPlayer();
-                    if (ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString() == "PSUCCESS" && ds.Tables[1].Rows.Count > 0 && ds.Tables[2].Rows.Count > 0 && ds.Tables[3].Rows.Count > 0 && ds.Tables[4].Rows.Count > 0)
+                    if (ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString() == "PSUCCESS" && ds.Tables[1].Rows.Count > 0 && ds.Tables[2].Rows.Count > 0 && ds.Tables[3].Rows.Count > 0 && ds.Tables[4].Rows.Count > 0 && ds.Tables[5].Rows.Count > 0)
                     {
                         var XX = Convert.ToInt32(ds.Tables[2].Rows[0]["METASUBCODEDESCRIPTION"].ToString().Substring(0, 1));
                         var XY = Convert.ToInt32(ds.Tables[3].Rows[0]["METASUBCODEDESCRIPTION"].ToString().Substring(0,1));
                         var XZ = Convert.ToInt32(ds.Tables[4].Rows[0]["METASUBCODEDESCRIPTION"].ToString().Substring(0, 1));
                         var XA = Convert.ToInt32(ds.Tables[5].Rows[0]["METASUBCODEDESCRIPTION"].ToString().Substring(0, 1));
                         var TotalCount = XX + XY + XZ + XA;
-                        foreach (var Row in ds.Tables[1].Rows)
+                        foreach (DataRow Row in ds.Tables[1].Rows)
                         {
                             WellnesByPlayer = new WellnesByPlayer();
-                            WellnesByPlayer.ClientCode = ds.Tables[1].Rows[0]["CLIENTCODE"].ToString();
-                            WellnesByPlayer.WorkLoadCode = ds.Tables[1].Rows[0]["WORKLOADCODE"].ToString();
-                            WellnesByPlayer.WorkLoadDate = Convert.ToDateTime(ds.Tables[1].Rows[0]["WORKLOADDATE"]).ToString("dd/MM/yyyy");
-                            WellnesByPlayer.PlayerCode = ds.Tables[1].Rows[0]["PLAYERCODE"].ToString();
-                            WellnesByPlayer.SleepRating = ds.Tables[1].Rows[0]["SLEEPRATING"].ToString();
-                            WellnesByPlayer.BodyWeight = ds.Tables[1].Rows[0]["BODYWEIGHT"].ToString();
-                            WellnesByPlayer.SleepHours = ds.Tables[1].Rows[0]["SLEEPHOURS"].ToString();
-                            WellnesByPlayer.Fat = ds.Tables[1].Rows[0]["FAT"].ToString();
-                            WellnesByPlayer.RestingGHR = ds.Tables[1].Rows[0]["RESTINGHR"].ToString();
-                            WellnesByPlayer.RestingBPMAX = ds.Tables[1].Rows[0]["RESTINGBPMAX"].ToString();
-                            WellnesByPlayer.RestingBPMIN = ds.Tables[1].Rows[0]["RESTINGBPMIN"].ToString();
-                            WellnesByPlayer.URINECOLOUR = ds.Tables[1].Rows[0]["URINECOLOUR"].ToString();
+                            WellnesByPlayer.ClientCode = Row["CLIENTCODE"].ToString();
+                            WellnesByPlayer.WorkLoadCode = Row["WORKLOADCODE"].ToString();
+                            WellnesByPlayer.WorkLoadDate = Convert.ToDateTime(Row["WORKLOADDATE"]).ToString("dd/MM/yyyy");
+                            WellnesByPlayer.PlayerCode = Row["PLAYERCODE"].ToString();
+                            WellnesByPlayer.SleepRating = Row["SLEEPRATING"].ToString();
+                            WellnesByPlayer.BodyWeight = Row["BODYWEIGHT"].ToString();
+                            WellnesByPlayer.SleepHours = Row["SLEEPHOURS"].ToString();
+                            WellnesByPlayer.Fat = Row["FAT"].ToString();
+                            WellnesByPlayer.RestingGHR = Row["RESTINGHR"].ToString();
+                            WellnesByPlayer.RestingBPMAX = Row["RESTINGBPMAX"].ToString();
+                            WellnesByPlayer.RestingBPMIN = Row["RESTINGBPMIN"].ToString();
+                            WellnesByPlayer.URINECOLOUR = Row["URINECOLOUR"].ToString();
                             WellnesByPlayer.SleepRatingDescription = ds.Tables[2].Rows[0]["METASUBCODEDESCRIPTION"].ToString();
-                            WellnesByPlayer.FatigueRating = ds.Tables[1].Rows[0]["FATIGUERATING"].ToString();
+                            WellnesByPlayer.FatigueRating = Row["FATIGUERATING"].ToString();
                             WellnesByPlayer.FatigueRatingDescription = ds.Tables[3].Rows[0]["METASUBCODEDESCRIPTION"].ToString();
-                            WellnesByPlayer.SoreNessRating = ds.Tables[1].Rows[0]["SORENESSRATING"].ToString();
+                            WellnesByPlayer.SoreNessRating = Row["SORENESSRATING"].ToString();
                             WellnesByPlayer.SoreNessRatingDescription = ds.Tables[4].Rows[0]["METASUBCODEDESCRIPTION"].ToString();
-                            WellnesByPlayer.StreeRating = ds.Tables[1].Rows[0]["STRESSRATING"].ToString();
+                            WellnesByPlayer.StreeRating = Row["STRESSRATING"].ToString();
                             WellnesByPlayer.StressRatingDescription = ds.Tables[5].Rows[0]["METASUBCODEDESCRIPTION"].ToString();
                             WellnesByPlayer.TotalCount = TotalCount;
                             MobileWellness.Add(WellnesByPlayer);
@@ -289,8 +289,10 @@ namespace ALRILIX
                         cmd.Parameters.Add("@LOCATION", SqlDbType.NVarChar).Value = Pram.LOCATION;
                         cmd.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = Pram.CREATEDBY;
                         conn.Open();
+                        ds = new DataSet();
                         sda.Fill(ds);
                         conn.Close();
+                        if (!ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString().Equals("SUCCESS")) break;
                     }
                     var newList = new List<DataContract.FoodDiary>();
                     for (int j = 0; j < ds.Tables[1].Rows.Count; j++)
@@ -352,8 +354,10 @@ namespace ALRILIX
                             cmd.Parameters.Add("@MODIFIEDBY", SqlDbType.NVarChar).Value = Pram.MODIFIEDBY;
                             cmd.Parameters.Add("@COUNT", SqlDbType.NVarChar).Value = count;
                             conn.Open();
+                            ds = new DataSet();
                             sda.Fill(ds);
                             conn.Close();
+                            if (!ds.Tables[0].Rows[0]["ERRORSTATUS"].ToString().Equals("SUCCESS")) break;
                             count++;
                         }
                         var newList = new List<DataContract.FoodDiary>();
