@@ -329,6 +329,7 @@ namespace ALRILIX
             }
             catch (Exception)
             {
+                throw;
             }
             Stream result = CommonUtils.WriteJson(objScore);
             return result;
