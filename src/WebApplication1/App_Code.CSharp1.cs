@@ -737,6 +737,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<WicketTaken> Wicdetails
         {
             get
@@ -749,6 +750,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<Teamdetails> TeamPlayerdetails
         {
             get
@@ -761,6 +763,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<BowlingRunComposition> RunCompostion
         {
             get
@@ -773,6 +776,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<ComportLevelColor> ComfortLevel
         {
             get
@@ -785,6 +789,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<firstinns> FirstInningsWiseStats
         {
             get
@@ -797,6 +802,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<Secinns> SecInningsWiseStats
         {
             get
@@ -809,6 +815,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<Wininns> WininnsStats
         {
             get
@@ -821,6 +828,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<Lostinns> LostinnsStats
         {
             get
@@ -833,6 +841,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public int InningsWise
         {
             get
@@ -845,6 +854,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public int ResultWise
         {
             get
@@ -877,6 +887,7 @@ namespace ALRILIX.DataContract
             }
         }
 
+        [DataMember]
         public List<WicketValues> values
         {
             get
@@ -896,7 +907,10 @@ namespace ALRILIX.DataContract
         [DataMember]
         public string PlayerCode;
 
+        [DataMember]
         public string PlayerName;
+
+        [DataMember]
         public string Playerimage;
     }
 
@@ -906,7 +920,10 @@ namespace ALRILIX.DataContract
         [DataMember]
         public string WicType;
 
+        [DataMember]
         public string WicName;
+
+        [DataMember]
         public int WicCount;
     }
 
@@ -916,6 +933,7 @@ namespace ALRILIX.DataContract
         [DataMember]
         public string key;
 
+        [DataMember]
         public int runs;
     }
 
@@ -925,7 +943,10 @@ namespace ALRILIX.DataContract
         [DataMember]
         public string BattingStyle;
 
+        [DataMember]
         public string BattingStyleName;
+
+        [DataMember]
         public int Runs;
     }
 
@@ -937,8 +958,10 @@ namespace ALRILIX.DataContract
         [DataMember]
         public string color;
 
+        [DataMember]
         public string key;
 
+        [DataMember]
         public List<BowlingComportLevel> values
         {
             get
@@ -958,12 +981,19 @@ namespace ALRILIX.DataContract
         [DataMember]
         public int InningsNo;
 
+        [DataMember]
         public int Matches;
+        [DataMember]
         public int Overs;
+        [DataMember]
         public int Runs;
+        [DataMember]
         public int Wickets;
+        [DataMember]
         public int FourWic;
+        [DataMember]
         public decimal Econ;
+        [DataMember]
         public decimal Avg;
     }
 
@@ -973,12 +1003,19 @@ namespace ALRILIX.DataContract
         [DataMember]
         public int InningsNo;
 
+        [DataMember]
         public int Matches;
+        [DataMember]
         public int Overs;
+        [DataMember]
         public int Runs;
+        [DataMember]
         public int Wickets;
+        [DataMember]
         public int FourWic;
+        [DataMember]
         public decimal Econ;
+        [DataMember]
         public decimal Avg;
     }
 
@@ -988,13 +1025,21 @@ namespace ALRILIX.DataContract
         [DataMember]
         public int InningsNo;
 
+        [DataMember]
         public int Matches;
+        [DataMember]
         public int Overs;
+        [DataMember]
         public int Runs;
+        [DataMember]
         public int Wickets;
+        [DataMember]
         public int FourWic;
+        [DataMember]
         public int TenWic;
+        [DataMember]
         public decimal Econ;
+        [DataMember]
         public decimal Avg;
     }
 
@@ -1004,13 +1049,21 @@ namespace ALRILIX.DataContract
         [DataMember]
         public int InningsNo;
 
+        [DataMember]
         public int Matches;
+        [DataMember]
         public int Overs;
+        [DataMember]
         public int Runs;
+        [DataMember]
         public int Wickets;
+        [DataMember]
         public int FourWic;
+        [DataMember]
         public int TenWic;
+        [DataMember]
         public decimal Econ;
+        [DataMember]
         public decimal Avg;
     }
 }
