@@ -52,6 +52,7 @@ namespace ALRILIX.DataContract
         }
         private List<AssociationOfficialType> associationOfficialTypes;
 
+        [DataMember]
         public List<AssociationOfficialType> AssociationOfficialTypes
         {
             get { return associationOfficialTypes; }
@@ -60,6 +61,7 @@ namespace ALRILIX.DataContract
 
         private List<Specialization> specialization;
 
+        [DataMember]
         public List<Specialization> Specialization
         {
             get { return specialization; }
@@ -68,6 +70,7 @@ namespace ALRILIX.DataContract
 
         private List<AssociationRegistration> associationRegistrations;
 
+        [DataMember]
         public List<AssociationRegistration> AssociationRegistrations
         {
             get { return associationRegistrations; }
@@ -81,6 +84,7 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string TeamName { get; set; }
+        [DataMember]
         public string TeamCode { get; set; }
     }
     [DataContract]
@@ -89,6 +93,7 @@ namespace ALRILIX.DataContract
 
         [DataMember]
         public string AssociationOfficialCode { get; set; }
+        [DataMember]
         public string AssociationOfficialName { get; set; }
     }
 
@@ -97,6 +102,7 @@ namespace ALRILIX.DataContract
     {
         [DataMember]
         public string SpecializationCode { get; set; }
+        [DataMember]
         public string SpecializationName { get; set; }
     }
 
@@ -119,14 +125,23 @@ namespace ALRILIX.DataContract
 
         [DataMember]
         public string AssociationCode { get; set; }
+        [DataMember]
         public string AssociationMemberCode { get; set; }
+        [DataMember]
         public string AssociationMemberName { get; set; }
+        [DataMember]
         public string TeamCode { get; set; }
+        [DataMember]
         public string TeamName { get; set; }
+        [DataMember]
         public string AssociationOfficialType { get; set; }
+        [DataMember]
         public string AssociationOfficialCode { get; set; }
+        [DataMember]
         public string Season { get; set; }
+        [DataMember]
         public string Speciazation { get; set; }
+        [DataMember]
         public string SpecializationCode { get; set; }
     }
 
