@@ -154,6 +154,8 @@ namespace ALRILIX
                 {
                     int rec = 0; SqlCommand sqlcomm;
                     SqlDataAdapter sqda;
+                    int saved = 0;
+                    int lastChecked = ScreenAccessRights.lstScreen.FindLastIndex(s => s.isChecked == true) + 1;
 
                     foreach (DataContract.ScreenAccessRights row in ScreenAccessRights.lstScreen)
                     {
@@ -173,10 +175,10 @@ namespace ALRILIX
                             sqlcomm.Parameters.Add("@CLIENTCODE", SqlDbType.NVarChar).Value = ScreenAccessRights.ClientCode;
                             sqlcomm.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = ScreenAccessRights.Createdby;
                             sqlcomm.Parameters.Add("@USERCODE", SqlDbType.NVarChar).Value = ScreenAccessRights.User;
-                            sqlcomm.Parameters.Add("@STATUS", SqlDbType.NVarChar).Value = rec == 1 ? "DELETE" : "SAVE";
+                            sqlcomm.Parameters.Add("@STATUS", SqlDbType.NVarChar).Value = saved++ == 0 ? "DELETE" : "SAVE";
 
                             ds = new DataSet();
-                            if (ScreenAccessRights.lstScreen.Count == rec)
+                            if (lastChecked == rec)
                             {
                                 sqda.Fill(ds);
                                 ScreenAccessRights.Status = true;
@@ -491,7 +493,8 @@ namespace ALRILIX
                             }
                             catch (Exception exc)
                             {
-
+                                TestROMDC.Status = false;
+                                TestROMDC.Message = exc.Message;
                             }
                         }
                     }
