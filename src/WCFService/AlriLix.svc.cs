@@ -29,12 +29,8 @@ namespace ALRILIX
                     {
                         con.Open();
 
-                        bool firstEntry = true;
                         foreach (AssessmentTestBasis_AssesssmentEnty entity in Assessmenttest.LstAssessmententry)
                         {
-                            if (!firstEntry && !Assessmenttest.Status)
-                                break;
-                            firstEntry = false;
                             SqlCommand cmd = new SqlCommand("AGAPT_ANDRIOD_INSERTASSESSMENTENTRY", con);
                             SqlDataAdapter da = new SqlDataAdapter(cmd);
                             cmd.CommandTimeout = 0;
@@ -113,6 +109,8 @@ namespace ALRILIX
                                 Assessmenttest.Status = false;
                                 Assessmenttest.Message = "Error";            
                             }                           
+                            if (!Assessmenttest.Status)
+                                break;
                         }
                         
                     }

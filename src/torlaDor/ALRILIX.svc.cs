@@ -154,7 +154,7 @@ namespace ALRILIX
                 {
                     int rec = 0; SqlCommand sqlcomm;
                     SqlDataAdapter sqda;
-                    int saved = 0;
+                    int firstChecked = ScreenAccessRights.lstScreen.FindIndex(s => s.isChecked == true) + 1;
                     int lastChecked = ScreenAccessRights.lstScreen.FindLastIndex(s => s.isChecked == true) + 1;
 
                     foreach (DataContract.ScreenAccessRights row in ScreenAccessRights.lstScreen)
@@ -175,7 +175,7 @@ namespace ALRILIX
                             sqlcomm.Parameters.Add("@CLIENTCODE", SqlDbType.NVarChar).Value = ScreenAccessRights.ClientCode;
                             sqlcomm.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = ScreenAccessRights.Createdby;
                             sqlcomm.Parameters.Add("@USERCODE", SqlDbType.NVarChar).Value = ScreenAccessRights.User;
-                            sqlcomm.Parameters.Add("@STATUS", SqlDbType.NVarChar).Value = saved++ == 0 ? "DELETE" : "SAVE";
+                            sqlcomm.Parameters.Add("@STATUS", SqlDbType.NVarChar).Value = rec == firstChecked ? "DELETE" : "SAVE";
 
                             ds = new DataSet();
                             if (lastChecked == rec)
