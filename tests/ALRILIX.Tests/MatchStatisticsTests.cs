@@ -6,7 +6,7 @@ using static ALRILIX.Tests.Service;
 
 namespace ALRILIX.Tests;
 
-// src/ALRILIX-AlriLix.svc.cs and src/AlriLix.2.cs
+// src/AlriLix.MatchStats.cs and src/AlriLix.Connections.cs
 [Collection("service")]
 public class MatchStatisticsTests
 {
