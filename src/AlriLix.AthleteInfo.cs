@@ -170,16 +170,16 @@ namespace ALRILIX
                             }
                             foreach (DataRow dr in ds.Tables[1].Rows)
                             {
-                                AthleteParam objAgaptClass123 = new AthleteParam();
-                                objAgaptClass123.Clientcode = dr["CLIENTCODE"].ToString();
-                                objAgaptClass123.Athletecode = dr["ATHLETECODE"].ToString();
-                                objAgaptClass123.Associationid = dr["ASSOCIATIONID"].ToString();
-                                objAgaptClass123.Associatinname = dr["ASSOCIATINNAME"].ToString();
-                                objAgaptClass123.Height = dr["HEIGHT"].ToString();
-                                objAgaptClass123.Weight = dr["WEIGHT"].ToString();
-                                objAgaptClass123.Createdby = dr["CREATEDBY"].ToString();
-                                objAgaptClass123.Modifiedby = dr["MODIFIEDBY"].ToString();
-                                objAgaptClass.lstAthleteParm.Add(objAgaptClass123);
+                                AthleteParam objAthlete = new AthleteParam();
+                                objAthlete.Clientcode = dr["CLIENTCODE"].ToString();
+                                objAthlete.Athletecode = dr["ATHLETECODE"].ToString();
+                                objAthlete.Associationid = dr["ASSOCIATIONID"].ToString();
+                                objAthlete.Associatinname = dr["ASSOCIATINNAME"].ToString();
+                                objAthlete.Height = dr["HEIGHT"].ToString();
+                                objAthlete.Weight = dr["WEIGHT"].ToString();
+                                objAthlete.Createdby = dr["CREATEDBY"].ToString();
+                                objAthlete.Modifiedby = dr["MODIFIEDBY"].ToString();
+                                objAgaptClass.lstAthleteParm.Add(objAthlete);
                             }
                             objAgaptClass.Status = true;
                             objAgaptClass.Message = "The Athlete " + ds.Tables[0].Rows[0]["ATHLETENAME"].ToString() + " has been Updated Successfully";
@@ -309,16 +309,16 @@ namespace ALRILIX
                             }
                             foreach (DataRow dr in ds.Tables[1].Rows)
                             {
-                                AthleteParam objAgaptClass123 = new AthleteParam();
-                                objAgaptClass123.Clientcode = dr["CLIENTCODE"].ToString();
-                                objAgaptClass123.Athletecode = dr["ATHLETECODE"].ToString();
-                                objAgaptClass123.Associationid = dr["ASSOCIATIONID"].ToString();
-                                objAgaptClass123.Associatinname = dr["ASSOCIATINNAME"].ToString();
-                                objAgaptClass123.Height = dr["HEIGHT"].ToString();
-                                objAgaptClass123.Weight = dr["WEIGHT"].ToString();
-                                objAgaptClass123.Createdby = dr["CREATEDBY"].ToString();
-                                objAgaptClass123.Modifiedby = dr["MODIFIEDBY"].ToString();
-                                objAgaptClass.lstAthleteParm.Add(objAgaptClass123);
+                                AthleteParam objAthlete = new AthleteParam();
+                                objAthlete.Clientcode = dr["CLIENTCODE"].ToString();
+                                objAthlete.Athletecode = dr["ATHLETECODE"].ToString();
+                                objAthlete.Associationid = dr["ASSOCIATIONID"].ToString();
+                                objAthlete.Associatinname = dr["ASSOCIATINNAME"].ToString();
+                                objAthlete.Height = dr["HEIGHT"].ToString();
+                                objAthlete.Weight = dr["WEIGHT"].ToString();
+                                objAthlete.Createdby = dr["CREATEDBY"].ToString();
+                                objAthlete.Modifiedby = dr["MODIFIEDBY"].ToString();
+                                objAgaptClass.lstAthleteParm.Add(objAthlete);
                             }
                             objAgaptClass.Status = true;
                             objAgaptClass.Message = "The Athlete " + ds.Tables[0].Rows[0]["ATHLETENAME"].ToString() + " has been Deleted Successfully";
@@ -375,26 +375,26 @@ namespace ALRILIX
                             DataTable distinctValues = view.ToTable(true, "ATTRIBUTECODE", "ATTRIBUTEDESCRIPTION", "INPUTTYPE");
                             foreach (DataRow dr in distinctValues.Rows)
                             {
-                                GetAthleteAttributes objAgaptClass123 = new GetAthleteAttributes();
-                                objAgaptClass123.Attributevaluecode = string.Empty;
-                                objAgaptClass123.Attributevaluedescription = string.Empty;
-                                objAgaptClass123.Gametype = string.Empty;
-                                objAgaptClass123.Attributecode = dr["ATTRIBUTECODE"].ToString();
-                                objAgaptClass123.Attributedescription = dr["ATTRIBUTEDESCRIPTION"].ToString();
-                                objAgaptClass123.Inputtype = dr["INPUTTYPE"].ToString();
-                                objAgaptClass.lstGetAttributes.Add(objAgaptClass123);
+                                GetAthleteAttributes objAthlete = new GetAthleteAttributes();
+                                objAthlete.Attributevaluecode = string.Empty;
+                                objAthlete.Attributevaluedescription = string.Empty;
+                                objAthlete.Gametype = string.Empty;
+                                objAthlete.Attributecode = dr["ATTRIBUTECODE"].ToString();
+                                objAthlete.Attributedescription = dr["ATTRIBUTEDESCRIPTION"].ToString();
+                                objAthlete.Inputtype = dr["INPUTTYPE"].ToString();
+                                objAgaptClass.lstGetAttributes.Add(objAthlete);
                             }
                             foreach (DataRow dr in FetchList.Tables[0].Rows)
                             {
-                                GetAthleteAttributes objAgaptClass123 = new GetAthleteAttributes();
+                                GetAthleteAttributes objAthlete = new GetAthleteAttributes();
 
-                                objAgaptClass123.Attributevaluecode = dr["ATTRIBUTEVALUECODE"].ToString() + "," + dr["GAMETYPE"].ToString();
-                                objAgaptClass123.Attributevaluedescription = dr["ATTRIBUTEVALUEDESCRIPTION"].ToString();
-                                objAgaptClass123.Gametype = dr["GAMETYPE"].ToString();
-                                objAgaptClass123.Attributecode = dr["ATTRIBUTECODE"].ToString();
-                                objAgaptClass123.Attributedescription = dr["ATTRIBUTEDESCRIPTION"].ToString();
-                                objAgaptClass123.Inputtype = dr["INPUTTYPE"].ToString();
-                                objAgaptClass.lstGetAthleteAttributes.Add(objAgaptClass123);
+                                objAthlete.Attributevaluecode = dr["ATTRIBUTEVALUECODE"].ToString() + "," + dr["GAMETYPE"].ToString();
+                                objAthlete.Attributevaluedescription = dr["ATTRIBUTEVALUEDESCRIPTION"].ToString();
+                                objAthlete.Gametype = dr["GAMETYPE"].ToString();
+                                objAthlete.Attributecode = dr["ATTRIBUTECODE"].ToString();
+                                objAthlete.Attributedescription = dr["ATTRIBUTEDESCRIPTION"].ToString();
+                                objAthlete.Inputtype = dr["INPUTTYPE"].ToString();
+                                objAgaptClass.lstGetAthleteAttributes.Add(objAthlete);
                             }
                         }
                     }
@@ -453,19 +453,19 @@ namespace ALRILIX
                         }
                         foreach (DataRow dr in FetchList.Tables[3].Rows)
                         {
-                            AthleteParam objAgaptClass123 = new AthleteParam();
-                            objAgaptClass123.Clientcode = dr["CLIENTCODE"].ToString();
-                            objAgaptClass123.Athletecode = dr["ATHLETECODE"].ToString();
-                            objAgaptClass123.Height = dr["HEIGHT"].ToString();
-                            objAgaptClass123.Weight = dr["WEIGHT"].ToString();
-                            objAgaptClass123.Createdby = dr["CREATEDBY"].ToString();
-                            objAgaptClass123.Modifiedby = dr["MODIFIEDBY"].ToString();
-                            objAgaptClass123.Allergies = dr["ALLERGIES"].ToString();
-                            objAgaptClass123.OrthoticsCode = dr["ORTHOTICS"].ToString();
-                            objAgaptClass123.Teamcodes = objAgaptClasss.Teamcodes;
-                            objAgaptClass123.gameCode = objAgaptClasss.gameCode;
-                            objAgaptClass123.Attributevaluecode = objAgaptClasss.Attributevaluecode;
-                            objAgaptClass.lstAthleteParm.Add(objAgaptClass123);
+                            AthleteParam objAthlete = new AthleteParam();
+                            objAthlete.Clientcode = dr["CLIENTCODE"].ToString();
+                            objAthlete.Athletecode = dr["ATHLETECODE"].ToString();
+                            objAthlete.Height = dr["HEIGHT"].ToString();
+                            objAthlete.Weight = dr["WEIGHT"].ToString();
+                            objAthlete.Createdby = dr["CREATEDBY"].ToString();
+                            objAthlete.Modifiedby = dr["MODIFIEDBY"].ToString();
+                            objAthlete.Allergies = dr["ALLERGIES"].ToString();
+                            objAthlete.OrthoticsCode = dr["ORTHOTICS"].ToString();
+                            objAthlete.Teamcodes = objAgaptClasss.Teamcodes;
+                            objAthlete.gameCode = objAgaptClasss.gameCode;
+                            objAthlete.Attributevaluecode = objAgaptClasss.Attributevaluecode;
+                            objAgaptClass.lstAthleteParm.Add(objAthlete);
                         }
                     }
                 }

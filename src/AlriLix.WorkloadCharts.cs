@@ -14,8 +14,8 @@ namespace ALRILIX
     {
         public System.IO.Stream FETCHILLNESSREPORT(ALRILIX.DataContract.IllnessReport Pram)
         {
-            IllnessReport_DC objCaptcha = new IllnessReport_DC();
-            objCaptcha.lstillnessReport = new List<IllnessReport>();
+            IllnessReport_DC objReport = new IllnessReport_DC();
+            objReport.lstillnessReport = new List<IllnessReport>();
             try
             {
                 using (SqlConnection cun = new SqlConnection(Connectionstring))
@@ -58,23 +58,23 @@ namespace ALRILIX
                             obj.Modifieddate = dr["MODIFIEDDATE"].ToString();
                             obj.PlayerName = dr["PLAYERNAME"].ToString();
                             obj.MultiIllness = dr["MULTIILLNESS"].ToString();
-                            objCaptcha.lstillnessReport.Add(obj);
+                            objReport.lstillnessReport.Add(obj);
                         }
-                        objCaptcha.Status = true;
-                        objCaptcha.Message = "Success";
+                        objReport.Status = true;
+                        objReport.Message = "Success";
                     }
                 }
             }
             catch (Exception)
             {
             }
-            return CommonUtils.WriteJson(objCaptcha);
+            return CommonUtils.WriteJson(objReport);
         }
 
         public System.IO.Stream FETCHILLNESSREPORTDETAILS(string Clientcode, string Illnesscode)
         {
-            IllnessReport_DC objCaptcha = new IllnessReport_DC();
-            objCaptcha.lstillnessReport = new List<IllnessReport>();
+            IllnessReport_DC objReport = new IllnessReport_DC();
+            objReport.lstillnessReport = new List<IllnessReport>();
             try
             {
                 using (SqlConnection cun = new SqlConnection(Connectionstring))
@@ -114,26 +114,26 @@ namespace ALRILIX
                             obj.Createddate = dr["CREATEDDATE"].ToString();
                             obj.Modifiedby = dr["MODIFIEDBY"].ToString();
                             obj.Modifieddate = dr["MODIFIEDDATE"].ToString();
-                            objCaptcha.lstillnessReport.Add(obj);
+                            objReport.lstillnessReport.Add(obj);
                         }
-                        objCaptcha.Status = true;
-                        objCaptcha.Message = "Success";
+                        objReport.Status = true;
+                        objReport.Message = "Success";
                     }
                 }
             }
             catch (Exception)
             {
             }
-            return CommonUtils.WriteJson(objCaptcha);
+            return CommonUtils.WriteJson(objReport);
         }
 
         public System.IO.Stream FETCHMULTIILLNESSREPORTDETAILS(ALRILIX.DataContract.MultiIllness_DC Pram)
         {
-            IllnessReport_DC objCaptcha = new IllnessReport_DC();
-            objCaptcha.lstillnessReport = new List<IllnessReport>();
-            objCaptcha.lstMultiIllness = new List<MultiIllness_DC>();
-            objCaptcha.lstllnessMainSymptoms = new List<MultiIllnessMainSymptoms>();
-            objCaptcha.lstIllnessCauseOfIllness = new List<MultiIllnessCauseOfIllness>();
+            IllnessReport_DC objReport = new IllnessReport_DC();
+            objReport.lstillnessReport = new List<IllnessReport>();
+            objReport.lstMultiIllness = new List<MultiIllness_DC>();
+            objReport.lstllnessMainSymptoms = new List<MultiIllnessMainSymptoms>();
+            objReport.lstIllnessCauseOfIllness = new List<MultiIllnessCauseOfIllness>();
             try
             {
                 using (SqlConnection cun = new SqlConnection(Connectionstring))
@@ -172,7 +172,7 @@ namespace ALRILIX
                             obj.Modifiedby = dr["MODIFIEDBY"].ToString();
                             obj.Modifieddate = dr["MODIFIEDDATE"].ToString();
                             obj.MultiIllness = dr["MULTIILLNESS"].ToString();
-                            objCaptcha.lstillnessReport.Add(obj);
+                            objReport.lstillnessReport.Add(obj);
 
                         }
                         int i = 0;
@@ -181,7 +181,7 @@ namespace ALRILIX
                             i++;
                             MultiIllnessMainSymptoms obj = new MultiIllnessMainSymptoms();
                             obj.MainSymptoms = dr["MAINSYMPTOMS"].ToString() + (ds.Tables[1].Rows.Count.ToString() == i.ToString() ? "" : " /");
-                            objCaptcha.lstllnessMainSymptoms.Add(obj);
+                            objReport.lstllnessMainSymptoms.Add(obj);
                         }
                         int j = 0;
                         foreach (DataRow dr in ds.Tables[2].Rows)
@@ -189,26 +189,26 @@ namespace ALRILIX
                             j++;
                             MultiIllnessCauseOfIllness obj = new MultiIllnessCauseOfIllness();
                             obj.CauseOfIllness = dr["CAUSEOFILLNESS"].ToString() + (ds.Tables[2].Rows.Count.ToString() == j.ToString() ? "" : " /");
-                            objCaptcha.lstIllnessCauseOfIllness.Add(obj);
+                            objReport.lstIllnessCauseOfIllness.Add(obj);
                         }
-                        objCaptcha.Status = true;
-                        objCaptcha.Message = "Success";
+                        objReport.Status = true;
+                        objReport.Message = "Success";
                     }
                 }
             }
             catch (Exception)
             {
             }
-            return CommonUtils.WriteJson(objCaptcha);
+            return CommonUtils.WriteJson(objReport);
         }
 
         public System.IO.Stream FETCHSINGLEILLNESSREPORTDETAILS(ALRILIX.DataContract.MultiIllness_DC Pram)
         {
-            IllnessReport_DC objCaptcha = new IllnessReport_DC();
-            objCaptcha.lstillnessReport = new List<IllnessReport>();
-            objCaptcha.lstMultiIllness = new List<MultiIllness_DC>();
-            objCaptcha.lstllnessMainSymptoms = new List<MultiIllnessMainSymptoms>();
-            objCaptcha.lstIllnessCauseOfIllness = new List<MultiIllnessCauseOfIllness>();
+            IllnessReport_DC objReport = new IllnessReport_DC();
+            objReport.lstillnessReport = new List<IllnessReport>();
+            objReport.lstMultiIllness = new List<MultiIllness_DC>();
+            objReport.lstllnessMainSymptoms = new List<MultiIllnessMainSymptoms>();
+            objReport.lstIllnessCauseOfIllness = new List<MultiIllnessCauseOfIllness>();
             try
             {
                 using (SqlConnection cun = new SqlConnection(Connectionstring))
@@ -246,7 +246,7 @@ namespace ALRILIX
                             obj.Createddate = dr["CREATEDDATE"].ToString();
                             obj.Modifiedby = dr["MODIFIEDBY"].ToString();
                             obj.Modifieddate = dr["MODIFIEDDATE"].ToString();
-                            objCaptcha.lstillnessReport.Add(obj);
+                            objReport.lstillnessReport.Add(obj);
                         }
                         int i = 0;
                         foreach (DataRow dr in ds.Tables[3].Rows)
@@ -254,7 +254,7 @@ namespace ALRILIX
                             i++;
                             MultiIllnessMainSymptoms obj = new MultiIllnessMainSymptoms();
                             obj.MainSymptoms = dr["MAINSYMPTOMS"].ToString();
-                            objCaptcha.lstllnessMainSymptoms.Add(obj);
+                            objReport.lstllnessMainSymptoms.Add(obj);
                         }
                         int j = 0;
                         foreach (DataRow dr in ds.Tables[4].Rows)
@@ -262,25 +262,25 @@ namespace ALRILIX
                             j++;
                             MultiIllnessCauseOfIllness obj = new MultiIllnessCauseOfIllness();
                             obj.CauseOfIllness = dr["CAUSEOFILLNESS"].ToString();
-                            objCaptcha.lstIllnessCauseOfIllness.Add(obj);
+                            objReport.lstIllnessCauseOfIllness.Add(obj);
                         }
-                        objCaptcha.Status = true;
-                        objCaptcha.Message = "Success";
+                        objReport.Status = true;
+                        objReport.Message = "Success";
                     }
                 }
             }
             catch (Exception)
             {
             }
-            return CommonUtils.WriteJson(objCaptcha);
+            return CommonUtils.WriteJson(objReport);
         }
 
         #region **************** Fatigue ****************
         public System.IO.Stream FETCHWORKLOADSINGLEREPORT(ALRILIX.DataContract.WorkLoadReport Pram)
         {
-            WorkLoadReport_DC objCaptcha = new WorkLoadReport_DC();
-            objCaptcha.lstSinglePlayerDailyView = new List<WorkLoadReport>();
-            objCaptcha.lstSinglePlayerWeeklyView = new List<WorkLoadReport>();
+            WorkLoadReport_DC objReport = new WorkLoadReport_DC();
+            objReport.lstSinglePlayerDailyView = new List<WorkLoadReport>();
+            objReport.lstSinglePlayerWeeklyView = new List<WorkLoadReport>();
 
             try
             {
@@ -321,7 +321,7 @@ namespace ALRILIX
                             obj.TotalTraingLoad = dr["TOTTRAININGLOAD"].ToString();
                             obj.SevendayAvg = dr["SEVENDAYAVG"].ToString();
                             obj.AtlvsCtl = dr["ATLVSCTL"].ToString();
-                            objCaptcha.lstSinglePlayerDailyView.Add(obj);
+                            objReport.lstSinglePlayerDailyView.Add(obj);
                         }
                         foreach (DataRow dr in ds.Tables[1].Rows)
                         {
@@ -347,7 +347,7 @@ namespace ALRILIX
                             obj.WeeklyAvgTL = dr["WKAVGTOTTRAININGLOAD"].ToString();
                             obj.Monotony = dr["MONOTONY"].ToString();
                             obj.Strain = dr["STRAIN"].ToString();
-                            objCaptcha.lstSinglePlayerWeeklyView.Add(obj);
+                            objReport.lstSinglePlayerWeeklyView.Add(obj);
                         }
                     }
                 }
@@ -355,14 +355,14 @@ namespace ALRILIX
             catch (Exception)
             {
             }
-            return CommonUtils.WriteJson(objCaptcha);
+            return CommonUtils.WriteJson(objReport);
         }
 
         public Stream FETCHWORKLOADMULTIREPORT(WorkLoadReport Pram)
         {
-            WorkLoadReport_DC objCaptcha = new WorkLoadReport_DC();
-            objCaptcha.lstMultiPlayerDailyView = new List<WorkLoadReport>();
-            objCaptcha.lstMultiPlayerWeeklyView = new List<WorkLoadReport>();
+            WorkLoadReport_DC objReport = new WorkLoadReport_DC();
+            objReport.lstMultiPlayerDailyView = new List<WorkLoadReport>();
+            objReport.lstMultiPlayerWeeklyView = new List<WorkLoadReport>();
 
             try
             {
@@ -404,7 +404,7 @@ namespace ALRILIX
                             obj.SevendayAvg = dr["SEVENDAYAVG"].ToString();
                             obj.AtlvsCtl = dr["ATLVSCTL"].ToString();
 
-                            objCaptcha.lstMultiPlayerDailyView.Add(obj);
+                            objReport.lstMultiPlayerDailyView.Add(obj);
                         }
                         foreach (DataRow dr in ds.Tables[1].Rows)
                         {
@@ -430,7 +430,7 @@ namespace ALRILIX
                             obj.WeeklyAvgTL = dr["WKAVGTOTTRAININGLOAD"].ToString();
                             obj.Monotony = dr["MONOTONY"].ToString();
                             obj.Strain = dr["STRAIN"].ToString();
-                            objCaptcha.lstMultiPlayerWeeklyView.Add(obj);
+                            objReport.lstMultiPlayerWeeklyView.Add(obj);
 
                         }
                     }
@@ -439,14 +439,14 @@ namespace ALRILIX
             catch (Exception)
             {
             }
-            return CommonUtils.WriteJson(objCaptcha);
+            return CommonUtils.WriteJson(objReport);
         }
 
         public Stream FETCHWORKLOADSINGLECHART(WorkLoadReport Pram)
         {
-            WorkLoadReport_DC objCaptcha = new WorkLoadReport_DC();
-            objCaptcha.DateValuelst = new List<string>();
-            objCaptcha.LineValuelst = new List<string>();
+            WorkLoadReport_DC objReport = new WorkLoadReport_DC();
+            objReport.DateValuelst = new List<string>();
+            objReport.LineValuelst = new List<string>();
             try
             {
                 using (SqlConnection cun = new SqlConnection(Connectionstring))
@@ -469,8 +469,8 @@ namespace ALRILIX
                     {
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
-                            objCaptcha.LineValuelst.Add(dr["TOTTRAININGLOAD"].ToString().ToString());
-                            objCaptcha.DateValuelst.Add(dr["WORKLOADDATE"].ToString().ToString());
+                            objReport.LineValuelst.Add(dr["TOTTRAININGLOAD"].ToString().ToString());
+                            objReport.DateValuelst.Add(dr["WORKLOADDATE"].ToString().ToString());
 
                         }
                     }
@@ -479,7 +479,7 @@ namespace ALRILIX
             catch (Exception)
             {
             }
-            return CommonUtils.WriteJson(objCaptcha);
+            return CommonUtils.WriteJson(objReport);
         }
         
         
