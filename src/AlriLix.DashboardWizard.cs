@@ -149,8 +149,8 @@ namespace ALRILIX
                         {
                             string BarValue = Convert.ToDateTime(dr["WORKLOADDATE"]).ToShortDateString();
                             InputValues.ATLCTLDatelst.Add(BarValue);
-                            InputValues.TrainingLoadlst.Add(dr["TOTTRAININGLOAD"].ToString().ToString());
-                            InputValues.SevenDayAvglst.Add(dr["SEVENDAYAVG"].ToString().ToString());
+                            InputValues.TrainingLoadlst.Add(dr["TOTTRAININGLOAD"].ToString());
+                            InputValues.SevenDayAvglst.Add(dr["SEVENDAYAVG"].ToString());
                         }
                         int id = 0;
                         foreach (DataRow dr in ds.Tables[11].Rows)

@@ -135,18 +135,18 @@ namespace ALRILIX
                         foreach (DataRow row in ds.Tables[2].Rows)
                         {                           
                            
-                            decimal ChartValue = Math.Round(Convert.ToDecimal(row["TOTALVALUE"].ToString().ToString()), 2);
+                            decimal ChartValue = Math.Round(Convert.ToDecimal(row["TOTALVALUE"].ToString()), 2);
                             
                             Output.BarValuelst.Add(ChartValue.ToString());
-                            Output.xAxisBars.Add(row["ATHLETENAME"].ToString().ToString());
+                            Output.xAxisBars.Add(row["ATHLETENAME"].ToString());
                         }
 
                         foreach (DataRow row in ds.Tables[3].Rows)
                         {
-                            decimal ChartValue = Math.Round(Convert.ToDecimal(row["TOTALVALUE"].ToString().ToString()), 2);
+                            decimal ChartValue = Math.Round(Convert.ToDecimal(row["TOTALVALUE"].ToString()), 2);
                             
                             Output.LineValuelst.Add(ChartValue.ToString());
-                            Output.xAxisLines.Add(row["ATHLETENAME"].ToString().ToString());
+                            Output.xAxisLines.Add(row["ATHLETENAME"].ToString());
                         }
                     }
 

@@ -248,9 +248,9 @@ namespace ALRILIX
                                     {
                                         if (dr["CENTRAL"].ToString() == "0")
                                         {
-                                            decimal leftvalue = Math.Round(Convert.ToDecimal(dr["LEFTVALUE"].ToString().ToString()), 2);
+                                            decimal leftvalue = Math.Round(Convert.ToDecimal(dr["LEFTVALUE"].ToString()), 2);
                                             objresponse.BarValuelstleft.Add(leftvalue.ToString());
-                                            decimal rightvalue = Math.Round(Convert.ToDecimal(dr["RIGHTVALUE"].ToString().ToString()), 2);
+                                            decimal rightvalue = Math.Round(Convert.ToDecimal(dr["RIGHTVALUE"].ToString()), 2);
                                             objresponse.BarValuelstright.Add(rightvalue.ToString());
                                             DateTime date = DateTime.Parse(dr["ASSESSMENTENTRYDATE"].ToString());
                                             date = date.Date;
@@ -259,7 +259,7 @@ namespace ALRILIX
                                         }
                                         else
                                         {
-                                            decimal centralvalue = Math.Round(Convert.ToDecimal(dr["CENTRAL"].ToString().ToString()), 2);
+                                            decimal centralvalue = Math.Round(Convert.ToDecimal(dr["CENTRAL"].ToString()), 2);
                                             objresponse.BarValuelst.Add(centralvalue.ToString());
                                             DateTime date = DateTime.Parse(dr["ASSESSMENTENTRYDATE"].ToString());
                                             date = date.Date;
@@ -271,9 +271,9 @@ namespace ALRILIX
                                     {
                                         if (dr["CENTRAL"].ToString() == "0")
                                         {
-                                            decimal leftvalue = Math.Round(Convert.ToDecimal(dr["LEFTVALUE"].ToString().ToString()), 2);
+                                            decimal leftvalue = Math.Round(Convert.ToDecimal(dr["LEFTVALUE"].ToString()), 2);
                                             objresponse.LineValuelstleft.Add(leftvalue.ToString());
-                                            decimal rightvalue = Math.Round(Convert.ToDecimal(dr["RIGHTVALUE"].ToString().ToString()), 2);
+                                            decimal rightvalue = Math.Round(Convert.ToDecimal(dr["RIGHTVALUE"].ToString()), 2);
                                             objresponse.LineValuelstright.Add(rightvalue.ToString());
                                             DateTime date = DateTime.Parse(dr["ASSESSMENTENTRYDATE"].ToString());
                                             date = date.Date;
@@ -282,7 +282,7 @@ namespace ALRILIX
                                         }
                                         else
                                         {
-                                            decimal centralvalue = Math.Round(Convert.ToDecimal(dr["CENTRAL"].ToString().ToString()), 2);
+                                            decimal centralvalue = Math.Round(Convert.ToDecimal(dr["CENTRAL"].ToString()), 2);
                                             objresponse.LineValuelst.Add(centralvalue.ToString());
                                             DateTime date = DateTime.Parse(dr["ASSESSMENTENTRYDATE"].ToString());
                                             date = date.Date;
@@ -297,9 +297,9 @@ namespace ALRILIX
                                     {
                                         if (dr["CENTRAL"].ToString() == "0")
                                         {
-                                            decimal leftvalue = Math.Round(Convert.ToDecimal(dr["LEFTVALUE"].ToString().ToString()), 2);
+                                            decimal leftvalue = Math.Round(Convert.ToDecimal(dr["LEFTVALUE"].ToString()), 2);
                                             objresponse.BarValuelstleft.Add(leftvalue.ToString());
-                                            decimal rightvalue = Math.Round(Convert.ToDecimal(dr["RIGHTVALUE"].ToString().ToString()), 2);
+                                            decimal rightvalue = Math.Round(Convert.ToDecimal(dr["RIGHTVALUE"].ToString()), 2);
                                             objresponse.BarValuelstright.Add(rightvalue.ToString());
                                             DateTime date = DateTime.Parse(dr["ASSESSMENTENTRYDATE"].ToString());
                                             date = date.Date;
@@ -308,7 +308,7 @@ namespace ALRILIX
                                         }
                                         else
                                         {
-                                            decimal centralvalue = Math.Round(Convert.ToDecimal(dr["CENTRAL"].ToString().ToString()), 2);
+                                            decimal centralvalue = Math.Round(Convert.ToDecimal(dr["CENTRAL"].ToString()), 2);
                                             objresponse.BarValuelst.Add(centralvalue.ToString());
                                             DateTime date = DateTime.Parse(dr["ASSESSMENTENTRYDATE"].ToString());
                                             date = date.Date;
@@ -320,9 +320,9 @@ namespace ALRILIX
                                     {
                                         if (dr["CENTRAL"].ToString() == "0")
                                         {
-                                            decimal leftvalue = Math.Round(Convert.ToDecimal(dr["LEFTVALUE"].ToString().ToString()), 2);
+                                            decimal leftvalue = Math.Round(Convert.ToDecimal(dr["LEFTVALUE"].ToString()), 2);
                                             objresponse.LineValuelstleft.Add(leftvalue.ToString());
-                                            decimal rightvalue = Math.Round(Convert.ToDecimal(dr["RIGHTVALUE"].ToString().ToString()), 2);
+                                            decimal rightvalue = Math.Round(Convert.ToDecimal(dr["RIGHTVALUE"].ToString()), 2);
                                             objresponse.LineValuelstright.Add(rightvalue.ToString());
                                             DateTime date = DateTime.Parse(dr["ASSESSMENTENTRYDATE"].ToString());
                                             date = date.Date;
@@ -331,7 +331,7 @@ namespace ALRILIX
                                         }
                                         else
                                         {
-                                            decimal centralvalue = Math.Round(Convert.ToDecimal(dr["CENTRAL"].ToString().ToString()), 2);
+                                            decimal centralvalue = Math.Round(Convert.ToDecimal(dr["CENTRAL"].ToString()), 2);
                                             objresponse.LineValuelst.Add(centralvalue.ToString());
                                             DateTime date = DateTime.Parse(dr["ASSESSMENTENTRYDATE"].ToString());
                                             date = date.Date;

@@ -246,7 +246,7 @@ namespace ALRILIX
                     {
                         foreach (DataRow dr2 in ds.Tables[0].Rows)
                         {
-                            reportss.BarValuelst.Add(dr2["TRAININGLOAD"].ToString().ToString());
+                            reportss.BarValuelst.Add(dr2["TRAININGLOAD"].ToString());
                             var dtt = DateTime.Parse(dr2["WORKLOADDATE"].ToString());
                             dtt = dtt.Date;
                             string strDate = dtt.ToString("dd/MM/yyyy").ToString();
@@ -258,7 +258,7 @@ namespace ALRILIX
                             foreach (DataRow dr4 in ds.Tables[1].Rows)
                             {
 
-                                reportss.LineValuelst.Add(dr4["TRAININGLOADSLEEP"].ToString().ToString());
+                                reportss.LineValuelst.Add(dr4["TRAININGLOADSLEEP"].ToString());
                             }
                         }
                     }

@@ -469,8 +469,8 @@ namespace ALRILIX
                     {
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
-                            objReport.LineValuelst.Add(dr["TOTTRAININGLOAD"].ToString().ToString());
-                            objReport.DateValuelst.Add(dr["WORKLOADDATE"].ToString().ToString());
+                            objReport.LineValuelst.Add(dr["TOTTRAININGLOAD"].ToString());
+                            objReport.DateValuelst.Add(dr["WORKLOADDATE"].ToString());
 
                         }
                     }
