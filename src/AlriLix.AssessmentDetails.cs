@@ -390,8 +390,7 @@ namespace ALRILIX
                 androidResult.Message = ex.Message.ToString();
             }
 
-            Stream resultStream = CommonUtils.WriteJson(androidResult);
-            return resultStream;
+            return CommonUtils.WriteJson(androidResult);
         }
 
         public Stream INSERT_ASSESSMENT_DETAILS(AndroidDataContract.AssessmentEntry InputValues)

@@ -474,8 +474,7 @@ namespace ALRILIX
                 AsseEntry_DCObj.Status = false;
                 AsseEntry_DCObj.Message = ex.Message.ToString();
             }
-            Stream resjson = CommonUtils.WriteJson(AsseEntry_DCObj);
-            return resjson;
+            return CommonUtils.WriteJson(AsseEntry_DCObj);
         }
     }
 }

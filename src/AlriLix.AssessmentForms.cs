@@ -477,8 +477,7 @@ namespace ALRILIX
                 obj.Status = false;
                 obj.Message = ex.Message.ToString();
             }
-            System.IO.Stream strm = CommonUtils.WriteJson(obj);
-            return strm;
+            return CommonUtils.WriteJson(obj);
         }
         #endregion
         #region AssessMent Register Delete

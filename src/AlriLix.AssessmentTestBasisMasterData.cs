@@ -505,8 +505,7 @@ namespace ALRILIX
                 Assessmenttest.Status = false;
                 Assessmenttest.Message = Ex.Message;
             }
-            Stream filestream = CommonUtils.WriteJson(Assessmenttest);
-            return filestream;
+            return CommonUtils.WriteJson(Assessmenttest);
         }   
     }
 }

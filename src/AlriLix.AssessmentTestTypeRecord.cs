@@ -347,8 +347,7 @@ namespace ALRILIX
                 _Result.Status = false;
                 _Result.Message = e.Message.ToString();
             }
-            Stream returnvalue = CommonUtils.WriteJson(_Result);
-            return returnvalue;
+            return CommonUtils.WriteJson(_Result);
         }
     }
 }

@@ -396,8 +396,7 @@ namespace ALRILIX
                 oAssessmentTestDetails_DC.Status = false;
                 oAssessmentTestDetails_DC.Message = Ex.Message.ToString();
             }
-            Stream ReadValues = CommonUtils.WriteJson(oAssessmentTestDetails_DC);
-            return ReadValues;
+            return CommonUtils.WriteJson(oAssessmentTestDetails_DC);
         }
         public string TempletecreateforTestBasisROM(string screencode, string Maxtrials, string Testcode, string Testname)
         {

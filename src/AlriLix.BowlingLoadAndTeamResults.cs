@@ -146,8 +146,7 @@ namespace ALRILIX
                 }
             }
             catch (Exception ex) { throw ex; }
-            Stream response = CommonUtils.WriteJson(DS);
-            return response;
+            return CommonUtils.WriteJson(DS);
         }
         public Stream MOBILE_BOWLINGLOADCHART(string CLIENTCODE, string PLAYERCODE, string YEARMONTH, string TYPE)
         {
@@ -183,8 +182,7 @@ namespace ALRILIX
                 }
             }
             catch (Exception ex) { throw ex; }
-            Stream response = CommonUtils.WriteJson(WL);
-            return response;
+            return CommonUtils.WriteJson(WL);
         }
 
         public Stream MOBILE_BOWLINGLOADCHART_TEAM(string CLIENTCODE, string TEAMCODE, string YEARMONTH, string TYPE)
@@ -221,8 +219,7 @@ namespace ALRILIX
                 }
             }
             catch (Exception ex) { throw ex; }
-            Stream response = CommonUtils.WriteJson(WL);
-            return response;
+            return CommonUtils.WriteJson(WL);
         }
         public Stream APT_TEAMRESULTS(string COMPETITIONCODE)
         {
@@ -321,8 +318,7 @@ namespace ALRILIX
             }
             catch (Exception ex) { throw ex; }
             var TS = new { Comp, Standing };
-            Stream response = CommonUtils.WriteJson(TS);
-            return response;
+            return CommonUtils.WriteJson(TS);
 
         }
 
@@ -431,8 +427,7 @@ namespace ALRILIX
                 }
             }
             catch (Exception ex) { throw ex; }
-            Stream response = CommonUtils.WriteJson(TM);
-            return response;
+            return CommonUtils.WriteJson(TM);
 
         }
 
@@ -475,8 +470,7 @@ namespace ALRILIX
             }
             catch (Exception ex) { throw ex; }
 
-            Stream response = CommonUtils.WriteJson(TO);
-            return response;
+            return CommonUtils.WriteJson(TO);
         }
 
 

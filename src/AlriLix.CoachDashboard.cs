@@ -414,8 +414,7 @@ namespace ALRILIX
                 InputValues.Status = false;
                 InputValues.Message = ex.Message.ToString();
             }
-            Stream returnResult = CommonUtils.WriteJson(InputValues);
-            return returnResult;
+            return CommonUtils.WriteJson(InputValues);
         }
 
 

@@ -195,8 +195,7 @@ namespace ALRILIX
                 InputValues.Status = false;
                 InputValues.Message = ex.Message.ToString();
             }
-            Stream jsonStr = CommonUtils.WriteJson(InputValues);
-            return jsonStr;
+            return CommonUtils.WriteJson(InputValues);
         }
         public Stream DASHBORDWIZARDSAVE(DataContract.ScreenPermission Pram)
         {

@@ -87,8 +87,7 @@ namespace ALRILIX
       {
         Response.result = false;
       }
-      Stream ss = CommonUtils.WriteJson(Response);
-      return ss;
+      return CommonUtils.WriteJson(Response);
     }
 
     public Stream DeleteEventTemplateDetails(PlannerInput Input)
@@ -136,8 +135,7 @@ namespace ALRILIX
       {
         Response.result = false;
       }
-      Stream ss = CommonUtils.WriteJson(Response);
-      return ss;
+      return CommonUtils.WriteJson(Response);
     }
 
     public Stream ValidateEventParticipants(RequestEventTemplateEntity request)
@@ -182,8 +180,7 @@ namespace ALRILIX
       catch
       { }
 
-      Stream stream = CommonUtils.WriteJson(Response);
-      return stream;
+      return CommonUtils.WriteJson(Response);
     }
 
     public Stream InsertEventDetails(RequestEventTemplateEntity request)
@@ -297,8 +294,7 @@ namespace ALRILIX
       {
         Response.result = false;
       }
-      Stream ss = CommonUtils.WriteJson(Response);
-      return ss;
+      return CommonUtils.WriteJson(Response);
     }
 
 
@@ -352,8 +348,7 @@ namespace ALRILIX
       catch
       { }
 
-      Stream stream = CommonUtils.WriteJson(Response);
-      return stream;
+      return CommonUtils.WriteJson(Response);
     }
 
     public Stream FetchEventDetailsBasedOnEventCode(PlannerInput Input)
@@ -420,8 +415,7 @@ namespace ALRILIX
       catch
       { }
 
-      Stream stream = CommonUtils.WriteJson(Response);
-      return stream;
+      return CommonUtils.WriteJson(Response);
     }
 
   }

@@ -93,8 +93,7 @@ namespace ALRILIX
                     if (ds.Tables[2].Rows.Count > 0) _Result.LstMedicationDetails = ds.Tables[2].Rows.Cast<DataRow>().Select(dr => new Medication_MedicationDetails { Playercode = dr["PLAYERCODE"].ToString(), Playername = dr["PLAYERNAME"].ToString(), Medication = dr["MEDICATION"].ToString() }).ToList();
                 }
             }
-            Stream TheStream = CommonUtils.WriteJson(_Result);
-            return TheStream;
+            return CommonUtils.WriteJson(_Result);
         }
 
         public Stream InsertUpdateDeleteMedication(Medication_DC Medication)
@@ -150,8 +149,7 @@ namespace ALRILIX
                     if (Ds.Tables[1].Rows.Count > 0) _Result.LstMedicationDetails = Ds.Tables[1].Rows.Cast<DataRow>().Select(dr => new Medication_MedicationDetails { Playercode = dr["PLAYERCODE"].ToString(), Playername = dr["PLAYERNAME"].ToString(), Medication = dr["MEDICATION"].ToString() }).ToList();
                 }
             }
-            Stream TheStream = CommonUtils.WriteJson(_Result);
-            return TheStream;
+            return CommonUtils.WriteJson(_Result);
         }
         public Stream PlayerNameChangeMedication(Medication_MedicationDetails medih)
         {
@@ -199,8 +197,7 @@ namespace ALRILIX
                 }
 
             }
-            Stream TheStream = CommonUtils.WriteJson(_Result);
-            return TheStream;
+            return CommonUtils.WriteJson(_Result);
         }
         public Stream DeleteMedication(Medication_MedicationDetails medih)
         {
@@ -258,8 +255,7 @@ namespace ALRILIX
                     if (DsApplicableForList.Tables[2].Rows.Count > 0) _Result.LstMedicalSurgery_DC = DsApplicableForList.Tables[2].Rows.Cast<DataRow>().Select(Row => new MedicalSurgery_DC { Clientcode = Row["CLIENTCODE"].ToString(), Medicalsurgeryid = Row["MEDICALSURGERYID"].ToString(), Playercode = Row["PLAYERCODE"].ToString(), Playername = Row["PLAYERNAME"].ToString(), Medicalsurgerycode = Row["MEDICALORSURGERYCODE"].ToString(), Medicalsurgeryname = Row["MEDICALORSURGERYNAME"].ToString(), Fromdate = Row["FROMDATE"].ToString(), Todate = Row["TODATE"].ToString(), Treatmentprocedure = Row["TREATMENTPROCEDURE"].ToString() }).ToList();
                 }
             }
-            Stream TheStream = CommonUtils.WriteJson(_Result);
-            return TheStream;
+            return CommonUtils.WriteJson(_Result);
         }
         public Stream InsertUpdateMedical(MedicalSurgery_DC Medical)
         {
@@ -303,8 +299,7 @@ namespace ALRILIX
 
                 if (isValid && DsScaleLst.Tables[1].Rows.Count > 0) _Result.LstMedicalSurgery_DC = DsScaleLst.Tables[1].Rows.Cast<DataRow>().Select(Row => new MedicalSurgery_DC { Clientcode = Row["CLIENTCODE"].ToString(), Medicalsurgeryid = Row["MEDICALSURGERYID"].ToString(), Playercode = Row["PLAYERCODE"].ToString(), Playername = Row["PLAYERNAME"].ToString(), Medicalsurgerycode = Row["MEDICALORSURGERYCODE"].ToString(), Medicalsurgeryname = Row["MEDICALORSURGERYNAME"].ToString(), Fromdate = Row["FROMDATE"].ToString(), Todate = Row["TODATE"].ToString(), Treatmentprocedure = Row["TREATMENTPROCEDURE"].ToString() }).ToList();
             }
-            Stream TheStream = CommonUtils.WriteJson(_Result);
-            return TheStream;
+            return CommonUtils.WriteJson(_Result);
         }
 
         #endregion
@@ -333,8 +328,7 @@ namespace ALRILIX
                     _Result.Status = true;
                 }
             }
-            Stream TheStream = CommonUtils.WriteJson(_Result);
-            return TheStream;
+            return CommonUtils.WriteJson(_Result);
         }
 
         #endregion

@@ -288,8 +288,7 @@ namespace ALRILIX
                 InputValues.Status = false;
                 InputValues.Message = ex.Message.ToString();
             }
-            Stream result = CommonUtils.WriteJson(InputValues);
-            return result;
+            return CommonUtils.WriteJson(InputValues);
         }
 
 
@@ -347,8 +346,7 @@ namespace ALRILIX
                 InputValues.Status = false;
                 InputValues.Message = ex.Message.ToString();
             }
-            Stream result = CommonUtils.WriteJson(InputValues);
-            return result;
+            return CommonUtils.WriteJson(InputValues);
         }
     }
 }

@@ -539,8 +539,7 @@ namespace ALRILIX
                 objtms.Message = ex.Message.ToString();
             }
 
-            Stream result = CommonUtils.WriteJson(objtms);
-            return result;
+            return CommonUtils.WriteJson(objtms);
         }
 
     }

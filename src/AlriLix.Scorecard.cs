@@ -331,8 +331,7 @@ namespace ALRILIX
             {
                 throw;
             }
-            Stream result = CommonUtils.WriteJson(objScore);
-            return result;
+            return CommonUtils.WriteJson(objScore);
         }
 
         #region WagonWheeldata

@@ -63,8 +63,7 @@ namespace ALRILIX
             {
 
             }
-            Stream objStream = CommonUtils.WriteJson(objResponse);
-            return objStream;
+            return CommonUtils.WriteJson(objResponse);
 
         }
 
@@ -177,8 +176,7 @@ namespace ALRILIX
                 objResponse.result = false;
             }
 
-            Stream objStream = CommonUtils.WriteJson(objResponse);
-            return objStream;
+            return CommonUtils.WriteJson(objResponse);
         }
 
         //To Fetch Eventtype and players for Event CRUD
@@ -287,8 +285,7 @@ namespace ALRILIX
 
             }
 
-            Stream objStream = CommonUtils.WriteJson(objResponse);
-            return objStream;
+            return CommonUtils.WriteJson(objResponse);
         }
 
         //Fetch Player Details for Trainings CRUD
@@ -333,8 +330,7 @@ namespace ALRILIX
             {
 
             }
-            Stream objStream = CommonUtils.WriteJson(objResponse);
-            return objStream;
+            return CommonUtils.WriteJson(objResponse);
 
         }
 
@@ -389,8 +385,7 @@ namespace ALRILIX
                 }
             }
 
-            Stream objStream = CommonUtils.WriteJson(objViewPlayer);
-            return objStream;
+            return CommonUtils.WriteJson(objViewPlayer);
         }
     }
 }

@@ -74,8 +74,7 @@ namespace ALRILIX
                     }).ToList();
                 }
             }
-            Stream SOutPut = CommonUtils.WriteJson(RetEventTemplate);
-            return SOutPut;
+            return CommonUtils.WriteJson(RetEventTemplate);
         }
 
         public Stream TrainingScheduleReportFetch( TrainingInput Input)
@@ -135,8 +134,7 @@ namespace ALRILIX
                     
                 }
             } 
-            Stream SOutPut = CommonUtils.WriteJson(ResFetcheventparticipant);
-            return SOutPut;
+            return CommonUtils.WriteJson(ResFetcheventparticipant);
 
         }
 
@@ -188,8 +186,7 @@ namespace ALRILIX
 
                 }
             }
-            Stream SOutPut = CommonUtils.WriteJson(ResFetcheventparticipant);
-            return SOutPut;
+            return CommonUtils.WriteJson(ResFetcheventparticipant);
         }
 
         public Stream TrainingGridview1(TrainingInput InputValues)
@@ -289,8 +286,7 @@ namespace ALRILIX
                 }
                 Conn.Close(); 
             }
-            Stream SOutPut = CommonUtils.WriteJson(ResFetcheventparticipant);
-            return SOutPut;
+            return CommonUtils.WriteJson(ResFetcheventparticipant);
         }
 
 
@@ -313,8 +309,7 @@ namespace ALRILIX
                 SqlDataAdapter Adp = new SqlDataAdapter(Cmd);
                 Adp.Fill(Ds_TrainingHistoryreport);
             }
-            Stream SOutPut = CommonUtils.WriteJson(ResFetcheventparticipant);
-            return SOutPut;
+            return CommonUtils.WriteJson(ResFetcheventparticipant);
         }
 
             /// <summary>
@@ -353,8 +348,7 @@ namespace ALRILIX
                 }
             }
             catch { }
-            Stream SOutPut = CommonUtils.WriteJson(ResFetcheventparticipant);
-            return SOutPut;
+            return CommonUtils.WriteJson(ResFetcheventparticipant);
 
         }
 
@@ -397,8 +391,7 @@ namespace ALRILIX
                 }
             }
             catch { }
-            Stream SOutPut = CommonUtils.WriteJson(ResFetcheventplayerdetail);
-            return SOutPut;
+            return CommonUtils.WriteJson(ResFetcheventplayerdetail);
 
         }
     
@@ -444,8 +437,7 @@ namespace ALRILIX
 
             }
             
-            Stream SOutPut = CommonUtils.WriteJson(Retteamplayers);
-            return SOutPut;
+            return CommonUtils.WriteJson(Retteamplayers);
         }
     }
 }
