@@ -167,7 +167,6 @@ namespace ALRILIX
 
                         //Did not bat
                         objinns.lstSCDidNotBat = new List<SCDidNotBat>();
-                        int len = 0;
                         foreach (DataRow r4 in ds.Tables[9].Rows)
                         {
                             SCDidNotBat obj = new SCDidNotBat();

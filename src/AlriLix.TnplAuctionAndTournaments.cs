@@ -79,7 +79,6 @@ namespace ALRILIX
                     con.Close();
                     if (ds != null)
                     {
-                        string teamcode = "";
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
                             GARSAVIKTeamPlayers Team = new GARSAVIKTeamPlayers();
@@ -280,7 +279,6 @@ namespace ALRILIX
                     con.Close();
                     if (ds != null)
                     {
-                        string teamcode = "";
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
                             GARSAVIKTeamPlayers Team = new GARSAVIKTeamPlayers();
@@ -341,7 +339,6 @@ namespace ALRILIX
                     con.Close();
                     if (ds != null)
                     {
-                        string teamcode = "";
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
                             GARSAVIKTeamPlayers Team = new GARSAVIKTeamPlayers();
