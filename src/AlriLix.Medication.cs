@@ -172,9 +172,7 @@ namespace ALRILIX
 
                 }
             }
-            Stream TheStream = CommonUtils.WriteJson(_Result);
-
-            return TheStream;
+            return CommonUtils.WriteJson(_Result);
         }
         public Stream AddGridFetch(Medication_MedicationDetails medih)
         {
