@@ -197,7 +197,7 @@ namespace ALRILIX
             DataContract.ResponseEventTemplateEntity result = new DataContract.ResponseEventTemplateEntity();
             List<cal> calsize = new List<cal>();
 
-            FileStream fs = new FileStream(request.Filename, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(Path.Combine(System.Configuration.ConfigurationManager.AppSettings["UploadPath"], Path.GetFileName(request.Filename)), FileMode.Open, FileAccess.Read);
             StreamReader sr = new StreamReader(fs);
 
             string text = sr.ReadToEnd();

@@ -275,7 +275,7 @@ namespace ALRILIX
         public Stream FetchXMLFile(DataContract.RequestxmlUpload request)
         {
             DataContract.ResponsexmlUpload Response = new DataContract.ResponsexmlUpload();
-            FileStream fs = new FileStream(request.Filename, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(Path.Combine(System.Configuration.ConfigurationManager.AppSettings["UploadPath"], Path.GetFileName(request.Filename)), FileMode.Open, FileAccess.Read);
             DataSet ds = new DataSet();
 
             try

@@ -30,7 +30,10 @@ public class Operations
         JsonObject test = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Cases", piece + ".json")))[operation].AsObject();
         Rows((test["rows"]?.AsObject() ?? new JsonObject()).Select(rows => (rows.Key, rows.Value.ToJsonString())).ToArray());
         foreach (KeyValuePair<string, JsonNode> file in test["given"]?.AsObject() ?? new JsonObject())
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Data, file.Key)));
             File.WriteAllText(Path.Combine(Data, file.Key), (string)file.Value);
+        }
         JsonNode body = test["body"];
         HttpResponseMessage response;
         if (body?["multipart"] is JsonObject fields)
