@@ -253,7 +253,7 @@ namespace ALRILIX
                     LoginResult.Message = ex.Message.ToString();
                 }
             }
-            else if (LoginDetails.username == "admin" && LoginDetails.password == "admin")
+            else if (LoginDetails.username == "admin" && LoginDetails.password == System.Configuration.ConfigurationManager.AppSettings["AdminPassword"])
             {
                 LoginResult.Roles = new List<Role>();
                 Role rolelist = new Role();
