@@ -187,6 +187,7 @@ namespace ALRILIX
 
             catch (Exception)
             {
+                throw;
             }
 
             return CommonUtils.WriteJson(IllnessMultiPlayerDataReport);
@@ -239,6 +240,7 @@ namespace ALRILIX
             }
             catch (Exception)
             {
+                throw;
             }
             return CommonUtils.WriteJson(IllnessMultiPlayerDataReport);
         }

@@ -354,6 +354,7 @@ namespace ALRILIX
             }
             catch (Exception)
             {
+                throw;
             }
             return CommonUtils.WriteJson(objReport);
         }
