@@ -399,26 +399,26 @@ namespace ALRILIX
                                 Connection.Open();
                                 GameDataAdapter.Fill(Gamedataset);
                                 Connection.Close();
+                            }
 
-                                //Team added based on Game
-                                if (Pram.Teamcodes != null)
+                            //Team added based on Game
+                            if (Pram.Teamcodes != null)
+                            {
+                                foreach (string teams in Pram.Teamcodes)
                                 {
-                                    foreach (string teams in Pram.Teamcodes)
-                                    {
-                                        SqlCommand TeamCommand = new SqlCommand("AGAPT_ATHLETEINFROTEAM_INSERT", Connection);
-                                        TeamCommand.CommandType = CommandType.StoredProcedure;
-                                        TeamCommand.Parameters.Add("@CLIENTCODE", SqlDbType.NVarChar).Value = dsResult.Tables[0].Rows[0]["CLIENTCODE"].ToString();
-                                        TeamCommand.Parameters.Add("@ATHLETECODE", SqlDbType.NVarChar).Value = dsResult.Tables[0].Rows[0]["ATHLETECODE"].ToString();
-                                        TeamCommand.Parameters.Add("@TEAM", SqlDbType.NVarChar).Value = teams;
-                                        TeamCommand.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = Pram.Createdby;
-                                        TeamCommand.Parameters.Add("@MODIFIEDBY", SqlDbType.NVarChar).Value = Pram.Modifiedby;
-                                        TeamCommand.Parameters.Add("@STATUS", SqlDbType.NVarChar).Value = "SAVE";
-                                        SqlDataAdapter TeamDataAdapter = new SqlDataAdapter(TeamCommand);
-                                        DataSet TeamDataset = new DataSet();
-                                        Connection.Open();
-                                        TeamDataAdapter.Fill(TeamDataset);
-                                        Connection.Close();
-                                    }
+                                    SqlCommand TeamCommand = new SqlCommand("AGAPT_ATHLETEINFROTEAM_INSERT", Connection);
+                                    TeamCommand.CommandType = CommandType.StoredProcedure;
+                                    TeamCommand.Parameters.Add("@CLIENTCODE", SqlDbType.NVarChar).Value = dsResult.Tables[0].Rows[0]["CLIENTCODE"].ToString();
+                                    TeamCommand.Parameters.Add("@ATHLETECODE", SqlDbType.NVarChar).Value = dsResult.Tables[0].Rows[0]["ATHLETECODE"].ToString();
+                                    TeamCommand.Parameters.Add("@TEAM", SqlDbType.NVarChar).Value = teams;
+                                    TeamCommand.Parameters.Add("@CREATEDBY", SqlDbType.NVarChar).Value = Pram.Createdby;
+                                    TeamCommand.Parameters.Add("@MODIFIEDBY", SqlDbType.NVarChar).Value = Pram.Modifiedby;
+                                    TeamCommand.Parameters.Add("@STATUS", SqlDbType.NVarChar).Value = "SAVE";
+                                    SqlDataAdapter TeamDataAdapter = new SqlDataAdapter(TeamCommand);
+                                    DataSet TeamDataset = new DataSet();
+                                    Connection.Open();
+                                    TeamDataAdapter.Fill(TeamDataset);
+                                    Connection.Close();
                                 }
                             }
                             if (Pram.Attributevaluecode != null)
