@@ -502,6 +502,7 @@ namespace ALRILIX
                         Cmd.Parameters.Add("@USERCODE", SqlDbType.NVarChar).Value = InputValues.Createdby;
                         SqlDataAdapter sda = new SqlDataAdapter(Cmd);
                         sda.Fill(ds);
+                        obj.Status = true;
                         obj.Message = ds.Tables[0].Rows[0]["MESSAGE"].ToString();
 
                     }
